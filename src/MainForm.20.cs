@@ -1,0 +1,280 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using System.Drawing;
+using System.Data;
+using System.Data.Common;
+using GalnoVio;
+using GalnoVio.Properties;
+
+namespace NorraLix
+{
+    public partial class MainForm : Form
+    {
+        #region generic helper functions
+
+        #region Patient List Function Calls
+
+        #region createComplianceLinks
+        private void createComplianceLinks(string p, int counter, string id)
+        {
+            if (p == " ")
+            {
+                p = "0 0";
+            }
+            int counterOffset = 20;
+            Label label1 = new Label();
+
+            label1.AutoSize = true;
+            label1.Location = new Point(counterOffset + panelThirdLine.Location.X + 6, yStartingOffset + counter * rowWidth);
+            label1.Name = "allCompliancePercent" + id;
+            label1.Text = p.Remove(0, p.IndexOf(" ")) + "%";
+            label1.ForeColor = Color.Ivory;
+            patientDatabasePanel.Controls.Add(label1);
+
+            Label label7 = new Label();
+            label7.AutoSize = true;
+            label7.Location = new Point(counterOffset + panelFourthLine.Location.X + ET_FLOW_LIM_PCT, yStartingOffset + counter * rowWidth);
+            label7.Name = "30DayCompliancePercent" + id;
+            label7.Text = p.Remove(p.IndexOf(" ")) + "%";
+            label7.ForeColor = Color.Ivory;
+            patientDatabasePanel.Controls.Add(label7);
+
+            Image compliancestatus;
+            if (Convert.ToInt32(p.Remove(p.IndexOf(" "))) >= 70)
+            {
+                compliancestatus = Resources.statuspass;
+            }
+            else if (Convert.ToInt32(p.Remove(p.IndexOf(" "))) < 70 && Convert.ToInt32(p.Remove(p.IndexOf(" "))) >= 50)
+            {
+                compliancestatus = Resources.statusmarginal;
+            }
+            else
+            {
+                compliancestatus = Resources.statusfail;
+            }
+            Button statusbutton = new Button();
+            statusbutton.Size = new Size(patientDatabasePanel.Width - panelFifthLine.Location.X - counterOffset, ET_MAX_PRESS_SET); //new button here to single click for detail.
+            statusbutton.BackColor = System.Drawing.Color.Transparent;
+            statusbutton.BackgroundImage = compliancestatus;
+            statusbutton.BackgroundImageLayout = ImageLayout.Center;
+            statusbutton.FlatAppearance.BorderSize = 0;
+            statusbutton.FlatStyle = FlatStyle.Flat;
+            statusbutton.Location = new Point(panelFifthLine.Location.X + ET_FLOW_LIM_PCT, yStartingOffset - 8 + counter * rowWidth);
+            statusbutton.Name = "statusBar" + id;
+            statusbutton.Size = new Size(51, ET_PRESSURE_CHANGE_APNEA_HYPOPNEA);
+            statusbutton.TabIndex = 38;
+            statusbutton.UseVisualStyleBackColor = false;
+            statusbutton.Click += new EventHandler(loadPatientTherapySummary_Click);
+            ToolTip theToolTip = new ToolTip();
+            theToolTip.ShowAlways = true;
+            theToolTip.SetToolTip(statusbutton, tt_viewPatientComplianceInfo);
+            patientDatabasePanel.Controls.Add(statusbutton);
+        }
+        #endregion
+
+        #region loadPatientTherapySummary_Click
+        private void loadPatientTherapySummary_Click(object sender, EventArgs e)
+        {
+            string id = ((Button)sender).Name.Remove(0,9);
+            currentPatientDetailID = id;
+
+            if (isValid(currentPatientDetailID))
+            {
+                bInFromClinicianWelcome = false;
+                switchTabs(str_TAB_NAME_PATIENT_REPORT);
+            }
+            else
+            {
+                System.Windows.Forms.MessageBox.Show(invalidSelection);
+            }
+        }
+        #endregion
+
+        #region createDateSetupLabel
+        //Creates the pateint list date of setup label
+        private void createDateSetupLabel(string datesetup, int i, string p)
+        {
+            Label label6 = new Label();
+            label6.AutoSize = true;
+            label6.AutoEllipsis = true;
+            label6.Name = "datesetup" + p;
+
+            string nicedateformat = "";
+            if( datesetup != "")
+            {
+                try
+                {
+                    int day = Convert.ToInt32(datesetup.Substring(datesetup.IndexOf("/") + 1, datesetup.LastIndexOf("/") - datesetup.IndexOf("/") - 1));
+                    int month = Convert.ToInt32(datesetup.Substring(0, datesetup.IndexOf("/")));
+                    int year = Convert.ToInt32(datesetup.Substring(datesetup.LastIndexOf("/") + 1));
+                    nicedateformat = year.ToString("0000") + "-" + month.ToString(TESTER_NOOP)+ "-" + day.ToString(TESTER_NOOP);
+                }
+                catch(Exception e)
+                {
+                    Console.WriteLine(e.Message.ToString());
+                    nicedateformat = datesetup;
+                }
+             }
+            else
+            {
+                nicedateformat = datesetup;
+            }
+            label6.Text = nicedateformat;
+            label6.BackColor = System.Drawing.Color.Transparent;
+            label6.ForeColor = Color.Ivory;
+            label6.Location = new Point(panelpatientdbSecondLine.Location.X + 16, yStartingOffset + i * rowWidth);
+            patientDatabasePanel.Controls.Add(label6);
+        }
+        #endregion
+
+        #region createSerialNumberLabel
+        //creates the pateint list lables
+        private void createSerialNumberLabel(string serialnumber, int i, string p)
+        {
+            Label label6 = new Label();
+            label6.AutoSize = true;
+            label6.AutoEllipsis = true;
+            label6.Location = new Point(panel4.Location.X + 16, yStartingOffset + i * rowWidth); ;
+            label6.Name = "serial" + p;
+            label6.Text = serialnumber;
+            label6.ForeColor = Color.Ivory;
+            patientDatabasePanel.Controls.Add(label6);
+        }
+        #endregion
+
+        private void createLineUnder(int i, string p)
+        {
+            Panel label30 = new Panel();
+            label30.BorderStyle = BorderStyle.FixedSingle;
+            label30.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            label30.Location = new Point(0, ET_MAX_PRESS_USED + yStartingOffset + i * rowWidth);
+            label30.Name = "p" + p;
+            label30.Size = new Size(patientDatabasePanel.Size.Width, 1);
+            patientDatabasePanel.Controls.Add(label30);     
+        }
+
+        #region createNameLinkLabel
+        //Replaces Name Label for single clickability.
+        private void createNameLinkLabel(string fullName, int i, string id)
+        {
+            LinkLabel linkLabel1 = new LinkLabel();
+            linkLabel1.AutoSize = false;
+            linkLabel1.AutoEllipsis = true;
+            linkLabel1.Location = new Point(3, yStartingOffset + i * rowWidth);
+            linkLabel1.Name = id;
+            linkLabel1.Size = new Size(127, ET_MIN_PRESS_SET);
+            
+            ToolTip theToolTip = new ToolTip();
+            theToolTip.ShowAlways = true;
+            theToolTip.SetToolTip(linkLabel1, tt_editPatientInfo);
+            if (fullName == " ")
+            {
+                fullName = createPatientText;
+                linkLabel1.LinkColor = Color.Gold;
+            }
+            linkLabel1.Text = fullName;
+            linkLabel1.LinkClicked += new LinkLabelLinkClickedEventHandler(linkLabel1_LinkClicked);
+            patientDatabasePanel.Controls.Add(linkLabel1);
+        }
+        #endregion
+
+        #region linkLabel1_LinkClicked
+        public void linkLabel1_LinkClicked(
+            object sender, //Event sender.
+            EventArgs e) //Event arguments.
+        {
+            string id = ((LinkLabel)sender).Name;
+            currentPatientDetailID = id;
+            string patientnamestringforpatientdetailpage = ((LinkLabel)sender).Text;
+            patientDetailFill(id);
+            switchTabs(str_TAB_NAME_PATIENT_DETAIL);
+        }
+        #endregion
+
+        #region addTOPatientDatabase
+        public void ReplaceSNwithBlank(string id)
+        {
+            //Replaces Last Device
+            string thevalue = "";
+            string commandstring =
+       "update cpaps set serialnumber=@serialnumber, assigned='false' where id=@id;";
+
+            string blockId = id;
+            DbParameter idparam =
+                DBWrapper.CreateParameter("@id", SqlDbType.UniqueIdentifier, id.Length, new Guid(id));
+            DbParameter serialnumber =
+                DBWrapper.CreateParameter("@serialnumber", SqlDbType.NVarChar, thevalue.Length, thevalue);
+            insertCommand(commandstring, blockId, new DbParameter[] { idparam, serialnumber });
+        }
+        #endregion
+
+        #endregion
+
+        #region Patient List Helpers
+
+        public static string strComplianceFolder = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\ObneriaComplianceFolder\\";
+        #endregion
+
+        #endregion
+
+        #region data structures
+
+        public class therapyEvent
+        {
+            public therapyEvent() { }
+            public DateTime time;
+            public String description;
+            public int eventLength;
+            public int eventType;
+            public uint ByteFive;
+        };
+
+        public class therapySession
+        {
+            public therapySession() { }
+            public DateTime startTime;
+            public List<therapyEvent> eventList;
+            public int totalApneaEvents;
+            public int totalTimeInApnea;    // total duration of obstructive apnea/hypopnea events, plus central apneas
+            public int totalHypopneaEvents;
+            public int totalTimeInHypopnea;
+            public DateTime endTime;
+            public TimeSpan totalSessionTime;
+        }
+        public class therapyDay
+        {
+            public therapyDay() { }
+            public DateTime day;           // Day of month
+            public List<therapySession> sessionList;
+            public TimeSpan totalTime;      // Sum of time in individual session
+        }
+
+        public enum DeviceType : int
+        {
+            NoDeviceAttached = 0, ///< No device attached
+            Transcend,            ///< Obneria Cpap
+            TranscendEZEX,   ///< Obneria CpapEZEX
+            TranscendAuto
+        };
+
+        enum inType : int
+        {
+            inCmd = 0,   //!< cmd message
+            inRsp,       //!< response message
+            inOther,     //!< other messages to be processed
+            inNone       //!< no messages at all
+        };
+
+        public struct pdfBorderStyle
+        {
+            public bool top;
+            public bool bottom;
+            public bool left;
+            public bool right;
+            public Color color;
+        }
+
+        #endregion     
+    }
+}
