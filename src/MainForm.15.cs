@@ -703,7 +703,8 @@ namespace NorraLix
         }
         private void gui_FormClosing(object sender, FormClosingEventArgs e)
         {
-            quit();
+            if (!closingFlag) // under Mono, Application.Exit raises FormClosing again
+                quit();
         }
         private void serialPort1_DataReceived(object sender, System.IO.Ports.SerialDataReceivedEventArgs e)
         {

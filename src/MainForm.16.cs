@@ -18,7 +18,6 @@ using GalnoVio;
 using iTextSharp.text;
 using iTextSharp.text.xml;
 using iTextSharp.text.pdf;
-using iTextSharp.text.pdf.parser;
 
 using ZedGraph;
 
@@ -302,7 +301,7 @@ namespace NorraLix
             else
             {
                 string cl;
-                cl = processName + "\n" +
+                cl = Program.processName + "\n" +
                      strSoftwareVersion + "\nRev: " + REVISION + "\n" +
                      strDeviceAttached + ": " + strTheAttachedDevice();
 

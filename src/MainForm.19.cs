@@ -46,7 +46,8 @@ namespace NorraLix
                 serialPort1.DataBits = 8;
                 serialPort1.Parity = System.IO.Ports.Parity.None;
                 serialPort1.Handshake = System.IO.Ports.Handshake.None;
-                serialPort1.DiscardNull = true;
+                if (Type.GetType("Mono.Runtime") == null) // not implemented in Mono
+                    serialPort1.DiscardNull = true;
                 serialPort1.RtsEnable = true;
                 serialPort1.DtrEnable = true;
                 serialPort1.ReadTimeout = 100;
@@ -56,6 +57,22 @@ namespace NorraLix
                 {
                     serialPort1.Open();
                     GC.SuppressFinalize(serialPort1.BaseStream);
+                    if (Type.GetType("Mono.Runtime") != null) // Mono never raises DataReceived: poll for it
+                    {
+                        System.IO.Ports.SerialPort polled = serialPort1;
+                        new System.Threading.Thread(() =>
+                        {
+                            try
+                            {
+                                while (polled.IsOpen)
+                                {
+                                    if (polled.BytesToRead > 0) checkforandprocessdata();
+                                    else System.Threading.Thread.Sleep(1);
+                                }
+                            }
+                            catch (InvalidOperationException) { }
+                        }) { IsBackground = true }.Start();
+                    }
                 }
                 catch (System.Exception Ex)
                 {

@@ -866,7 +866,7 @@ namespace NorraLix
 			// login
 			// 
 			login.BackColor = System.Drawing.Color.Transparent;
-			login.BackgroundImage = GalnoVio.Properties.Resources.David_Welcome_Screen;
+			login.BackgroundImage = GalnoVio.Properties.Resources.Ixmelix_Welcome_Screen;
 			login.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
 			login.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			login.Controls.Add(dbSetupButton);

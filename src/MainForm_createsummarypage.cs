@@ -1,4 +1,3 @@
-using Som.Data;
 using System;
 using System.Data.SqlServerCe;
 using System.Drawing;

@@ -20,6 +20,10 @@ namespace NorraLix
             LastDay = 4,
             SelectedRange = 5
         }
+        public static class DateRangeSelect
+        {
+            public const int job_range = 0;
+        }
         /// <summary>
         /// Determines Date Range
         /// </summary>

@@ -1,0 +1,31 @@
+using System.Windows.Forms;
+using NorraLix;
+using Xunit;
+
+namespace GalnoVio.Tests
+{
+    public class StartupTests
+    {
+        [Fact]
+        public void ProgramStartsOnTheLoginTabAndItsButtonsReachTheirHandlers()
+        {
+            MainForm form = Ui.StartForm();
+            Ui.Run(() =>
+            {
+                TabControl tabs = Ui.Find<TabControl>(form, "tabContro");
+                Assert.Equal(MainForm.str_TAB_NAME_LOG_IN, tabs.SelectedTab.Text);
+
+                Button patientButton = Ui.Find<Button>(form, "patientButton");
+                patientButton.Enabled = true;
+                patientButton.PerformClick();
+                Assert.Equal(MainForm.str_TAB_NAME_PATIENT, tabs.SelectedTab.Text);
+
+                tabs.SelectedIndex = 0;
+                Ui.SetSetting("isClinician", false);
+                Ui.Find<Button>(form, "clinicianButton").PerformClick();
+                Assert.Equal(MainForm.str_TAB_NAME_PASSWORD, tabs.SelectedTab.Text);
+                form.Dispose();
+            });
+        }
+    }
+}
