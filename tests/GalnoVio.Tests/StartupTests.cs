@@ -9,23 +9,24 @@ namespace GalnoVio.Tests
         [Fact]
         public void ProgramStartsOnTheLoginTabAndItsButtonsReachTheirHandlers()
         {
-            MainForm form = Ui.StartForm();
-            Ui.Run(() =>
+            using (Device device = new Device())
             {
-                TabControl tabs = Ui.Find<TabControl>(form, "tabContro");
-                Assert.Equal(MainForm.str_TAB_NAME_LOG_IN, tabs.SelectedTab.Text);
+                MainForm form = Ui.StartForm();
+                Ui.Run(() =>
+                {
+                    TabControl tabs = Ui.Find<TabControl>(form, "tabContro");
+                    Assert.Equal(MainForm.str_TAB_NAME_LOG_IN, tabs.SelectedTab.Text);
 
-                Button patientButton = Ui.Find<Button>(form, "patientButton");
-                patientButton.Enabled = true;
-                patientButton.PerformClick();
-                Assert.Equal(MainForm.str_TAB_NAME_PATIENT, tabs.SelectedTab.Text);
+                    Ui.Find<Button>(form, "patientButton").PerformClick();
+                    Assert.Equal(MainForm.str_TAB_NAME_PATIENT, tabs.SelectedTab.Text);
 
-                tabs.SelectedIndex = 0;
-                Ui.SetSetting("isClinician", false);
-                Ui.Find<Button>(form, "clinicianButton").PerformClick();
-                Assert.Equal(MainForm.str_TAB_NAME_PASSWORD, tabs.SelectedTab.Text);
-                form.Dispose();
-            });
+                    tabs.SelectedIndex = 0;
+                    Ui.SetSetting("isClinician", false);
+                    Ui.Find<Button>(form, "clinicianButton").PerformClick();
+                    Assert.Equal(MainForm.str_TAB_NAME_PASSWORD, tabs.SelectedTab.Text);
+                    form.Dispose();
+                });
+            }
         }
     }
 }

@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
+using GalnoVio;
 using NorraLix;
 
 namespace GalnoVio.Tests
@@ -16,15 +18,38 @@ namespace GalnoVio.Tests
         static Ui()
         {
             Directory.CreateDirectory(Scratch);
-            foreach (string dir in new[] { ".mono", ".local", ".config" })
-                if (Directory.Exists(Path.Combine(Environment.GetEnvironmentVariable("HOME"), dir)))
-                    Directory.Delete(Path.Combine(Environment.GetEnvironmentVariable("HOME"), dir), true);
-            Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Scratch, "registry"));
+            foreach (string dir in new[] { Environment.GetEnvironmentVariable("HOME"), Environment.GetEnvironmentVariable("MONO_REGISTRY_PATH") })
+                if (Directory.Exists(dir))
+                    Directory.Delete(dir, true);
             MainForm.strComplianceFolder = Path.Combine(Scratch, "compliance") + "/";
-            Thread thread = new Thread(() => { foreach (Action a in queue.GetConsumingEnumerable()) a(); });
+            Thread thread = new Thread(() =>
+            {
+                System.Windows.Forms.Timer dialogs = new System.Windows.Forms.Timer { Interval = 100 };
+                dialogs.Tick += delegate { AnswerDialogs(); };
+                dialogs.Start();
+                foreach (Action a in queue.GetConsumingEnumerable()) a();
+            });
             thread.SetApartmentState(ApartmentState.STA);
             thread.IsBackground = true;
             thread.Start();
+        }
+
+        // The texts of the message boxes shown so far; each is answered with Answer (Yes, No or OK; OK where it has no such button).
+        public static readonly List<string> Dialogs = new List<string>();
+        public static string Answer = "Yes";
+
+        static void AnswerDialogs()
+        {
+            foreach (Form open in Application.OpenForms)
+            {
+                if (open is ObneriaMessageBox)
+                {
+                    Dialogs.Add(open.Controls["messageLabel"].Text);
+                    Control[] button = open.Controls.Find(Answer + "Button", true);
+                    ((Button)(button.Length > 0 ? button[0] : open.Controls.Find("OKButton", true)[0])).PerformClick();
+                    return;
+                }
+            }
         }
 
         public static T Run<T>(Func<T> f)
