@@ -18,9 +18,14 @@ namespace GalnoVio.Tests
         static Ui()
         {
             Directory.CreateDirectory(Scratch);
+            // The test host's base folder lacks the trailing '/' that the program's own has under Mono.
+            AppDomainSetup setup = (AppDomainSetup)typeof(AppDomain).GetProperty("SetupInformationNoCopy", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(AppDomain.CurrentDomain);
+            setup.ApplicationBase = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/') + "/";
             foreach (string dir in new[] { Environment.GetEnvironmentVariable("HOME"), Environment.GetEnvironmentVariable("MONO_REGISTRY_PATH") })
                 if (Directory.Exists(dir))
                     Directory.Delete(dir, true);
+            Directory.CreateDirectory(Path.Combine(Environment.GetEnvironmentVariable("HOME"), "Desktop"));
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "pristine.sdf"), GalnoVio.DBWrapper.DBLocation(), true);
             MainForm.strComplianceFolder = Path.Combine(Scratch, "compliance") + "/";
             Thread thread = new Thread(() =>
             {
