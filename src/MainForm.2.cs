@@ -220,6 +220,8 @@ namespace NorraLix {
                               "FAULT_CODE_11_STALLED_BLOWER_MOTOR","FAULT_CODE_12_LOW_POWER",
                               "FAULT_CODE_13_PROCESSOR_OVERTEMP","FAULT_CODE_14_BLOWER_OVERTEMP",
                               "ALERT_CODE_15_CANT_REGULATE"};
+          totalFaultsByType = "";
+          faultEntriesDetailed = "";
           flipWord(ref faultLog,0,1);
           pat = faultLog[0].ToString("X2") + faultLog[1].ToString("X2");
           if (pat != "ABCD") return decodestring;

@@ -43,6 +43,12 @@ static class DeviceStandIn
             else if (args[i] == "--type") type = args[++i];
             else if (args[i] == "--nights") nights = int.Parse(args[++i]);
             else if (args[i] == "--state") stateFile = args[++i];
+            else if (args[i] == "--provider") // COMPANY,PHONE,EMAIL: stored as the program writes it, big-endian UTF-16
+            {
+                string[] p = args[++i].Split(',');
+                byte[] text = System.Text.Encoding.BigEndianUnicode.GetBytes("\u00aaPCMAIL:" + p[2] + "\0\u00aaPPHON:" + p[1] + "\0\u00aaPUID:" + p[0] + "\0\0");
+                Array.Copy(text, userDef, text.Length);
+            }
         }
         if (type != "fixed") // Auto or EZEX: pressure min/max 4.0/20.0 and EZEX level 2 instead of the ramp times and type
         {

@@ -2,7 +2,8 @@
 # Starts the program with the CPAP device stand-in (stubs/device) in place of the device: builds both and the pty
 # ioctl shim, writes the serial port's entry (HKLM\HARDWARE\DEVICEMAP\SERIALCOMM) into a scratch Mono registry,
 # links <exe folder>/COM7 to the stand-in's pseudo-terminal, runs the program and stops the stand-in after it.
-# Usage: bash stubs/device/run.sh [--no-device | stand-in options, e.g. --type auto --nights 0 --state FILE]
+# Usage: bash stubs/device/run.sh [--no-device | stand-in options: --type fixed|auto|ezex, --nights N,
+#        --provider COMPANY,PHONE,EMAIL, --state FILE]
 set -e
 cd "$(dirname "$0")/../.."
 dotnet build src/GalnoVio.csproj -c Release

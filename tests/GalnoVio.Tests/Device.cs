@@ -41,8 +41,7 @@ namespace GalnoVio.Tests
         {
             process.Kill();
             process.WaitForExit();
-            File.Delete(link);
-            File.Delete(Path.Combine(registry, "values.xml"));
+            File.Delete(link); // the port's registry entry stays (Mono reads it once): with no link, no device answers
         }
     }
 }

@@ -25,7 +25,7 @@ namespace GalnoVio.Tests
                 if (Directory.Exists(dir))
                     Directory.Delete(dir, true);
             Directory.CreateDirectory(Path.Combine(Environment.GetEnvironmentVariable("HOME"), "Desktop"));
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "pristine.sdf"), GalnoVio.DBWrapper.DBLocation(), true);
+            ResetDatabase();
             MainForm.strComplianceFolder = Path.Combine(Scratch, "compliance") + "/";
             Thread thread = new Thread(() =>
             {
@@ -74,6 +74,11 @@ namespace GalnoVio.Tests
         {
             DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
             while (DateTime.Now < end) { Application.DoEvents(); Thread.Sleep(5); }
+        }
+
+        public static void ResetDatabase()
+        {
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "pristine.sdf"), DBWrapper.DBLocation(), true);
         }
 
         public static T Find<T>(Control form, string name) where T : Control
