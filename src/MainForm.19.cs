@@ -60,11 +60,12 @@ namespace NorraLix
                     if (Type.GetType("Mono.Runtime") != null) // Mono never raises DataReceived: poll for it
                     {
                         System.IO.Ports.SerialPort polled = serialPort1;
+                        System.IO.Stream opened = polled.BaseStream;
                         new System.Threading.Thread(() =>
                         {
                             try
                             {
-                                while (polled.IsOpen)
+                                while (polled.BaseStream == opened) // until this opening of the port is closed
                                 {
                                     if (polled.BytesToRead > 0) checkforandprocessdata();
                                     else System.Threading.Thread.Sleep(1);
