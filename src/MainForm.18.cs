@@ -322,7 +322,7 @@ namespace NorraLix
                         this.clinician_disableMaskDetect = this.clinician_cpap_disableMaskDetect;
                         clinician_calibrationValue = Math.Abs(clinician_cpap_calibrationAdjustment); 
 
-                        if (extractint(w, 28, 1) == 1)
+                        if (extractint(w, 20, 1) == 1)
                         {
                             this.clinician_cpap_allowSetAcclimationDuration = true;
                         }
@@ -334,16 +334,16 @@ namespace NorraLix
 
                         if (TheTetheredDeviceType() == DeviceType.Transcend)
                         {
-                            this.clinician_cpap_acclimationTimeMin = extractint(w, 16, 4);
+                            this.clinician_cpap_acclimationTimeMin = extractint(w, 21, 4);
                             this.clinician_acclimationTimeMin = clinician_cpap_acclimationTimeMin;
-                            this.clinician_cpap_acclimationTimeMax = extractint(w, 20, 4);
+                            this.clinician_cpap_acclimationTimeMax = extractint(w, 25, 4);
                             this.clinician_acclimationTimeMax = clinician_cpap_acclimationTimeMax;
                         }
                         else
                         {
-                            this.clinician_cpap_pressureGoalMin = make_valid_cm(this.extractint(w, 16, 4), 200);
+                            this.clinician_cpap_pressureGoalMin = make_valid_cm(this.extractint(w, 21, 4), 200);
                             this.clinician_PressureGoalMin = this.clinician_cpap_pressureGoalMin;
-                            this.clinician_cpap_pressureGoalMax = make_valid_cm(this.extractint(w, 20, 4), 200);
+                            this.clinician_cpap_pressureGoalMax = make_valid_cm(this.extractint(w, 25, 4), 200);
                             this.clinician_PressureGoalMax = this.clinician_cpap_pressureGoalMax;
                         }
 
