@@ -175,21 +175,21 @@ namespace NorraLix
             return true;
         }
 
-        // Check the user define string now. Returns how many bytes are left so user can remove text if necessary.
+        // Check the user define string now. Returns how many characters (2 bytes each) are left so user can remove text if necessary.
         public bool checkUserFieldStringLength(out int spaceremaining)
         {
             string UserDefineString = "";
             UserDefineString = KEYWORD_PROVIDERCEMAIL +
-                                    provider_complianceEmail +
+                                    provider_Screen_complianceEmail +
                                 "\x00ªPPHON:" +
-                                    provider_phone +
+                                    provider_Screen_phone +
                                 "\x00ªPUID:" +
-                                    provider_companyName +
+                                    provider_Screen_companyName +
                                 "\x00\x00";
 
-            spaceremaining = PROVIDERDATAMAXSIZE - UserDefineString.Length;
+            spaceremaining = PROVIDERDATAMAXSIZE / 2 - UserDefineString.Length;
 
-            if (UserDefineString.Length >= PROVIDERDATAMAXSIZE)
+            if (UserDefineString.Length >= PROVIDERDATAMAXSIZE / 2)
             {
                 return false;
             }
