@@ -184,6 +184,8 @@ namespace NorraLix {
           int sAdd = 62976;//0xF600
           int numblocks = 32;
           flog = new byte[numblocks * 16];
+          totalFaultsByType = "";
+          faultEntriesDetailed = "";
           int offset = 0;
           getBlock(ref flog,ref sAdd,ref offset,512);
           string faultLog = parseData(ref flog);
