@@ -28,7 +28,14 @@ namespace GalnoVio.Tests
             TrackBar bar = Ui.Find<TrackBar>(form, name);
             bar.Value = value;
             typeof(TrackBar).GetMethod("OnScroll", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(bar, new object[] { EventArgs.Empty });
-            Ui.Pump(300);
+        }
+
+        // Pumps messages (the calibration screen works on a timer) until the stand-in's state shows the value, for at most 5 s.
+        static void Until(Device device, string key, string value)
+        {
+            DateTime end = DateTime.Now.AddSeconds(5);
+            while (DateTime.Now < end && !(File.ReadAllText(device.StateFile).Contains("\n" + key + "=" + value + "\n"))) Ui.Pump(20);
+            Assert.Equal(value, device.State()[key]);
         }
 
         // The program started with the stand-in, logged in as clinician, on the device functions (Welcome) screen.
@@ -232,8 +239,8 @@ namespace GalnoVio.Tests
         {
             using (Device device = new Device("--type " + type))
             {
-                Assert.Equal(config, device.State()["config"]);
                 MainForm form = Welcome();
+                Assert.Equal(config, device.State()["config"]);
                 Ui.Run(() =>
                 {
                     Click(form, "welcomeCpapSettingsButton");
@@ -259,44 +266,44 @@ namespace GalnoVio.Tests
                 {
                     Click(form, "welcomeCpapSettingsButton");
                     Click(form, "reviewCalibrateCpapButton");
-                    Ui.Pump(300);
                     Assert.Equal(MainForm.str_TAB_NAME_CALIBRATION, Tab(form));
+                    Ui.Pump(100);
                     Assert.False(Ui.Find<Button>(form, "calibrationUpButton").Enabled); // blower off: no adjusting
 
                     Click(form, "calibrationStartBlowerButton");
-                    Ui.Pump(300);
-                    Assert.Equal("on", device.State()["blower"]);
+                    Until(device, "blower", "on");
+                    Ui.Pump(100);
                     Assert.Equal("Stop Blower", Text(form, "calibrationStartBlowerButton"));
                     Click(form, "calibrationUpButton");
                     Click(form, "calibrationUpButton");
-                    Ui.Pump(300);
-                    Assert.Equal("2", device.State()["calibration"]);
+                    Until(device, "calibration", "2");
                     Drag(form, "calibrationTrackBar", 9);
+                    Until(device, "calibration", "9");
                     Click(form, "calibrationUpButton"); // 9 is the top
-                    Ui.Pump(300);
+                    Ui.Pump(100);
                     Assert.Equal("9", Text(form, "calibrationValueLabel"));
                     Assert.Equal("9", device.State()["calibration"]);
                     Drag(form, "calibrationTrackBar", -3);
-                    Assert.Equal("-3", device.State()["calibration"]);
+                    Until(device, "calibration", "-3");
 
                     Click(form, "nextButton"); // OK
-                    Ui.Pump(300);
+                    Until(device, "blower", "off");
+                    Ui.Pump(100);
                     Assert.Equal(MainForm.str_TAB_NAME_REVIEW, Tab(form));
                     Assert.Equal("-3", device.State()["calibration"]);
-                    Assert.Equal("off", device.State()["blower"]);
 
                     Click(form, "reviewCalibrateCpapButton");
-                    Ui.Pump(300);
+                    Ui.Pump(100);
                     Click(form, "calibrationStartBlowerButton");
-                    Ui.Pump(300);
+                    Until(device, "blower", "on");
+                    Ui.Pump(100);
                     Click(form, "calibrationDownButton");
-                    Ui.Pump(300);
-                    Assert.Equal("-4", device.State()["calibration"]);
+                    Until(device, "calibration", "-4");
                     Click(form, "backButton"); // Cancel
-                    Ui.Pump(300);
+                    Until(device, "blower", "off");
+                    Ui.Pump(100);
                     Assert.Equal(MainForm.str_TAB_NAME_REVIEW, Tab(form));
                     Assert.Equal("-3", device.State()["calibration"]);
-                    Assert.Equal("off", device.State()["blower"]);
                     form.Dispose();
                 });
             }
