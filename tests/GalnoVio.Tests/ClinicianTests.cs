@@ -113,7 +113,7 @@ namespace GalnoVio.Tests
                     Assert.Equal("Incorrect password", Text(form, "passwordResultText"));
                     Assert.False((bool)Ui.Setting("isClinician"));
 
-                    Type(form, "passwordText", MainForm.CLINICIAN_PASSWORD);
+                    Type(form, "passwordText", "juniper");
                     Click(form, "nextButton");
                     Assert.Equal(MainForm.str_TAB_NAME_CLINICIAN_DEFAULT, Tab(form));
                     Assert.Equal("", Text(form, "passwordText"));
