@@ -130,7 +130,7 @@ namespace NorraLix {
           if( !resp.Equals( "ERR" ) && resp.Length >= 44 ) {
             data[len++] = ( byte )extractint( resp, 2, 2 );
             data[len++] = ( byte )extractint( resp, 0, 2 );
-            data[len++] = ( byte )extractint( resp, 6, 1 );
+            data[len++] = ( byte )extractint( resp, 6, 2 );
             data[len++] = ( byte )extractint( resp, 4, 2 );
             data[len++] = ( byte )extractint( resp, 10, 2 );
             data[len++] = ( byte )extractint( resp, 8, 2 );
@@ -222,8 +222,6 @@ namespace NorraLix {
                               "FAULT_CODE_11_STALLED_BLOWER_MOTOR","FAULT_CODE_12_LOW_POWER",
                               "FAULT_CODE_13_PROCESSOR_OVERTEMP","FAULT_CODE_14_BLOWER_OVERTEMP",
                               "ALERT_CODE_15_CANT_REGULATE"};
-          totalFaultsByType = "";
-          faultEntriesDetailed = "";
           flipWord(ref faultLog,0,1);
           pat = faultLog[0].ToString("X2") + faultLog[1].ToString("X2");
           if (pat != "ABCD") return decodestring;
