@@ -176,6 +176,7 @@ namespace NorraLix
             linkLabel1.Text = fullName;
             linkLabel1.LinkClicked += new LinkLabelLinkClickedEventHandler(linkLabel1_LinkClicked);
             patientDatabasePanel.Controls.Add(linkLabel1);
+            if (Type.GetType("Mono.Runtime") != null) linkLabel1.Height = linkLabel1.PreferredHeight; // Mono draws no line that does not fit whole
         }
         #endregion
 
