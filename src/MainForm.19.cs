@@ -1056,6 +1056,9 @@ namespace NorraLix
 
             serialSort = -1;
             dateSort = -1;
+            allSort = -1;
+            thirtySort = -1;
+            statusSort = -1;
             reloadDB();
         }
 
@@ -1076,6 +1079,9 @@ namespace NorraLix
 
             dateSort = -1;
             nameSort = -1;
+            allSort = -1;
+            thirtySort = -1;
+            statusSort = -1;
             reloadDB();
 
         }
@@ -1097,6 +1103,9 @@ namespace NorraLix
 
             serialSort = -1;
             nameSort = -1;
+            allSort = -1;
+            thirtySort = -1;
+            statusSort = -1;
             reloadDB();
         }
         #endregion
