@@ -671,7 +671,7 @@ namespace NorraLix
             if (ptScriptYear > 1900)
             {
                 Scriptdate = new System.DateTime(ptScriptYear, ptScriptMonth, ptScriptDay);
-                strDateFormat = Scriptdate.ToString();
+                strDateFormat = Scriptdate.ToShortDateString(); // Mono's DateTimePicker takes only its own (short) date format as Text
             }
             else
             {
@@ -682,7 +682,7 @@ namespace NorraLix
             if (ptBDYear > 1900)
             {
                 BDdate = new System.DateTime(ptBDYear, ptBDMonth, ptBDDay);
-                strDateFormat = BDdate.ToString();
+                strDateFormat = BDdate.ToShortDateString();
             }
             else
             {
