@@ -909,6 +909,7 @@ namespace NorraLix
                 if (rk != null)
                 {
                     string[] names = rk.GetValueNames();
+                    rk.Close(); // under Mono a key left open keeps the values it was opened with: a device plugged in later is not seen
                     foreach (string r in names)
                     {
                         if (r.StartsWith(@"\Device\Silabser") ||
