@@ -99,4 +99,45 @@ namespace GalnoVio.Tests
             return Run(() => { MainForm form = new MainForm(); form.Show(); Pump(); return form; });
         }
     }
+
+    // Answers the folder and file dialogs the code shows (FolderBrowserDialog, OpenFileDialog: Mono shows each as its own
+    // form) with Path and OK, or with Cancel when Path is null. Call Answer on the UI thread before the code shows one.
+    public static class PathDialog
+    {
+        public static string Path;
+        static System.Windows.Forms.Timer timer;
+
+        public static void Answer(string path)
+        {
+            Path = path;
+            if (timer != null) return;
+            timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += delegate { AnswerOpen(); };
+            timer.Start();
+        }
+
+        static void AnswerOpen()
+        {
+            foreach (Form open in Application.OpenForms)
+            {
+                System.Reflection.FieldInfo owner = open.GetType().GetField("owner", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                CommonDialog dialog = owner == null ? null : owner.GetValue(open) as CommonDialog;
+                if (dialog == null || !open.Visible) continue;
+                if (Path != null && dialog is FolderBrowserDialog) ((FolderBrowserDialog)dialog).SelectedPath = Path;
+                if (Path != null && dialog is FileDialog) ((ComboBox)Field(dialog, "fileNameComboBox")).Text = Path;
+                ((Button)Field(dialog, Path == null ? "cancelButton" : dialog is FileDialog ? "openSaveButton" : "okButton")).PerformClick();
+                return;
+            }
+        }
+
+        static object Field(object o, string name)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                System.Reflection.FieldInfo f = t.GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.DeclaredOnly);
+                if (f != null) return f.GetValue(o);
+            }
+            return null;
+        }
+    }
 }
