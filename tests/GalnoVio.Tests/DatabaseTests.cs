@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Configuration;
-using System.Data.Common;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -78,8 +77,10 @@ namespace GalnoVio.Tests
                     Assert.Equal("", Ui.Find<TextBox>(form, "pfname").Text);
                     Assert.Equal("", Ui.Find<TextBox>(form, "pserialnumber").Text);
                     foreach (string table in new[] { "patient", "cpaps", "reports", "prescriptionsettings" })
+                    {
                         Assert.Equal(1 + i, Rows("select id from " + table).Count);
-                    Assert.Single(Rows("select id from patient where id = @p0", form.currentPatientDetailID));
+                        Assert.Single(Rows("select id from " + table + " where id = @p0", form.currentPatientDetailID));
+                    }
                     Ui.Find<Button>(form, "backButton").PerformClick();
                 }
                 Assert.Equal(form.createPatientText + "|" + form.createPatientText + "|Ann Adams", Column(form, typeof(LinkLabel), ""));
@@ -316,7 +317,8 @@ namespace GalnoVio.Tests
         }
 
         // J35: the settings screen shows the compact mode; Test Connection and Save against an unreachable SQL Server
-        // show the failure and keep the mode; saving the compact mode rewrites the program's config file.
+        // (a loopback port with nothing listening) show the failure and keep the mode; saving the compact mode rewrites
+        // the exe's config file as ConfigurationManager opens it (here the test assembly's copy of App.config).
         [Fact]
         public void DatabaseSetupKeepsCompactModeWhenTheServerIsUnreachableAndSavesCompactMode()
         {
