@@ -149,6 +149,31 @@ namespace GalnoVio.Tests
             });
         }
 
+        // The detail screen reads a stored date in each form the reader knows: "* y M d" (as it saves them), a date
+        // of the current culture, and d/M/yyyy.
+        [Fact]
+        public void StoredDatesInEveryFormTheReaderKnowsShowTheSameDay()
+        {
+            FreshDatabase();
+            string[] stored = { "* 1960 5 17", new DateTime(1960, 5, 17).ToString(System.Globalization.CultureInfo.CurrentCulture), "17/5/1960" };
+            string[] ids = stored.Select(d => AddPatient("Ann", "Adams", "", "", "", "")).ToArray();
+            for (int i = 0; i < ids.Length; i++)
+                Exec("update patient set birthdate = @p0, iprescriptiondate = @p0 where id = @p1", stored[i], ids[i]);
+            MainForm form = Ui.StartForm();
+            Ui.Run(() =>
+            {
+                OpenPatientDatabase(form);
+                foreach (string id in ids)
+                {
+                    Open(form, id);
+                    Assert.Equal(new DateTime(1960, 5, 17), Ui.Find<DateTimePicker>(form, "pbirthdate").Value.Date);
+                    Assert.Equal(new DateTime(1960, 5, 17), Ui.Find<DateTimePicker>(form, "pprescriptiondate").Value.Date);
+                    Ui.Find<Button>(form, "backButton").PerformClick();
+                }
+                form.Dispose();
+            });
+        }
+
         // J26: a patient without a device is given an unassigned serial: the patient takes the serial and its
         // compliance data (merged with the patient's own older data), and the serial's former row goes.
         [Fact]
