@@ -1057,6 +1057,9 @@ namespace NorraLix
 
             serialSort = -1;
             dateSort = -1;
+            allSort = -1;
+            thirtySort = -1;
+            statusSort = -1;
             reloadDB();
         }
 
@@ -1077,6 +1080,9 @@ namespace NorraLix
 
             dateSort = -1;
             nameSort = -1;
+            allSort = -1;
+            thirtySort = -1;
+            statusSort = -1;
             reloadDB();
 
         }
@@ -1098,6 +1104,9 @@ namespace NorraLix
 
             serialSort = -1;
             nameSort = -1;
+            allSort = -1;
+            thirtySort = -1;
+            statusSort = -1;
             reloadDB();
         }
         #endregion
