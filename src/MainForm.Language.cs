@@ -46,7 +46,7 @@ namespace NorraLix
             ReconfigureDateStrings();
         }
 
-        // Reads "key=value" lines; a key names a string field of MainForm or a control (its Text is set).
+        // Reads "key=value" lines; a key names a string field of MainForm or a control (its Text is set; a combo box's items).
         public void loadLanguageStrings()
         {
             string table = languageTables[Array.IndexOf(languages, getLanguageFromRegistry())];
@@ -69,6 +69,11 @@ namespace NorraLix
                     }
                     else if (field.FieldType == typeof(string))
                         field.SetValue(this, value);
+                    else if (field.GetValue(this) is ComboBox) // its items, separated by '|'
+                    {
+                        ((ComboBox)field.GetValue(this)).Items.Clear();
+                        ((ComboBox)field.GetValue(this)).Items.AddRange(value.Split('|'));
+                    }
                     else if (field.GetValue(this) is Control && !(field.GetValue(this) is TabPage))
                         ((Control)field.GetValue(this)).Text = value;
                 }

@@ -92,7 +92,7 @@ namespace GalnoVio.Tests
         static readonly string[] DetailBoxes = { "pfname", "plname", "pphone", "paddress1", "paddress2", "pcity", "pCountry", "pzip", "pemail",
                                                  "pinsurancename", "ppolicynumber", "pholdername", "prelationshiptopolicyholder", "pgroupnumber" };
 
-        // J25: the fields are saved and shown again (the gender is saved, but its list has no items to show it again);
+        // J25: the fields are saved and shown again;
         // with no first and no last name the invalid-entry message shows and nothing is saved.
         [Fact]
         public void EditedPatientIsSavedAndShownAgainAndANamelessOneIsRefused()
@@ -114,7 +114,7 @@ namespace GalnoVio.Tests
                 string[][] people =
                 {
                     new[] { ann, "Anna", "Adams-Lee", "555 0101", "1 Main St", "Flat 2", "Oslo", "Norway", "0150", "anna@example.org", "Care Co", "P-1", "Lars Lee", "Spouse", "G-7", "California", "Female" },
-                    new[] { ben, "", "Baker", "555 0202", "2 High St", "", "Bergen", "", "5003", "", "", "", "", "", "", "New York", "" },
+                    new[] { ben, "", "Baker", "555 0202", "2 High St", "", "Bergen", "", "5003", "", "", "", "", "", "", "New York", "Male" },
                 };
                 foreach (string[] p in people)
                 {
@@ -123,7 +123,7 @@ namespace GalnoVio.Tests
                     for (int i = 0; i < DetailBoxes.Length; i++)
                         Ui.Find<Control>(form, DetailBoxes[i]).Text = p[i + 1];
                     Ui.Find<ComboBox>(form, "pstate").SelectedItem = p[15];
-                    Ui.Find<ComboBox>(form, "pgender").Text = p[16];
+                    Ui.Find<ComboBox>(form, "pgender").SelectedItem = p[16];
                     Ui.Find<DateTimePicker>(form, "pbirthdate").Value = new DateTime(1960, 5, 17);
                     Ui.Find<DateTimePicker>(form, "pprescriptiondate").Value = new DateTime(2024, 3, 9);
                     Ui.Find<Button>(form, "nextButton").PerformClick();
@@ -141,6 +141,7 @@ namespace GalnoVio.Tests
                     for (int i = 0; i < DetailBoxes.Length; i++)
                         Assert.Equal(DetailBoxes[i] + "=" + p[i + 1], DetailBoxes[i] + "=" + Ui.Find<Control>(form, DetailBoxes[i]).Text);
                     Assert.Equal(p[15], Ui.Find<ComboBox>(form, "pstate").Text);
+                    Assert.Equal(p[16], Ui.Find<ComboBox>(form, "pgender").Text);
                     Assert.Equal(new DateTime(1960, 5, 17), Ui.Find<DateTimePicker>(form, "pbirthdate").Value.Date);
                     Assert.Equal(new DateTime(2024, 3, 9), Ui.Find<DateTimePicker>(form, "pprescriptiondate").Value.Date);
                     Ui.Find<Button>(form, "backButton").PerformClick();
