@@ -683,7 +683,11 @@ namespace NorraLix
         public string strTheAttachedDevice()
         {
             string ToReturn;
-            if (TheTetheredDeviceType() == DeviceType.Transcend)
+            if (iDeviceType == -1) // SetNoDevice
+            {
+                ToReturn = strDeviceNameNone;
+            }
+            else if (TheTetheredDeviceType() == DeviceType.Transcend)
             {
                 ToReturn = strDeviceNameTransend;
             }

@@ -490,7 +490,7 @@ namespace GalnoVio.Tests
         }
 
         // J4: the about box shows the program, its version and the attached device type; right-click shows where the
-        // database is. The program starts with no device (one was attached before: its port's registry key stays,
+        // database is. The program starts with no device ("None") (one was attached before: its port's registry key stays,
         // empty); a fixed, then an auto CPAP plugged in is found when the login screen is shown again.
         [Fact]
         public void AboutShowsTheVersionAndTheAttachedDeviceAndRightClickTheDatabase()
@@ -498,6 +498,7 @@ namespace GalnoVio.Tests
             new Device().Dispose();
             MainForm form = Ui.StartForm();
             Ui.Dialogs.Clear();
+            Ui.Run(() => MouseUp(Ui.Find<Button>(form, "aboutButton"), MouseButtons.Left));
             foreach (string type in new[] { "fixed", "auto" })
                 using (Device device = new Device("--type " + type))
                     Ui.Run(() =>
@@ -510,7 +511,7 @@ namespace GalnoVio.Tests
             {
                 MouseUp(Ui.Find<Button>(form, "aboutButton"), MouseButtons.Right);
                 string version = "GalnoVio\n" + form.strSoftwareVersion + "\nRev: " + MainForm.REVISION + "\n" + form.strDeviceAttached + ": ";
-                Assert.Equal(new[] { version + form.strDeviceNameTransend, version + form.strDeviceNameTransendAuto, " DataBase = " + DBWrapper.DBLocation() }, Ui.Dialogs);
+                Assert.Equal(new[] { version + form.strDeviceNameNone, version + form.strDeviceNameTransend, version + form.strDeviceNameTransendAuto, " DataBase = " + DBWrapper.DBLocation() }, Ui.Dialogs);
                 form.Dispose();
             });
         }
