@@ -988,7 +988,7 @@ namespace NorraLix
             this.reportSummary.ForeColor = System.Drawing.Color.Black;
             this.reportSummary.Location = new System.Drawing.Point(6, 9);
             this.reportSummary.Name = "reportSummary";
-            this.reportSummary.Size = new System.Drawing.Size(385, 111);
+            this.reportSummary.Size = new System.Drawing.Size(490, 111);
             this.reportSummary.TabIndex = 105;
             // 
             // patientreportComplianceDetailButton
