@@ -237,7 +237,7 @@ namespace NorraLix
             {
                 case str_TAB_NAME_PATIENT_REPORT:
                     loadingDBlabel.Text = loadingPatientReport + "...";
-                    if (previousTab == str_TAB_NAME_PATIENT || previousTab == str_TAB_NAME_WELCOME || previousTab == str_TAB_NAME_COMPLIANCE_SUMMARY_REPORT)
+                    if (previousTab == str_TAB_NAME_PATIENT || previousTab == "Welcome" || previousTab == str_TAB_NAME_COMPLIANCE_SUMMARY_REPORT)
                     {
                         patientreportDeleteAllComplianceInfoButton.Enabled = false;
                         patientreportDeleteAllComplianceInfoButton.Visible = false;
