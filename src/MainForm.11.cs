@@ -140,7 +140,8 @@ namespace NorraLix
                         if (ConvertToDateTime(tempMinutes, tempTimeBits, ref tempTime))
                         {
 
-                            if (tempTime.CompareTo(starting) >= 0 && tempTime.CompareTo(ending) <= 0)
+                            // The rest of a session begun before the range is left out with it: its times would run from an unset start.
+                            if (tempTime.CompareTo(starting) >= 0 && tempTime.CompareTo(ending) <= 0 && (tempCode == 1 || singleSession.eventList.Count > 0))
                             {
                                 allEventsList.Add(tempCode);
 
