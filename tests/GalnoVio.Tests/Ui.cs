@@ -98,5 +98,41 @@ namespace GalnoVio.Tests
         {
             return Run(() => { MainForm form = new MainForm(); form.Show(); Pump(); return form; });
         }
+
+        // The other modal dialogs are answered too: a MessageBox.Show box is closed with OK (its text goes to Dialogs),
+        // a file dialog is accepted with the file name it offers, or with FileName when that is set ("": cancelled).
+        public static string FileName;
+        static readonly bool otherDialogs = AnswerOtherDialogs();
+
+        static bool AnswerOtherDialogs()
+        {
+            const System.Reflection.BindingFlags hidden = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            queue.Add(() =>
+            {
+                System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+                timer.Tick += delegate
+                {
+                    foreach (Form open in Application.OpenForms)
+                    {
+                        if (open.GetType().Name == "MessageBoxForm")
+                        {
+                            Dialogs.Add((string)open.GetType().GetField("msgbox_text", hidden).GetValue(open));
+                            open.DialogResult = DialogResult.OK;
+                            return;
+                        }
+                        if (open.GetType().Name == "DialogForm" && open.Visible)
+                        {
+                            object dialog = open.GetType().GetField("owner", hidden).GetValue(open);
+                            if (FileName != null && FileName != "")
+                                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", hidden).GetValue(dialog)).Text = FileName;
+                            ((Button)typeof(FileDialog).GetField(FileName == "" ? "cancelButton" : "openSaveButton", hidden).GetValue(dialog)).PerformClick();
+                            return;
+                        }
+                    }
+                };
+                timer.Start();
+            });
+            return true;
+        }
     }
 }
