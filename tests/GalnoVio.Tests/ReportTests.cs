@@ -134,7 +134,9 @@ namespace GalnoVio.Tests
                     Ui.Find<Button>(form, "patientButton").PerformClick();
                     Ui.Find<Button>(form, "patientViewComplianceButton").PerformClick();
                     ShowDetailPage(form);
-                    Ui.Find<Button>(form, "patientreportComplianceDetailButton").PerformClick();
+                    Button open = Ui.Find<Button>(form, "patientreportComplianceDetailButton");
+                    Assert.True(open.Parent.ClientRectangle.Contains(open.Bounds));  // to be seen and clicked
+                    open.PerformClick();
                     Assert.Equal(MainForm.str_TAB_NAME_COMPLIANCE_SUMMARY_REPORT, Tab(form));
                     string[] lines = Ui.Find<TextBox>(form, "tbEventsSumRep").Lines.Where(l => l.Trim() != "").ToArray();
                     Assert.Equal(5, lines.Count(l => l.StartsWith("Session # ")));
@@ -301,6 +303,13 @@ namespace GalnoVio.Tests
                     Ui.Pump(300);
                     Assert.Equal(form.invalidSelection, Ui.Dialogs.Last());
                     Assert.Equal(MainForm.str_TAB_NAME_PATIENT_DB, Tab(form));
+
+                    // The device's report on the Welcome page offers no deleting.
+                    Ui.Find<Button>(form, "backButton").PerformClick();
+                    Ui.Find<Button>(form, "patientsetupbutton").PerformClick();
+                    Ui.Find<Button>(form, "welcomeRetrieveComplianceButton").PerformClick();
+                    Assert.Equal(MainForm.str_TAB_NAME_PATIENT_REPORT, Tab(form));
+                    Assert.False(delete.Visible);
                     form.Dispose();
                 });
             }
