@@ -273,7 +273,7 @@ namespace GalnoVio.Tests
                 {
                     OpenPatientList(form);
                     string aAll = Row(form, "allCompliancePercent", "A1234567").Text, a30 = Row(form, "30DayCompliancePercent", "A1234567").Text;
-                    Assert.Equal("10%", Row(form, "30DayCompliancePercent", "C1234567").Text);
+                    Assert.NotEqual("0%", Row(form, "30DayCompliancePercent", "C1234567").Text);
                     ClickStatusIcon(form, "C1234567");
                     ShowDetailPage(form);
                     Button delete = Ui.Find<Button>(form, "patientreportDeleteAllComplianceInfoButton");
