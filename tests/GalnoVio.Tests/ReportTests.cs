@@ -177,13 +177,12 @@ namespace GalnoVio.Tests
                 Ui.Run(() =>
                 {
                     string device = Path.Combine(Ui.Scratch, "device.pdf"), stored = Path.Combine(Ui.Scratch, "stored.pdf");
-                    try
                     {
                         // The device's data, from the patient's side: summary, nights table, graphs of 4 nights (3 a page).
                         Ui.Find<Button>(form, "patientButton").PerformClick();
                         Ui.Find<Button>(form, "patientViewComplianceButton").PerformClick();
                         ShowDetailPage(form);
-                        Ui.FileName = device;
+                        PathDialog.Answer(device);
                         Ui.Find<Button>(form, "patientreportSaveReportAsPDFButton").PerformClick();
                         Assert.Equal(form.successSaveReport, Ui.Dialogs.Last());
                         Assert.Equal(4, Pages(device));
@@ -194,7 +193,7 @@ namespace GalnoVio.Tests
 
                         // Cancelled: no file, no message.
                         int shown = Ui.Dialogs.Count;
-                        Ui.FileName = "";
+                        PathDialog.Answer(null);
                         Ui.Find<Button>(form, "patientreportSaveReportAsPDFButton").PerformClick();
                         Assert.Equal(shown, Ui.Dialogs.Count);
 
@@ -204,17 +203,13 @@ namespace GalnoVio.Tests
                         OpenPatientList(form);
                         ClickStatusIcon(form, "B1234567");
                         ShowDetailPage(form);
-                        Ui.FileName = stored;
+                        PathDialog.Answer(stored);
                         Ui.Find<Button>(form, "patientreportSaveReportAsPDFButton").PerformClick();
                         Assert.True(Pages(stored) >= 4);
                         text = Run("pdftotext", "-layout \"" + stored + "\" -");
                         Assert.Contains("Usage Report B1234567", text);
                         Assert.Contains("Therapy Pressure Summary", text);
                         Assert.Contains("Compliance Summary B1234567", text);
-                    }
-                    finally
-                    {
-                        Ui.FileName = null;
                     }
                     form.Dispose();
                 });
@@ -240,7 +235,7 @@ namespace GalnoVio.Tests
                             Ui.Find<Button>(form, "patientButton").PerformClick();
                             Ui.Find<Button>(form, "patientViewComplianceButton").PerformClick();
                             ShowDetailPage(form);
-                            Ui.FileName = pdf;
+                            PathDialog.Answer(pdf);
                             Ui.Find<Button>(form, "patientreportSaveReportAsPDFButton").PerformClick();
                             Assert.Equal(form.successSaveReport, Ui.Dialogs.Last());
                             Assert.Equal(4, Pages(pdf));
@@ -254,7 +249,6 @@ namespace GalnoVio.Tests
                     }
                     finally
                     {
-                        Ui.FileName = null;
                         language.SelectedIndex = 0;
                     }
                     form.Dispose();

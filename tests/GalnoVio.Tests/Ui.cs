@@ -29,6 +29,7 @@ namespace GalnoVio.Tests
             MainForm.strComplianceFolder = Path.Combine(Scratch, "compliance") + "/";
             Thread thread = new Thread(() =>
             {
+                Application.ThreadException += (s, e) => fault = e.Exception; // instead of Mono's closing of every form
                 System.Windows.Forms.Timer dialogs = new System.Windows.Forms.Timer { Interval = 100 };
                 dialogs.Tick += delegate { AnswerDialogs(); };
                 dialogs.Start();
@@ -39,7 +40,8 @@ namespace GalnoVio.Tests
             thread.Start();
         }
 
-        // The texts of the message boxes shown so far; each is answered with Answer (Yes, No or OK; OK where it has no such button).
+        // The texts of the message boxes shown so far; each is answered with Answer (Yes, No or OK; OK where it has no such button;
+        // a MessageBox.Show box with OK).
         public static readonly List<string> Dialogs = new List<string>();
         public static string Answer = "Yes";
 
@@ -54,8 +56,16 @@ namespace GalnoVio.Tests
                     ((Button)(button.Length > 0 ? button[0] : open.Controls.Find("OKButton", true)[0])).PerformClick();
                     return;
                 }
+                if (open.GetType().Name == "MessageBoxForm") // MessageBox.Show: closed with OK
+                {
+                    Dialogs.Add((string)open.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(open));
+                    open.DialogResult = DialogResult.OK;
+                    return;
+                }
             }
         }
+
+        static Exception fault; // an exception that the program let through to WinForms fails the test
 
         public static T Run<T>(Func<T> f)
         {
@@ -64,6 +74,7 @@ namespace GalnoVio.Tests
             ManualResetEvent done = new ManualResetEvent(false);
             queue.Add(() => { try { result = f(); } catch (Exception e) { error = e; } done.Set(); });
             done.WaitOne();
+            if (error == null) { error = fault; fault = null; }
             if (error != null) throw new Exception("on the UI thread", error);
             return result;
         }
@@ -101,43 +112,15 @@ namespace GalnoVio.Tests
         // A shown MainForm, as Program.Main starts it.
         public static MainForm StartForm()
         {
-            return Run(() => { MainForm form = new MainForm(); form.Show(); Pump(); return form; });
-        }
-
-        // The other modal dialogs are answered too: a MessageBox.Show box is closed with OK (its text goes to Dialogs),
-        // a file dialog is accepted with the file name it offers, or with FileName when that is set ("": cancelled).
-        public static string FileName;
-        static readonly bool otherDialogs = AnswerOtherDialogs();
-
-        static bool AnswerOtherDialogs()
-        {
-            const System.Reflection.BindingFlags hidden = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
-            queue.Add(() =>
+            return Run(() =>
             {
-                System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
-                timer.Tick += delegate
-                {
-                    foreach (Form open in Application.OpenForms)
-                    {
-                        if (open.GetType().Name == "MessageBoxForm")
-                        {
-                            Dialogs.Add((string)open.GetType().GetField("msgbox_text", hidden).GetValue(open));
-                            open.DialogResult = DialogResult.OK;
-                            return;
-                        }
-                        if (open.GetType().Name == "DialogForm" && open.Visible)
-                        {
-                            object dialog = open.GetType().GetField("owner", hidden).GetValue(open);
-                            if (FileName != null && FileName != "")
-                                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", hidden).GetValue(dialog)).Text = FileName;
-                            ((Button)typeof(FileDialog).GetField(FileName == "" ? "cancelButton" : "openSaveButton", hidden).GetValue(dialog)).PerformClick();
-                            return;
-                        }
-                    }
-                };
-                timer.Start();
+                MainForm form = new MainForm();
+                // The program has one form, the tests many: each one's folder watcher (an inotify instance, 128 at most) goes with it.
+                form.Disposed += delegate { ((IDisposable)typeof(MainForm).GetField("complianceFileWatcher", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form)).Dispose(); };
+                form.Show();
+                Pump();
+                return form;
             });
-            return true;
         }
     }
 
