@@ -523,7 +523,7 @@ namespace GalnoVio.Tests
         {
             Ui.Dialogs.Clear();
             Ui.Answer = "Yes";
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "pristine.sdf"), DbFile, true);
+            Ui.ResetDatabase();
         }
 
         static List<object[]> Rows(string sql, params object[] values)
