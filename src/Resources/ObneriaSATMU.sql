@@ -1,4 +1,4 @@
 CREATE TABLE patient (id uniqueidentifier NOT NULL PRIMARY KEY, fname nvarchar(255), lname nvarchar(255), phone nvarchar(255), street1 nvarchar(255), street2 nvarchar(255), city nvarchar(255), state nvarchar(255), zip nvarchar(255), email nvarchar(255), insurancename nvarchar(255), ipolicynumber nvarchar(255), iholdername nvarchar(255), irelationshiptopolicyholder nvarchar(255), iprescriptiondate nvarchar(255), birthdate nvarchar(255), igroupnumber nvarchar(255), gender nvarchar(255));
 CREATE TABLE cpaps (id uniqueidentifier NOT NULL PRIMARY KEY, serialnumber nvarchar(255), datesetup nvarchar(255), assigned nvarchar(255));
-CREATE TABLE reports (id uniqueidentifier NOT NULL PRIMARY KEY, reportdata image, percentcompliant nvarchar(255), percentcompliantlast30days nvarchar(255));
+CREATE TABLE reports (id uniqueidentifier NOT NULL PRIMARY KEY, reportdata image, percentcompliant int, percentcompliantlast30days int);
 CREATE TABLE prescriptionsettings (id uniqueidentifier NOT NULL PRIMARY KEY, pressure nvarchar(255), datesetup nvarchar(255), ramppressure nvarchar(255), ramptime nvarchar(255));

@@ -3,6 +3,7 @@
 using System.Collections;
 using System.Collections.Generic;
 using System.Data.Common;
+using System.Globalization;
 using Mono.Data.Sqlite;
 
 namespace System.Data.SqlServerCe
@@ -10,6 +11,7 @@ namespace System.Data.SqlServerCe
     public class SqlCeConnection : DbConnection
     {
         SqliteConnection c;
+        static SqlCeConnection() { SqliteFunction.RegisterFunction(typeof(DateCollation)); }
         public SqlCeConnection(string connectionString) { c = new SqliteConnection(connectionString.Replace("|DataDirectory|", AppDomain.CurrentDomain.BaseDirectory).Replace('\\', '/')); }
         public override string ConnectionString { get { return c.ConnectionString; } set { c.ConnectionString = value; } }
         public override string Database { get { return c.Database; } }
@@ -22,6 +24,20 @@ namespace System.Data.SqlServerCe
         protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel) { return c.BeginTransaction(isolationLevel); }
         protected override DbCommand CreateDbCommand() { return new SqlCeCommand(c.CreateCommand(), this); }
         protected override void Dispose(bool disposing) { if (disposing) c.Dispose(); base.Dispose(disposing); }
+    }
+
+    // The date columns hold the program's M/D/YYYY text; SQL Server Compact orders a date column by date (cpaps.datesetup is
+    // declared COLLATE MDYDATE in the database file).
+    [SqliteFunction(Name = "MDYDATE", FuncType = FunctionType.Collation)]
+    class DateCollation : SqliteFunction
+    {
+        public override int Compare(string param1, string param2)
+        {
+            DateTime date1, date2;
+            DateTime.TryParse(param1, CultureInfo.InvariantCulture, DateTimeStyles.None, out date1);
+            DateTime.TryParse(param2, CultureInfo.InvariantCulture, DateTimeStyles.None, out date2);
+            return date1.CompareTo(date2);
+        }
     }
 
     // Keeps its own parameters (Mono.Data.Sqlite takes only its own sealed kind) and copies them in at execute time.

@@ -16,15 +16,15 @@ namespace GalnoVio.Tests
     public class DatabaseTests
     {
         // J23: the list shows every patient; each column button sorts by its column, first descending, then ascending,
-        // whatever column was sorted before.
+        // whatever column was sorted before; dates and percentages by their value, not their text.
         [Fact]
         public void PatientListShowsEveryPatientAndEachColumnButtonSortsByItsColumnAndTogglesTheOrder()
         {
             FreshDatabase();
-            AddPatient("Ann", "Adams", "S2", "2/1/2024", "40", "35");
-            AddPatient("Ben", "Baker", "S4", "1/1/2024", "20", "15");
-            AddPatient("Cid", "Clark", "S1", "4/1/2024", "30", "25");
-            AddPatient("Dee", "Dunn", "S3", "3/1/2024", "10", "75");
+            AddPatient("Ann", "Adams", "S2", "2/1/2024", "100", "35");
+            AddPatient("Ben", "Baker", "S4", "11/5/2023", "20", "5");
+            AddPatient("Cid", "Clark", "S1", "12/18/2024", "30", "25");
+            AddPatient("Dee", "Dunn", "S3", "10/1/2024", "9", "100");
             MainForm form = Ui.StartForm();
             Ui.Run(() =>
             {
@@ -32,9 +32,9 @@ namespace GalnoVio.Tests
                 Assert.Equal("4", Ui.Find<Label>(form, "patientdbTotalPatientsData").Text);
                 Assert.Equal("Ann Adams|Ben Baker|Cid Clark|Dee Dunn", Column(form, typeof(LinkLabel), ""));
                 Assert.Equal("S2|S4|S1|S3", Column(form, typeof(Label), "serial"));
-                Assert.Equal("2024-02-01|2024-01-01|2024-04-01|2024-03-01", Column(form, typeof(Label), "datesetup"));
-                Assert.Equal(" 40%| 20%| 30%| 10%", Column(form, typeof(Label), "allCompliancePercent"));
-                Assert.Equal("35%|15%|25%|75%", Column(form, typeof(Label), "30DayCompliancePercent"));
+                Assert.Equal("2024-02-01|2023-11-05|2024-12-18|2024-10-01", Column(form, typeof(Label), "datesetup"));
+                Assert.Equal(" 100%| 20%| 30%| 9%", Column(form, typeof(Label), "allCompliancePercent"));
+                Assert.Equal("35%|5%|25%|100%", Column(form, typeof(Label), "30DayCompliancePercent"));
                 Assert.Equal(4, Panel(form).Controls.OfType<Button>().Count(b => b.Name.StartsWith("statusBar")));
                 Assert.All(Panel(form).Controls.OfType<LinkLabel>(), l => Assert.True(l.Height >= l.PreferredHeight, "the name's line fits whole: it is drawn"));
 
