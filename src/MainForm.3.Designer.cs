@@ -296,7 +296,7 @@ namespace NorraLix
             this.reviewEPRLabel.ForeColor = System.Drawing.Color.White;
             this.reviewEPRLabel.Location = new System.Drawing.Point(10, 95);
             this.reviewEPRLabel.Name = "reviewEPRLabel";
-            this.reviewEPRLabel.Size = new System.Drawing.Size(175, 15);
+            this.reviewEPRLabel.Size = new System.Drawing.Size(175, 16);
             this.reviewEPRLabel.TabIndex = 140;
             this.reviewEPRLabel.Text = "EPRx";
             this.reviewEPRLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -317,7 +317,7 @@ namespace NorraLix
             this.reviewMaxPressureLabel.ForeColor = System.Drawing.Color.White;
             this.reviewMaxPressureLabel.Location = new System.Drawing.Point(10, 70);
             this.reviewMaxPressureLabel.Name = "reviewMaxPressureLabel";
-            this.reviewMaxPressureLabel.Size = new System.Drawing.Size(175, 15);
+            this.reviewMaxPressureLabel.Size = new System.Drawing.Size(175, 16);
             this.reviewMaxPressureLabel.TabIndex = 138;
             this.reviewMaxPressureLabel.Text = "Max Target Pressurex";
             this.reviewMaxPressureLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -339,7 +339,7 @@ namespace NorraLix
             this.reviewMinPressureLabel.ForeColor = System.Drawing.Color.White;
             this.reviewMinPressureLabel.Location = new System.Drawing.Point(10, 45);
             this.reviewMinPressureLabel.Name = "reviewMinPressureLabel";
-            this.reviewMinPressureLabel.Size = new System.Drawing.Size(175, 15);
+            this.reviewMinPressureLabel.Size = new System.Drawing.Size(175, 16);
             this.reviewMinPressureLabel.TabIndex = 136;
             this.reviewMinPressureLabel.Text = "Min Target Pressurex";
             this.reviewMinPressureLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -407,7 +407,7 @@ namespace NorraLix
             this.reviewCompanyNameLabel.ForeColor = System.Drawing.Color.White;
             this.reviewCompanyNameLabel.Location = new System.Drawing.Point(ET_MAX_PRESS_SET, 224);
             this.reviewCompanyNameLabel.Name = "reviewCompanyNameLabel";
-            this.reviewCompanyNameLabel.Size = new System.Drawing.Size(140, 15);
+            this.reviewCompanyNameLabel.Size = new System.Drawing.Size(140, 16);
             this.reviewCompanyNameLabel.TabIndex = 132;
             this.reviewCompanyNameLabel.Text = "Company Namex";
             this.reviewCompanyNameLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -418,7 +418,7 @@ namespace NorraLix
             this.reviewEmailLabel.ForeColor = System.Drawing.Color.White;
             this.reviewEmailLabel.Location = new System.Drawing.Point(ET_MAX_PRESS_SET, 247);
             this.reviewEmailLabel.Name = "reviewEmailLabel";
-            this.reviewEmailLabel.Size = new System.Drawing.Size(140, 15);
+            this.reviewEmailLabel.Size = new System.Drawing.Size(140, 16);
             this.reviewEmailLabel.TabIndex = 129;
             this.reviewEmailLabel.Text = "Emailx";
             this.reviewEmailLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -429,7 +429,7 @@ namespace NorraLix
             this.reviewPhoneLabel.ForeColor = System.Drawing.Color.White;
             this.reviewPhoneLabel.Location = new System.Drawing.Point(16, 273);
             this.reviewPhoneLabel.Name = "reviewPhoneLabel";
-            this.reviewPhoneLabel.Size = new System.Drawing.Size(140, 15);
+            this.reviewPhoneLabel.Size = new System.Drawing.Size(140, 16);
             this.reviewPhoneLabel.TabIndex = 128;
             this.reviewPhoneLabel.Text = "Phonex";
             this.reviewPhoneLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -440,7 +440,7 @@ namespace NorraLix
             this.reviewRampFeatureLabel.ForeColor = System.Drawing.Color.White;
             this.reviewRampFeatureLabel.Location = new System.Drawing.Point(10, 130);
             this.reviewRampFeatureLabel.Name = "reviewRampFeatureLabel";
-            this.reviewRampFeatureLabel.Size = new System.Drawing.Size(175, 15);
+            this.reviewRampFeatureLabel.Size = new System.Drawing.Size(175, 16);
             this.reviewRampFeatureLabel.TabIndex = 118;
             this.reviewRampFeatureLabel.Text = "Ramp Featurex";
             this.reviewRampFeatureLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -491,7 +491,7 @@ namespace NorraLix
             this.reviewStartingRampPressureLabel.ForeColor = System.Drawing.Color.White;
             this.reviewStartingRampPressureLabel.Location = new System.Drawing.Point(10, 180);
             this.reviewStartingRampPressureLabel.Name = "reviewStartingRampPressureLabel";
-            this.reviewStartingRampPressureLabel.Size = new System.Drawing.Size(175, 15);
+            this.reviewStartingRampPressureLabel.Size = new System.Drawing.Size(175, 16);
             this.reviewStartingRampPressureLabel.TabIndex = 41;
             this.reviewStartingRampPressureLabel.Text = "Starting Ramp Presssurex";
             this.reviewStartingRampPressureLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -502,7 +502,7 @@ namespace NorraLix
             this.reviewRampTimeLabel.ForeColor = System.Drawing.Color.White;
             this.reviewRampTimeLabel.Location = new System.Drawing.Point(10, 155);
             this.reviewRampTimeLabel.Name = "reviewRampTimeLabel";
-            this.reviewRampTimeLabel.Size = new System.Drawing.Size(175, 15);
+            this.reviewRampTimeLabel.Size = new System.Drawing.Size(175, 16);
             this.reviewRampTimeLabel.TabIndex = 40;
             this.reviewRampTimeLabel.Text = "Ramp Timex";
             this.reviewRampTimeLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -513,7 +513,7 @@ namespace NorraLix
             this.reviewTherapyPressureLabel.ForeColor = System.Drawing.Color.White;
             this.reviewTherapyPressureLabel.Location = new System.Drawing.Point(10, ET_MIN_LEAK_LPM);
             this.reviewTherapyPressureLabel.Name = "reviewTherapyPressureLabel";
-            this.reviewTherapyPressureLabel.Size = new System.Drawing.Size(175, 15);
+            this.reviewTherapyPressureLabel.Size = new System.Drawing.Size(175, 16);
             this.reviewTherapyPressureLabel.TabIndex = 38;
             this.reviewTherapyPressureLabel.Text = "Starting Therapy Pressurex";
             this.reviewTherapyPressureLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;

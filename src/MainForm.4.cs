@@ -62,7 +62,7 @@ namespace NorraLix
             this.summaryCompanyNameLabel.ForeColor = System.Drawing.Color.White;
             this.summaryCompanyNameLabel.Location = new System.Drawing.Point(158, 156);
             this.summaryCompanyNameLabel.Name = "summaryCompanyNameLabel";
-            this.summaryCompanyNameLabel.Size = new System.Drawing.Size(130, 15);
+            this.summaryCompanyNameLabel.Size = new System.Drawing.Size(130, 16);
             this.summaryCompanyNameLabel.TabIndex = 135;
             this.summaryCompanyNameLabel.Text = "Company Namex";
             this.summaryCompanyNameLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -74,7 +74,7 @@ namespace NorraLix
             this.summaryEmailLabel.ForeColor = System.Drawing.Color.White;
             this.summaryEmailLabel.Location = new System.Drawing.Point(158, 181);
             this.summaryEmailLabel.Name = "summaryEmailLabel";
-            this.summaryEmailLabel.Size = new System.Drawing.Size(130, 15);
+            this.summaryEmailLabel.Size = new System.Drawing.Size(130, 16);
             this.summaryEmailLabel.TabIndex = 134;
             this.summaryEmailLabel.Text = "Emailx";
             this.summaryEmailLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -86,7 +86,7 @@ namespace NorraLix
             this.summaryPhoneLabel.ForeColor = System.Drawing.Color.White;
             this.summaryPhoneLabel.Location = new System.Drawing.Point(158, 206);
             this.summaryPhoneLabel.Name = "summaryPhoneLabel";
-            this.summaryPhoneLabel.Size = new System.Drawing.Size(130, 15);
+            this.summaryPhoneLabel.Size = new System.Drawing.Size(130, 16);
             this.summaryPhoneLabel.TabIndex = 133;
             this.summaryPhoneLabel.Text = "Phonex";
             this.summaryPhoneLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;

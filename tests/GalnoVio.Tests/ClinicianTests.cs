@@ -72,6 +72,17 @@ namespace GalnoVio.Tests
                            "MaxPressureReviewActual", "EPRReviewActual", "companyEmailReview", "companyPhoneReview", "companyNameReview" }.Select(n => Text(form, n)).ToArray();
         }
 
+        // Mono draws a label's caption only where its line, as measured, fits whole in the label's height.
+        static void AssertCaptionsFit(Control c)
+        {
+            foreach (Control child in c.Controls)
+            {
+                if (child is Label && child.Text != "")
+                    Assert.True(child.Height >= TextRenderer.MeasureText(child.Text, child.Font).Height, child.Name + " fits its line");
+                AssertCaptionsFit(child);
+            }
+        }
+
         // The prescription row the database holds for a serial number: pressure, ramp pressure, ramp time, date set up.
         static string[] Prescription(string serial)
         {
@@ -249,6 +260,7 @@ namespace GalnoVio.Tests
                     Assert.Equal(new[] { "10.0", "Enabled", "20", "7.0", min, max, ezex, "", "", "" }, Review(form));
                     Assert.Equal(type == "fixed" ? "Therapy Pressure" : "Starting Therapy Pressure", Text(form, "reviewTherapyPressureLabel"));
                     Assert.Equal("CPAP Settings (SN:" + device.State()["serial"] + ")", Text(form, "reviewReviewCpapSettingsGroupBox"));
+                    AssertCaptionsFit(Ui.Find<TabPage>(form, MainForm.str_TAB_NAME_REVIEW));
                     Click(form, "backButton");
                     Assert.Equal(MainForm.str_TAB_NAME_WELCOME, Tab(form));
                     form.Dispose();
@@ -337,6 +349,7 @@ namespace GalnoVio.Tests
                     Assert.Equal(MainForm.str_TAB_NAME_SUMMARY, Tab(form));
                     Assert.Equal(new[] { "12.5", "Enabled", "30", "8.0", "Sleep Clinic" },
                         new[] { "PressureSummaryLabel", "RampSummaryState", "RampTimeSummaryLabel", "RampPressureSummaryLabel", "companyNameSummary" }.Select(n => Text(form, n)));
+                    AssertCaptionsFit(Ui.Find<TabPage>(form, MainForm.str_TAB_NAME_SUMMARY));
 
                     Click(form, "buttonProgramCPAP");
                     Assert.Equal("The CPAP was updated successfully.", Ui.Dialogs.Last());
