@@ -130,7 +130,7 @@ namespace NorraLix
             loginChooseLanguageComboBox.SelectedIndex = -1;
             loginChooseLanguageComboBox.SelectedIndex = Array.IndexOf(languages, getLanguageFromRegistry());
             checkForNewComplianceFiles();
-            complianceFileWatcher.Path = strComplianceFolder;
+            complianceFileWatcher.Path = Path.GetFullPath(strComplianceFolder);
             tabControl1_SelectedIndexChanged(tabContro, EventArgs.Empty);
         }
 

@@ -26,7 +26,7 @@ namespace GalnoVio.Tests
                     Directory.Delete(dir, true);
             Directory.CreateDirectory(Path.Combine(Environment.GetEnvironmentVariable("HOME"), "Desktop"));
             ResetDatabase();
-            MainForm.strComplianceFolder = Path.Combine(Scratch, "compliance") + "/";
+            MainForm.strComplianceFolder = Scratch + "\\compliance\\"; // written as the program writes its own
             Thread thread = new Thread(() =>
             {
                 Application.ThreadException += (s, e) => fault = e.Exception; // instead of Mono's closing of every form
