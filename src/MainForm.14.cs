@@ -237,7 +237,7 @@ namespace NorraLix
             {
                 case str_TAB_NAME_PATIENT_REPORT:
                     loadingDBlabel.Text = loadingPatientReport + "...";
-                    if (previousTab == str_TAB_NAME_PATIENT || previousTab == "Welcome" || previousTab == str_TAB_NAME_COMPLIANCE_SUMMARY_REPORT)
+                    if (previousTab == str_TAB_NAME_PATIENT || previousTab == "Welcome" || previousTab == str_TAB_NAME_COMPLIANCE_SUMMARY_REPORT || bInFromClinicianWelcome)
                     {
                         patientreportDeleteAllComplianceInfoButton.Enabled = false;
                         patientreportDeleteAllComplianceInfoButton.Visible = false;
@@ -543,13 +543,13 @@ namespace NorraLix
                     }
                     txtHighHours.Text = over8HoursText;
 
-                    strLowCompliance = Settings.Default.iComplianceHoursLow.ToString();
-                    this.strMidCompliance = Settings.Default.iCiomplianceHourMid.ToString();
-                    this.strHighCompliance = Settings.Default.iComplianceHourHigh.ToString();
-
                     this.numComplianceHrLow.Value = Settings.Default.iComplianceHoursLow;
                     this.numComplianceHrMid.Value = Settings.Default.iCiomplianceHourMid;
                     this.numComplianceHrHigh.Value = Settings.Default.iComplianceHourHigh;
+
+                    strLowCompliance = Settings.Default.iComplianceHoursLow.ToString();
+                    this.strMidCompliance = Settings.Default.iCiomplianceHourMid.ToString();
+                    this.strHighCompliance = Settings.Default.iComplianceHourHigh.ToString();
 
                     numComplianceHrLow.Minimum = 1;
                     numComplianceHrLow.Maximum = ET_PRESSURE_CHANGE_HYPOPNEA;

@@ -297,13 +297,41 @@ namespace GalnoVio.Tests
                     Ui.Pump(300);
                     Assert.Equal(form.invalidSelection, Ui.Dialogs.Last());
                     Assert.Equal(MainForm.str_TAB_NAME_PATIENT_DB, Tab(form));
+                    form.Dispose();
+                });
+            }
+        }
 
-                    // The device's report on the Welcome page offers no deleting.
-                    Ui.Find<Button>(form, "backButton").PerformClick();
-                    Ui.Find<Button>(form, "patientsetupbutton").PerformClick();
-                    Ui.Find<Button>(form, "welcomeRetrieveComplianceButton").PerformClick();
-                    Assert.Equal(MainForm.str_TAB_NAME_PATIENT_REPORT, Tab(form));
-                    Assert.False(delete.Visible);
+        // The device's report, opened from the Welcome page, offers no deleting, also after a range is applied.
+        [Fact]
+        public void WelcomeReportOffersNoDeletingAlsoAfterARangeIsApplied()
+        {
+            using (new Device("--nights 3"))
+            {
+                MainForm form = Ui.StartForm();
+                Ui.Run(() =>
+                {
+                    try
+                    {
+                        Ui.SetSetting("isClinician", true);
+                        Ui.Find<Button>(form, "clinicianButton").PerformClick();
+                        Ui.Find<Button>(form, "patientsetupbutton").PerformClick();
+                        Ui.Find<Button>(form, "welcomeRetrieveComplianceButton").PerformClick();
+                        Assert.Equal(MainForm.str_TAB_NAME_PATIENT_REPORT, Tab(form));
+                        ShowDetailPage(form);
+                        Button delete = Ui.Find<Button>(form, "patientreportDeleteAllComplianceInfoButton");
+                        Assert.False(delete.Visible);
+                        Ui.Find<Button>(form, "buttonReportRange").PerformClick();
+                        Ui.Find<RadioButton>(form, "rbLastWeek").PerformClick();
+                        Ui.Find<Button>(form, "buttonMakeDateRangePerminent").PerformClick();
+                        Assert.Equal(MainForm.str_TAB_NAME_PATIENT_REPORT, Tab(form));
+                        ShowDetailPage(form);
+                        Assert.False(delete.Visible);
+                    }
+                    finally
+                    {
+                        Ui.SetSetting("DateRangeType", 0);
+                    }
                     form.Dispose();
                 });
             }
@@ -414,6 +442,11 @@ namespace GalnoVio.Tests
                         NumericUpDown low = Ui.Find<NumericUpDown>(form, "numComplianceHrLow"), mid = Ui.Find<NumericUpDown>(form, "numComplianceHrMid"),
                             high = Ui.Find<NumericUpDown>(form, "numComplianceHrHigh");
                         Assert.Equal(new decimal[] { 4, 6, 8 }, new[] { low.Value, mid.Value, high.Value });
+                        low.Value = 5;
+                        Ui.Find<Button>(form, "buttonComplianceHoursCancel").PerformClick();
+                        Ui.Find<Button>(form, "buttonReportConfig").PerformClick();
+                        Assert.Equal(4, low.Value);
+                        Assert.Equal("Days between 4 and", Ui.Find<Label>(form, "txtLowtoMidHours").Text);
                         high.Value = 9;
                         mid.Value = 7;
                         low.Value = 5;
