@@ -699,7 +699,10 @@ namespace NorraLix
 
         public void runthis(string cmd)
         {
-            System.Diagnostics.Process.Start(cmd);
+            if (Type.GetType("Mono.Runtime") != null) // Mono's own shell open runs no URL opener: xdg-open hands the URL to the desktop
+                System.Diagnostics.Process.Start("xdg-open", cmd);
+            else
+                System.Diagnostics.Process.Start(cmd);
         }
         private void gui_FormClosing(object sender, FormClosingEventArgs e)
         {

@@ -83,6 +83,8 @@ namespace NorraLix
             rbLastMonth.Text = strDateRangeLastMonth;
             rbLastYear.Text = strDateRangeLastYear;
             rbSekectRange.Text = strDateRangeSelectRange;
+            if (iDeviceType != -1) // the title names the attached device, as reading its serial number does
+                Text = strSoftwareHeader + "    " + serialNumberText + ":  " + device_serialnumber;
         }
     }
 }

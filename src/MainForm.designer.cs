@@ -853,7 +853,8 @@ namespace NorraLix
 			tabContro.Controls.Add(setdaterange);
 			tabContro.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			tabContro.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-			tabContro.ItemSize = new System.Drawing.Size(57, 15);
+			tabContro.ItemSize = new System.Drawing.Size(0, 1);
+			tabContro.SizeMode = System.Windows.Forms.TabSizeMode.Fixed;
 			tabContro.Location = new System.Drawing.Point(ET_FLOW_LIM_PCT, 9);
 			tabContro.Margin = new System.Windows.Forms.Padding(0);
 			tabContro.Name = "tabContro";

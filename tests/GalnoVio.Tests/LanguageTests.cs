@@ -38,6 +38,29 @@ namespace GalnoVio.Tests
         }
 
         [Fact]
+        public void ChosenLanguageKeepsTheAttachedDevicesSerialNumberInTheTitle()
+        {
+            using (new Device())
+            {
+                MainForm form = Ui.StartForm();
+                Ui.Run(() =>
+                {
+                    Assert.Equal("Obneria CPAP Software    Serial Number:  A1234567", form.Text);
+                    try
+                    {
+                        Ui.Find<ComboBox>(form, "loginChooseLanguageComboBox").SelectedIndex = 2;
+                        Assert.Equal("Obneria CPAP-Software    Seriennummer:  A1234567", form.Text);
+                    }
+                    finally
+                    {
+                        Ui.Find<ComboBox>(form, "loginChooseLanguageComboBox").SelectedIndex = 0;
+                    }
+                    form.Dispose();
+                });
+            }
+        }
+
+        [Fact]
         public void EveryLanguageFillsTheComplianceHoursIntoItsTexts()
         {
             MainForm form = Ui.StartForm();
