@@ -244,7 +244,7 @@ namespace NorraLix
                 }
 
                 // gender
-                if (pgender.SelectedItem.ToString() != ptGender)
+                if (pgender.Text != ptGender)
                 {
                     return true;
                 }
@@ -256,7 +256,7 @@ namespace NorraLix
                 }
 
                 // ramppressure
-                if (pramppressure.Text != RXRampPressure + " cmH2O")
+                if (pramppressure.Text != (RXRampPressure == "" ? "" : int.Parse(RXRampPressure) > 3 ? RXRampPressure + " cmH2O" : disabledText))
                 {
                     return true;
                 }
@@ -423,7 +423,7 @@ namespace NorraLix
                 }
                 DbCommand cmd = conn.CreateCommand();
                 cmd = conn.CreateCommand();
-                cmd.CommandText = "Select serialnumber from cpaps where id=@id;";
+                cmd.CommandText = "Select serialnumber, datesetup, assigned from cpaps where id=@id;";
                 cmd.Parameters.Add(DBWrapper.CreateParameter("@id", System.Data.SqlDbType.UniqueIdentifier, id.Length, new Guid(id)));
                 using (DbDataReader rs = cmd.ExecuteReader())
                 {
@@ -450,6 +450,10 @@ namespace NorraLix
                                 cpapAttributesList.Add("");
                             }
                         }
+                    }
+                    else
+                    {
+                        cpapAttributesList.AddRange(new string[] { "", "", "" });
                     }
                 }
                 CPAPSerialNumber = cpapAttributesList[0];

@@ -340,6 +340,10 @@ namespace NorraLix
 
         // insert the rx (prescription settings). 
         int FileStart = fileData.Length - 88;
+        if (fileData.Length > 512 && cvtBytes(fileData, fileData.Length - 512, 1) == 0xCD && cvtBytes(fileData, fileData.Length - 511, 1) == 0xAB)
+        {
+          FileStart -= 512;
+        }
 
         therapyPressure = cvtBytes(fileData, FileStart + SHORT_CMD_TIMEOUT, 2);
         rampStartingPressure = cvtBytes(fileData, FileStart + SHORT_CMD_TIMEOUT + ET_PRESSURE_CHANGE_HYPOPNEA, 2);
@@ -362,7 +366,7 @@ namespace NorraLix
 
     private void OnChanged(object source, FileSystemEventArgs e)
     {
-      while (IsFileLocked(new FileInfo(e.FullPath)))
+      while (File.Exists(e.FullPath) && IsFileLocked(new FileInfo(e.FullPath)))
       {
         System.Threading.Thread.Sleep(500);
       }

@@ -4,6 +4,7 @@ using System.Configuration;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Mono.Data.Sqlite;
 using NorraLix;
@@ -144,6 +145,28 @@ namespace GalnoVio.Tests
                     Assert.Equal(p[16], Ui.Find<ComboBox>(form, "pgender").Text);
                     Assert.Equal(new DateTime(1960, 5, 17), Ui.Find<DateTimePicker>(form, "pbirthdate").Value.Date);
                     Assert.Equal(new DateTime(2024, 3, 9), Ui.Find<DateTimePicker>(form, "pprescriptiondate").Value.Date);
+                    Ui.Find<Button>(form, "backButton").PerformClick();
+                }
+                form.Dispose();
+            });
+        }
+
+        // An unchanged patient is not reported as changed: state and gender empty, ramp pressure empty or 3 (shown as disabled).
+        [Fact]
+        public void UnchangedPatientIsNotReportedAsChanged()
+        {
+            FreshDatabase();
+            string ann = AddPatient("Ann", "Adams", "S2", "2/1/2024", "40", "35");
+            string ben = AddPatient("Ben", "Baker", "S4", "1/1/2024", "20", "15");
+            Exec("update prescriptionsettings set pressure = '8', ramppressure = '3', ramptime = '10' where id = @p0", ben);
+            MainForm form = Ui.StartForm();
+            Ui.Run(() =>
+            {
+                OpenPatientDatabase(form);
+                foreach (string id in new[] { ann, ben })
+                {
+                    Open(form, id);
+                    Assert.False(form.changesToPatient(id));
                     Ui.Find<Button>(form, "backButton").PerformClick();
                 }
                 form.Dispose();
@@ -328,6 +351,22 @@ namespace GalnoVio.Tests
                 Assert.Single(Rows("select id from cpaps where serialnumber = 'A1234567'"));
                 string known = Rows("select id from cpaps where serialnumber = 'A1234567'")[0][0].ToString();
                 Assert.Equal(deviceEvents, Events(Data(known)));
+                // a file with the 512-byte trailer gives a known serial the same prescription as one without
+                object[] rx = Rows("select pressure, ramppressure, ramptime from prescriptionsettings where id = @p0", known)[0];
+                Exec("update prescriptionsettings set pressure = '', ramppressure = '', ramptime = '' where id = @p0", known);
+                Drop(folder + "A1234567 " + date + ".compliance", export.Concat(new byte[] { 0xCD, 0xAB }).Concat(new byte[510]).ToArray());
+                for (int i = 0; i < 100 && File.Exists(folder + "A1234567 " + date + ".compliance"); i++)
+                    Ui.Run(() => Ui.Pump(100));
+                Assert.Equal(rx, Rows("select pressure, ramppressure, ramptime from prescriptionsettings where id = @p0", known)[0]);
+                // a file gone before its turn (here deleted while the program is busy) does not hang the program
+                Task gone = Task.Run(() => Ui.Run(() =>
+                {
+                    Drop(folder + "Z9000003 " + date + ".compliance", export);
+                    System.Threading.Thread.Sleep(1000);
+                    File.Delete(folder + "Z9000003 " + date + ".compliance");
+                    Ui.Pump(500);
+                }));
+                Assert.True(gone.Wait(20000), "hangs on a file that is gone");
                 Ui.Run(() => form.Dispose());
 
                 File.WriteAllBytes(folder + "Z9000002 " + date + ".compliance", WithSerial(export, "Z9000002"));
