@@ -222,6 +222,7 @@ namespace NorraLix
                 catch (System.Exception except)
                 {
                     MessageBox.Show(except.ToString());
+                    return;
                 }
                 DbCommand cmd = dbConn.CreateCommand();
                 cmd.CommandText = "Select reportdata from reports where id = @id;";
@@ -235,7 +236,8 @@ namespace NorraLix
                     }
                     catch (System.Exception exc)
                     {
-                        Console.WriteLine(exc.ToString());
+                        MessageBox.Show(exc.ToString());
+                        return;
                     }
                 }
             }
@@ -244,7 +246,7 @@ namespace NorraLix
                  string dt;
                 string filenameDestination;
                 dt = DateTime.Now.Year.ToString() + "-" + DateTime.Now.Month.ToString() + "-" + DateTime.Now.Day.ToString();
-                filenameDestination = device_serialnumber + " " + dt + ".compliance";
+                filenameDestination = device_serialnumber.Replace("*", "X") + " " + dt + ".compliance";
                 
 
                 if (File.Exists(exportLocation + filenameDestination))
@@ -386,7 +388,7 @@ namespace NorraLix
                 btnDBSetupTestConnection.Visible = false;
             }
         }
-        public void UpdateAppConfigSetting(string key, string value, string section = "appSettings")
+        public bool UpdateAppConfigSetting(string key, string value, string section = "appSettings")
         {
             try 
             {
@@ -395,9 +397,10 @@ namespace NorraLix
                 appConfig.Save(ConfigurationSaveMode.Modified);
                 ConfigurationManager.RefreshSection(section);
             }
-            catch (Exception){}
+            catch (Exception ex){ MessageBox.Show(ex.ToString()); return false; }
+            return true;
         }
-        public void UpdateConnectionString(string key, string value, string provider)
+        public bool UpdateConnectionString(string key, string value, string provider)
         {
             try
             {
@@ -407,7 +410,8 @@ namespace NorraLix
                 appConfig.Save(ConfigurationSaveMode.Modified);
                 ConfigurationManager.RefreshSection("connectionStrings");
             }
-            catch (Exception){}
+            catch (Exception ex){ MessageBox.Show(ex.ToString()); return false; }
+            return true;
         }
 
         private bool PopulateDB(string connectionString)
@@ -549,9 +553,10 @@ namespace NorraLix
                 {
                     if (PopulateDB(builder.ConnectionString))
                     {
-                        UpdateConnectionString("SATMUConnectionString", builder.ConnectionString,"System.Data.SqlClient");
-                        UpdateAppConfigSetting("SqlMode", "Sql");
-                        switchTabs(str_TAB_NAME_LOG_IN);
+                        if (UpdateConnectionString("SATMUConnectionString", builder.ConnectionString,"System.Data.SqlClient") && UpdateAppConfigSetting("SqlMode", "Sql"))
+                        {
+                            switchTabs(str_TAB_NAME_LOG_IN);
+                        }
                     }
                 }
                 else
@@ -564,10 +569,12 @@ namespace NorraLix
             }
             else
             {
-                UpdateAppConfigSetting("SqlMode", "SqlCe");
+                bool saved = UpdateAppConfigSetting("SqlMode", "SqlCe");
                 string localDBPath = @"Data Source=|DataDirectory|\Resources\ObneriaPatientDatabase.sdf;";
-                UpdateConnectionString("SATMUConnectionString", localDBPath, "System.SqlServerCe.Client.3.5");
-                switchTabs(str_TAB_NAME_LOG_IN);
+                if (saved && UpdateConnectionString("SATMUConnectionString", localDBPath, "System.SqlServerCe.Client.3.5"))
+                {
+                    switchTabs(str_TAB_NAME_LOG_IN);
+                }
             }
 
         }
@@ -618,7 +625,7 @@ namespace NorraLix
             string dateString;
             string fileName;
             dateString = DateTime.Now.Year.ToString() + "-" + DateTime.Now.Month.ToString() + "-" + DateTime.Now.Day.ToString();
-            fileName = device_serialnumber + " " + dateString + ".compliance";
+            fileName = device_serialnumber.Replace("*", "X") + " " + dateString + ".compliance";
             if (File.Exists(exportLocation + fileName))
             {
                 File.Delete(exportLocation + fileName);

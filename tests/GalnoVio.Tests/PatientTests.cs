@@ -109,6 +109,22 @@ namespace GalnoVio.Tests
             Assert.Equal(int.Parse(device.State()["events"]), BitConverter.ToUInt16(data, 40));
         }
 
+        // The export of the device's stored compliance (no control calls it) with none stored shows the error and stops.
+        [Fact]
+        public void StoredComplianceExportWithNoneStoredShowsTheError()
+        {
+            using (DbConnection connection = DBWrapper.GetConnection())
+            {
+                connection.Open();
+                DbCommand command = connection.CreateCommand();
+                command.CommandText = "update reports set reportdata = null";
+                command.ExecuteNonQuery();
+            }
+            Ui.Dialogs.Clear();
+            Ui.Run(() => typeof(MainForm).GetMethod("SaveComplianceButton_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty }));
+            Assert.Single(Ui.Dialogs);
+        }
+
         [Fact]
         public void PatientFaultLogListsEachFaultOnceAndIsSavedOnTheDesktop()
         {
