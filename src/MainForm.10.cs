@@ -592,6 +592,7 @@ namespace NorraLix
 					catch (Exception x)
 					{
                         MessageBox.Show(x.ToString());
+                        return;
 					}
 
 					using (DbCommand cmd = cnn.CreateCommand())
@@ -637,6 +638,7 @@ namespace NorraLix
 					catch (Exception x)
 					{
 						MessageBox.Show(x.ToString());
+						return false;
 					}
 
 					DbCommand cmd = cnn.CreateCommand();

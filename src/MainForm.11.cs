@@ -1038,6 +1038,7 @@ namespace NorraLix
                 catch (Exception ex)
                 {
                     System.Windows.Forms.MessageBox.Show(ex.ToString());
+                    return;
                 }
 
                 //Query the database for reportdata from the revelent database login.

@@ -221,6 +221,7 @@ namespace NorraLix
                     catch (Exception ex)
                     {
                         MessageBox.Show(ex.ToString());
+                        return;
                     }
                     DbCommand cmd2 = conn.CreateCommand();
                     cmd2.CommandText = "update reports set reportdata=@reportdata, percentcompliant=@percentcompliant, percentcompliantlast30days=@percentcompliantlast30days where (id=@id);";

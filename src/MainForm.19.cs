@@ -519,6 +519,7 @@ namespace NorraLix
                 MessageBox.Show(Ex.ToString());
 
                 patientreportSaveReportAsPDFButton.Visible = false;
+                return false;
             }
 
             return true;
