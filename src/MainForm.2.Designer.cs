@@ -804,7 +804,7 @@ namespace NorraLix
             "Rhode Island",
             "South Carolina",
             "South Dakota",
-            "Tennessee\t",
+            "Tennessee",
             "Texas",
             "Utah",
             "Vermont",

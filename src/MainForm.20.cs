@@ -69,6 +69,7 @@ namespace NorraLix
             ToolTip theToolTip = new ToolTip();
             theToolTip.ShowAlways = true;
             theToolTip.SetToolTip(statusbutton, tt_viewPatientComplianceInfo);
+            statusbutton.Disposed += delegate { theToolTip.Dispose(); };
             patientDatabasePanel.Controls.Add(statusbutton);
         }
         #endregion
@@ -168,6 +169,7 @@ namespace NorraLix
             ToolTip theToolTip = new ToolTip();
             theToolTip.ShowAlways = true;
             theToolTip.SetToolTip(linkLabel1, tt_editPatientInfo);
+            linkLabel1.Disposed += delegate { theToolTip.Dispose(); };
             if (fullName == " ")
             {
                 fullName = createPatientText;
