@@ -143,7 +143,7 @@ namespace NorraLix
                     {
                         drawLineFromTo(cb, 1, xTemp, yTemp + pdfDefaultItemHeight / 2, xTemp, yTemp - pdfDefaultItemHeight / 2 - 1, tempStyle.color);
                     }
-                    else
+                    else if (tempStyle.left)
                     {
                         drawLineFromTo(cb, 1, xTemp, yTemp + pdfDefaultItemHeight / 2 + 1, xTemp, yTemp - pdfDefaultItemHeight / 2 - 1, tempStyle.color);
                     }
@@ -159,7 +159,7 @@ namespace NorraLix
                     {
                         drawLineFromTo(cb, 1, writableWidth, yTemp + pdfDefaultItemHeight / 2, writableWidth, yTemp - pdfDefaultItemHeight / 2 - 1, tempStyle.color);
                     }
-                    else
+                    else if (tempStyle.right)
                     {
                         drawLineFromTo(cb, 1, writableWidth, yTemp + pdfDefaultItemHeight / 2 + 1, writableWidth, yTemp - pdfDefaultItemHeight / 2 - 1, tempStyle.color);
                     }
