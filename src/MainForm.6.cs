@@ -246,7 +246,7 @@ namespace NorraLix
                 int counter_5 = 0;
                 DateTime endingDate = dr.ReportEndingDate;
                 DateTime startingDate = dr.ReportStartingDate;
-                if (dr.DateRangeType == 0)//select usage date range
+                if (dr.DateRangeType == 0 && allDaysList.Count > 0)//select usage date range
                 {
                     startingDate = allDaysList[0].day;
                 }
@@ -256,6 +256,7 @@ namespace NorraLix
                 {
                     days = 1;
                 }
+                percentPerCount = (float)99 / (float)(days);
 
                 while (count < days)
                 {
