@@ -169,6 +169,8 @@ namespace NorraLix
                     catch (Exception ex)
                     {
                         MessageBox.Show(ex.ToString());
+                        this.Cursor = Cursors.Default;
+                        return;
                     }
                     DbCommand cmd = conn.CreateCommand();
                     cmd.CommandText = "Select reportdata from reports where id = @id;";

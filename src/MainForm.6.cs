@@ -568,7 +568,7 @@ namespace NorraLix
                                             }
                                         case 6: //draw purple line for ramp
                                             {
-                                                int pos = (int)((float)(increment) * ((float)(allDaysList[index].sessionList[j].eventList[h].time - lastScanForFaultTime).Minutes / 60));
+                                                int pos = (int)((float)(increment) * ((float)(allDaysList[index].sessionList[j].eventList[h].time - lastScanForFaultTime).TotalMinutes / 60));
                                                 drawLineFromTo(cb, pdfDefaultItemHeight - 4, Position_List[scanForFaultX] + scanForFaultMinutes - position5, pointy, Position_List[scanForFaultX] + scanForFaultMinutes + pos - position5, pointy, Color.Purple);
                                                 break;
                                             }
@@ -784,7 +784,7 @@ namespace NorraLix
                             MemoryStream my_memory = new MemoryStream();
                             float temp = my_custom_graph.Size.Height / scaleSize;
                             pointy -= (int)temp;
-                            my_custom_graph.GetImage().Save(my_memory, ImageFormat.Png);
+                            using (System.Drawing.Image my_image = my_custom_graph.GetImage()) my_image.Save(my_memory, ImageFormat.Png);
                             addPNGToPDF(doc, my_memory.ToArray(), pointx, pointy);
                             pointy -= pdfDefaultItemHeight;
                             my_custom_graph.Dispose();

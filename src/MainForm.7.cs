@@ -96,6 +96,7 @@ namespace NorraLix
             catch (System.Exception x)
             {
                 Console.WriteLine(x.ToString());
+                yTemp -= pdfDefaultItemHeight;
             }
         }
 
@@ -173,6 +174,7 @@ namespace NorraLix
             catch (System.Exception x)
             {
                 Console.WriteLine(x.ToString());
+                yTemp -= pdfDefaultItemHeight;
             }
         }
 
@@ -213,7 +215,7 @@ namespace NorraLix
                 }
                 ind = i;
             }
-            for (int i = ind; i > 0; i--)
+            for (int i = ind; i >= 0; i--)
             {
                 ppl[i].Y = cd;
             }

@@ -489,7 +489,7 @@ namespace NorraLix
             Panel patientReportSummaryPanel = findPanel("reportSummaryPanel", patientReportSummaryPage);
             Panel patientReportDetailPanel = findPanel("reportDetailPanel", patientReportDetailPage);
 
-            Font normalFont = new Font("Helvettica", 8.25f);
+            Font normalFont = new Font("Helvetica", 8.25f);
 
             marginX = 10;
             marginY = 10;

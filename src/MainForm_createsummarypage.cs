@@ -344,7 +344,7 @@ namespace NorraLix
                     else { gbTherapyPressure.Height = 2 * iLineHeight; }
                 }
 
-                defaultFont = new Font("Helvettica", fontSize);
+                defaultFont = new Font("Helvetica", fontSize);
                 this.addItemToReport(panSummaryGraph, gbTherapyPressure, x, y);
                 y += gbTherapyPressure.Size.Height;
 
