@@ -246,7 +246,7 @@ namespace NorraLix
                 int counter_5 = 0;
                 DateTime endingDate = dr.ReportEndingDate;
                 DateTime startingDate = dr.ReportStartingDate;
-                if (dr.DateRangeType == 0)//select usage date range
+                if (dr.DateRangeType == 0 && allDaysList.Count > 0)//select usage date range
                 {
                     startingDate = allDaysList[0].day;
                 }
@@ -256,6 +256,7 @@ namespace NorraLix
                 {
                     days = 1;
                 }
+                percentPerCount = (float)99 / (float)(days);
 
                 while (count < days)
                 {
@@ -567,7 +568,7 @@ namespace NorraLix
                                             }
                                         case 6: //draw purple line for ramp
                                             {
-                                                int pos = (int)((float)(increment) * ((float)(allDaysList[index].sessionList[j].eventList[h].time - lastScanForFaultTime).Minutes / 60));
+                                                int pos = (int)((float)(increment) * ((float)(allDaysList[index].sessionList[j].eventList[h].time - lastScanForFaultTime).TotalMinutes / 60));
                                                 drawLineFromTo(cb, pdfDefaultItemHeight - 4, Position_List[scanForFaultX] + scanForFaultMinutes - position5, pointy, Position_List[scanForFaultX] + scanForFaultMinutes + pos - position5, pointy, Color.Purple);
                                                 break;
                                             }
@@ -783,7 +784,7 @@ namespace NorraLix
                             MemoryStream my_memory = new MemoryStream();
                             float temp = my_custom_graph.Size.Height / scaleSize;
                             pointy -= (int)temp;
-                            my_custom_graph.GetImage().Save(my_memory, ImageFormat.Png);
+                            using (System.Drawing.Image my_image = my_custom_graph.GetImage()) my_image.Save(my_memory, ImageFormat.Png);
                             addPNGToPDF(doc, my_memory.ToArray(), pointx, pointy);
                             pointy -= pdfDefaultItemHeight;
                             my_custom_graph.Dispose();

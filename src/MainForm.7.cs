@@ -96,6 +96,7 @@ namespace NorraLix
             catch (System.Exception x)
             {
                 Console.WriteLine(x.ToString());
+                yTemp -= pdfDefaultItemHeight;
             }
         }
 
@@ -143,7 +144,7 @@ namespace NorraLix
                     {
                         drawLineFromTo(cb, 1, xTemp, yTemp + pdfDefaultItemHeight / 2, xTemp, yTemp - pdfDefaultItemHeight / 2 - 1, tempStyle.color);
                     }
-                    else
+                    else if (tempStyle.left)
                     {
                         drawLineFromTo(cb, 1, xTemp, yTemp + pdfDefaultItemHeight / 2 + 1, xTemp, yTemp - pdfDefaultItemHeight / 2 - 1, tempStyle.color);
                     }
@@ -159,7 +160,7 @@ namespace NorraLix
                     {
                         drawLineFromTo(cb, 1, writableWidth, yTemp + pdfDefaultItemHeight / 2, writableWidth, yTemp - pdfDefaultItemHeight / 2 - 1, tempStyle.color);
                     }
-                    else
+                    else if (tempStyle.right)
                     {
                         drawLineFromTo(cb, 1, writableWidth, yTemp + pdfDefaultItemHeight / 2 + 1, writableWidth, yTemp - pdfDefaultItemHeight / 2 - 1, tempStyle.color);
                     }
@@ -173,6 +174,7 @@ namespace NorraLix
             catch (System.Exception x)
             {
                 Console.WriteLine(x.ToString());
+                yTemp -= pdfDefaultItemHeight;
             }
         }
 
@@ -213,7 +215,7 @@ namespace NorraLix
                 }
                 ind = i;
             }
-            for (int i = ind; i > 0; i--)
+            for (int i = ind; i >= 0; i--)
             {
                 ppl[i].Y = cd;
             }
