@@ -67,7 +67,7 @@ namespace NorraLix
                         stickArray[shiftedHour + thisMinute].Y = 50;
                         stickArray[shiftedHour + thisMinute].Tag = allDaysList[iDay].sessionList[iSession].eventList[j].eventLength;
 
-                        for (int k = 1; k < allDaysList[iDay].sessionList[iSession].eventList[j].eventLength / 60; k++)
+                        for (int k = 1; k < allDaysList[iDay].sessionList[iSession].eventList[j].eventLength / 60 && shiftedHour + thisMinute + -1 * k >= 0; k++)
                         {
                             stickArray[shiftedHour + thisMinute + -1 * k].Y = 50;
                         }
@@ -82,7 +82,7 @@ namespace NorraLix
                         myPointPairListAp[shiftedHour + thisMinute].Y = 3;
                         myPointPairListAp[shiftedHour + thisMinute].Tag = allDaysList[iDay].sessionList[iSession].eventList[j].eventLength;
 
-                        for (int k = 1; k < allDaysList[iDay].sessionList[iSession].eventList[j].eventLength / 60; k++)
+                        for (int k = 1; k < allDaysList[iDay].sessionList[iSession].eventList[j].eventLength / 60 && shiftedHour + thisMinute + -1 * k >= 0; k++)
                         {
                             myPointPairListAp[shiftedHour + thisMinute + -1 * k].Y = 3;
                         }
@@ -168,7 +168,7 @@ namespace NorraLix
                         String strTag;
                         strTag = allDaysList[iDay].sessionList[iSession].eventList[j].time.ToString("d") + " " + allDaysList[iDay].sessionList[iSession].eventList[j].time.Hour.ToString(TESTER_NOOP) + ":" + allDaysList[iDay].sessionList[iSession].eventList[j].time.Minute.ToString(TESTER_NOOP);
                         strHypoStart.Add(strTag);
-                        dActPressure = allDaysList[iDay].sessionList[iSession].eventList[j].ByteFive / 10;
+                        dActPressure = allDaysList[iDay].sessionList[iSession].eventList[j].ByteFive / 10.0;
                         for (int iShifted = shiftedHour + thisMinute; iShifted < myPointPairListAct.Count; iShifted++)
                         {
 
@@ -193,7 +193,7 @@ namespace NorraLix
                         for (int iShifted = shiftedHour + thisMinute; iShifted < myPointPairListMin.Count; iShifted++)
                         {
 
-                            myPointPairListMin[iShifted].Y = allDaysList[iDay].sessionList[iSession].eventList[j].ByteFive / 10;
+                            myPointPairListMin[iShifted].Y = allDaysList[iDay].sessionList[iSession].eventList[j].ByteFive / 10.0;
                         }
                     }
                     else if (myValue == NorraLix.MainForm.ET_MAX_PRESS_SET)
@@ -207,7 +207,7 @@ namespace NorraLix
                         for (int iShifted = shiftedHour + thisMinute; iShifted < myPointPairListMax.Count; iShifted++)
                         {
 
-                            myPointPairListMax[iShifted].Y = allDaysList[iDay].sessionList[iSession].eventList[j].ByteFive / 10;
+                            myPointPairListMax[iShifted].Y = allDaysList[iDay].sessionList[iSession].eventList[j].ByteFive / 10.0;
                         }
                     }
                     else if (myValue == NorraLix.MainForm.ET_PRESS_AVERAGE)
@@ -422,12 +422,13 @@ namespace NorraLix
                 for (int i = 0; i < strHypoEnd.Count; i++)
                 {
 
-                    myGraphPane.GraphObjList.Add(new ArrowObj(Color.DarkOrange, 20, iHypoStart[i], 0, iHypoStart[i], 20));
+                    if (i < iHypoStart.Count)
+                        myGraphPane.GraphObjList.Add(new ArrowObj(Color.DarkOrange, 20, iHypoStart[i], 0, iHypoStart[i], 20));
                     myGraphPane.GraphObjList.Add(new ArrowObj(Color.DarkRed, 20, iHypoEnd[i] + 2, 20, iHypoEnd[i] + 2, 0));
                 }
                 myGraphPane.Legend.FontSpec.Size = 15;
-                myCurve = myGraphPane.AddCurve(therapyStartText + ": " + strHypoStart[0], myPointPairListAp, Color.Orange, SymbolType.Triangle);
-                myCurve = myGraphPane.AddCurve(therapyEndText + ": " + strHypoEnd[strHypoEnd.Count - 1], myPointPairListAp, Color.DarkRed, SymbolType.TriangleDown);
+                myCurve = myGraphPane.AddCurve(therapyStartText + ": " + (strHypoStart.Count > 0 ? strHypoStart[0] : ""), myPointPairListAp, Color.Orange, SymbolType.Triangle);
+                myCurve = myGraphPane.AddCurve(therapyEndText + ": " + (strHypoEnd.Count > 0 ? strHypoEnd[strHypoEnd.Count - 1] : ""), myPointPairListAp, Color.DarkRed, SymbolType.TriangleDown);
                 myCurve.Tag = "Therapy Start Tag";
                 myCurve.YAxisIndex = 1;
 

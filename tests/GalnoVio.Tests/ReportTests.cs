@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using Mono.Data.Sqlite;
 using NorraLix;
 using Xunit;
 
@@ -84,6 +85,39 @@ namespace GalnoVio.Tests
         static int Pages(string pdf)
         {
             return int.Parse(Regex.Match(Run("pdfinfo", "\"" + pdf + "\""), @"Pages:\s+(\d+)").Groups[1].Value);
+        }
+
+        // Stores a patient whose device logged these events, each as minutes after today-5 00:00, event code and data byte.
+        static void StorePatient(string serial, params int[] events)
+        {
+            byte[] data = new byte[50 + 5 * events.Length / 3];
+            System.Text.Encoding.ASCII.GetBytes(serial).CopyTo(data, 2);
+            data[40] = (byte)(events.Length / 3);
+            for (int i = 0; i < events.Length; i += 3)
+            {
+                DateTime t = today.AddDays(-5).AddMinutes(events[i]);
+                int o = 50 + 5 * i / 3, date = (t.Year - 2000) << 9 | t.Month << 5 | t.Day, time = t.Hour << 11 | t.Minute << 5 | events[i + 1];
+                new byte[] { (byte)date, (byte)(date >> 8), (byte)time, (byte)(time >> 8), (byte)events[i + 2] }.CopyTo(data, o);
+            }
+            using (SqliteConnection c = new SqliteConnection("Data Source=" + DBWrapper.DBLocation().Replace('\\', '/')))
+            {
+                c.Open();
+                string id = Guid.NewGuid().ToString("D");
+                foreach (string sql in new[] { "insert into patient (id) values (@p0)", "insert into cpaps (id, serialnumber, datesetup, assigned) values (@p0, @p1, '', 'true')",
+                    "insert into reports (id, reportdata, percentcompliant, percentcompliantlast30days) values (@p0, @p2, 0, 0)", "insert into prescriptionsettings (id) values (@p0)" })
+                {
+                    SqliteCommand cmd = new SqliteCommand(sql, c);
+                    cmd.Parameters.Add(new SqliteParameter("@p0", id));
+                    cmd.Parameters.Add(new SqliteParameter("@p1", serial));
+                    cmd.Parameters.Add(new SqliteParameter("@p2", data));
+                    cmd.ExecuteNonQuery();
+                }
+            }
+        }
+
+        static ZedGraph.ZedGraphControl[] Graphs(MainForm form)
+        {
+            return All(Ui.Find<TabPage>(form, "patientReportDetailPage")).OfType<ZedGraph.ZedGraphControl>().ToArray();
         }
 
         [Fact]
@@ -574,6 +608,39 @@ namespace GalnoVio.Tests
                     form.Dispose();
                 });
             }
+        }
+
+        // A recording interrupted before its end joins the next session; split at the report's day start (17:00, as the
+        // sessions cover every hour), that session leaves a day with an end of therapy but no start: each day has its graph.
+        [Fact]
+        public void DailyGraphIsDrawnForADayWithoutATherapyStart()
+        {
+            MainForm form = Ui.StartForm();
+            StorePatient("A7654321", 1320, 1, 100, 2040, 2, 0, 2160, 1, 100, 3600, 1, 100, 4080, 2, 0, 4110, 1, 100, 5040, 2, 0);
+            Ui.Run(() =>
+            {
+                OpenPatientList(form);
+                ClickStatusIcon(form, "A7654321");
+                Assert.Equal(3, Graphs(form).Length);
+                form.Dispose();
+            });
+        }
+
+        // Pressures are logged in tenths of cmH2O: the graph shows 9.5, 4.5 and 15.5, not 9, 4 and 15.
+        [Fact]
+        public void DailyGraphShowsFractionalTherapyMinimumAndMaximumPressures()
+        {
+            MainForm form = Ui.StartForm();
+            StorePatient("A7654322", 1320, 1, 95, 1320, 13, 45, 1320, 14, 155, 1800, 2, 0);
+            Ui.Run(() =>
+            {
+                OpenPatientList(form);
+                ClickStatusIcon(form, "A7654322");
+                ZedGraph.CurveList curves = Graphs(form).Single().GraphPane.CurveList;
+                Assert.Equal(new[] { 9.5, 4.5, 15.5 }, new[] { form.strActPress, form.strMinPressAchieved, form.strMaxPressAchieved }
+                    .Select(name => Enumerable.Range(0, curves[name].Points.Count).Max(i => curves[name].Points[i].Y)));
+                form.Dispose();
+            });
         }
     }
 }
