@@ -72,8 +72,8 @@ namespace NorraLix
                 List<double> templist = new List<double>();
                 foreach (double d in SampleList)
                 {
-                    int oldint = (int)d;
-                    templist.Add((double)oldint);
+                    double olddouble = (double)d;
+                    templist.Add(olddouble);
                 }
 
                 templist.Sort();
@@ -93,8 +93,8 @@ namespace NorraLix
                 List<double> templist = new List<double>();
                 foreach (double d in SampleList)
                 {
-                    int oldint = (int)d;
-                    templist.Add((double)oldint);
+                    double olddouble = (double)d;
+                    templist.Add(olddouble);
                 }
 
                 templist.Sort();
@@ -126,12 +126,12 @@ namespace NorraLix
         {
             if (SampleList.Count == 0)
                 return 0;
-            List<int> templist = new List<int>();
+            List<double> templist = new List<double>();
 
             foreach (double d in SampleList)
             {
-                int oldint = (int)d;
-                templist.Add(oldint);
+                double olddouble = (double)d;
+                templist.Add(olddouble);
             }
 
             templist.Sort();
@@ -143,12 +143,12 @@ namespace NorraLix
         {
             if (SampleList.Count == 0)
                 return 0;
-            List<int> templist = new List<int>();
+            List<double> templist = new List<double>();
 
             foreach (double d in SampleList)
             {
-                int oldint = (int)d;
-                templist.Add(oldint);
+                double olddouble = (double)d;
+                templist.Add(olddouble);
             }
 
             templist.Sort();

@@ -567,7 +567,7 @@ namespace NorraLix
                                             }
                                         case 6: //draw purple line for ramp
                                             {
-                                                int pos = (int)((float)(increment) * ((float)(allDaysList[index].sessionList[j].eventList[h].time - lastScanForFaultTime).Minutes / 60));
+                                                int pos = (int)((float)(increment) * ((float)(allDaysList[index].sessionList[j].eventList[h].time - lastScanForFaultTime).TotalMinutes / 60));
                                                 drawLineFromTo(cb, pdfDefaultItemHeight - 4, Position_List[scanForFaultX] + scanForFaultMinutes - position5, pointy, Position_List[scanForFaultX] + scanForFaultMinutes + pos - position5, pointy, Color.Purple);
                                                 break;
                                             }

@@ -312,11 +312,12 @@ namespace NorraLix
 											break;
 										case EventList.ET_PRESSURE_RAMP_END:
 											{
-												int width = (int)(widthOfColumnForHours * ((allDaysList[iDayIndex].sessionList[k].eventList[l].time - pressureChange).Minutes / 60.0f));
+												int width = (int)(widthOfColumnForHours * ((allDaysList[iDayIndex].sessionList[k].eventList[l].time - pressureChange).TotalMinutes / 60.0f));
 												Label s = paintBackgroundWithText("", Color.Purple, xPoints[startX] + startMin - plusSpace, y + 2, width, defaultHeightOfItem - 4, ContentAlignment.MiddleLeft, defaultFont);
 												ToolTip tp = new ToolTip();
+												s.Disposed += delegate { tp.Dispose(); };
 												tp.ShowAlways = true;
-												tp.SetToolTip(s, rampLabelText + ": " + ((TimeSpan)(allDaysList[iDayIndex].sessionList[k].eventList[l].time - pressureChange)).Minutes + " " + strMin + ".  " + rampStartingAtText + " " + ((rampStartingPressure) / 10).ToString() + " cmH2O");
+												tp.SetToolTip(s, rampLabelText + ": " + ((TimeSpan)(allDaysList[iDayIndex].sessionList[k].eventList[l].time - pressureChange)).TotalMinutes + " " + strMin + ".  " + rampStartingAtText + " " + ((rampStartingPressure) / 10).ToString() + " cmH2O");
 												dataPanel.Controls.Add(s);
 											}
 											break;
@@ -327,6 +328,7 @@ namespace NorraLix
 												int apneaMin = (int)(widthOfColumnForHours * ((float)allDaysList[iDayIndex].sessionList[k].eventList[l].time.Minute / 60.0f));
 												Label s = paintBackgroundWithText("", Color.Red, xPoints[apneaX] + apneaMin - plusSpace, y + 2, width, defaultHeightOfItem - 4, ContentAlignment.MiddleLeft, defaultFont);
 												ToolTip tp = new ToolTip();
+												s.Disposed += delegate { tp.Dispose(); };
 												tp.ShowAlways = true;
 												tp.SetToolTip(s, apneaEventText);
 												dataPanel.Controls.Add(s);
@@ -390,6 +392,7 @@ namespace NorraLix
 								int endTimeMin = (int)(widthOfColumnForHours * ((float)allDaysList[iDayIndex].sessionList[k].endTime.Minute / 60.0f));
 								Label o = paintBackgroundWithText("", Color.Green, xPoints[startTimeX] + startTimeMin - plusSpace, y + 2, xPoints[endTimeX] - xPoints[startTimeX] + endTimeMin - startTimeMin, defaultHeightOfItem - 4, ContentAlignment.MiddleLeft, defaultFont);
 								ToolTip to = new ToolTip();
+								o.Disposed += delegate { to.Dispose(); };
 								to.ShowAlways = true;
 								to.SetToolTip(o, totalTimeText + ": " + allDaysList[iDayIndex].sessionList[k].totalSessionTime.Hours.ToString(TESTER_NOOP) + ":" + allDaysList[iDayIndex].sessionList[k].totalSessionTime.Minutes.ToString(TESTER_NOOP) + " " + totalApneaEventsText + ": " + (allDaysList[iDayIndex].sessionList[k].totalApneaEvents + allDaysList[iDayIndex].sessionList[k].totalHypopneaEvents).ToString());
 								dataPanel.Controls.Add(o);
@@ -541,6 +544,8 @@ namespace NorraLix
 			Graphics g = thisSizeLabel.CreateGraphics();
 			SizeF szf = new SizeF();
 			szf = g.MeasureString(text, defaultFont);
+			g.Dispose();
+			thisSizeLabel.Dispose();
 			return szf;
 		}
 
