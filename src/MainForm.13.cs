@@ -371,12 +371,6 @@ namespace NorraLix
                     }
                     else
                     {
-                        // Write it to the settings store
-                        GalnoVio.Properties.Settings.Default.companyEmailAddress = provider_Screen_complianceEmail;
-                        GalnoVio.Properties.Settings.Default.companyName = provider_Screen_companyName; 
-                        GalnoVio.Properties.Settings.Default.companyPhone = provider_Screen_phone; 
-                        GalnoVio.Properties.Settings.Default.Save();
-
                         if (provider_Screen_complianceEmail != "")
                         {
                             GalnoVio.Properties.Settings.Default.companyEmailAddress = provider_Screen_complianceEmail; 
@@ -417,6 +411,11 @@ namespace NorraLix
                             System.Windows.Forms.DialogResult dr = sb.TheResult;
                             if (dr == System.Windows.Forms.DialogResult.Yes)
                             {
+                                // Write the blank fields to the settings store
+                                GalnoVio.Properties.Settings.Default.companyEmailAddress = provider_Screen_complianceEmail;
+                                GalnoVio.Properties.Settings.Default.companyName = provider_Screen_companyName; 
+                                GalnoVio.Properties.Settings.Default.companyPhone = provider_Screen_phone; 
+                                GalnoVio.Properties.Settings.Default.Save();
                                 if (TheTetheredDeviceType() == DeviceType.TranscendAuto)
                                     switchTabs(str_TAB_NAME_SELECT_DEVICE_TYPE);
                                 else
@@ -432,7 +431,11 @@ namespace NorraLix
                         }
                         else
                         {
-
+                            // Write it to the settings store
+                            GalnoVio.Properties.Settings.Default.companyEmailAddress = provider_Screen_complianceEmail;
+                            GalnoVio.Properties.Settings.Default.companyName = provider_Screen_companyName; 
+                            GalnoVio.Properties.Settings.Default.companyPhone = provider_Screen_phone; 
+                            GalnoVio.Properties.Settings.Default.Save();
                             HintLabel.Text = "";
                             if (TheTetheredDeviceType() == DeviceType.TranscendAuto)
                                 switchTabs(str_TAB_NAME_SELECT_DEVICE_TYPE);

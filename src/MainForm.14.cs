@@ -378,7 +378,7 @@ namespace NorraLix
                         if (clinician_acclimationDuration == 0)
                         {
                             clinician_acclimationDuration = 5;					// default value if first time here.
-                            clinician_acclimationStartingPressure = 4;	// default value if first time here.
+                            clinician_acclimationStartingPressure = 40;	// default value if first time here.
                         }
                         // clinician_acclimationStartingPressure is kept below therapy pressure
                         if (clinician_pressuregoal <= clinician_acclimationStartingPressure)

@@ -217,7 +217,7 @@ namespace NorraLix
             {
                 results = doCmd(CMD_GET_CLINICIAN_CONFIG, "", "");
 
-                if (writeFullUserDef(EncodeUserFieldsIntoASingleString()) == true)
+                if (results == "OK" && writeFullUserDef(EncodeUserFieldsIntoASingleString()) == true)
                 {
                     this.writeToCpapProgressBar.Value = this.writeToCpapProgressBar.Maximum; //finish progress bar
 

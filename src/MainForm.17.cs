@@ -245,7 +245,7 @@ namespace NorraLix
         }
         private void UpdateAutoPAPPressureDisplay()
         {
-            switch (AUTOezexScreenValue)
+            switch (AUTOezexScreenValue / 10)
             {
                 case 3:
                     {

@@ -234,7 +234,7 @@ namespace NorraLix {
           totalFaultsGlobal = totalFaults;
           decodestring = decodestring + "-Header Data-" + "\n";
           decodestring = decodestring + "Header Pattern:   " + 	pat + "\n";
-          decodestring = decodestring + "Next Offset:      " + 	faultLog[2].ToString() + faultLog[3].ToString() + "\n";
+          decodestring = decodestring + "Next Offset:      " + 	buildWord(faultLog[2],faultLog[3]) + "\n";
           decodestring = decodestring + "Total Faults:     " + 	totalFaults + "\n";
           decodestring = decodestring + "Filled?:          " + 	initial + "\n\n";
           filled = faultLog[6] & 0x7F;
@@ -389,9 +389,9 @@ namespace NorraLix {
       					break;
       			}
       			if (Index == 20) {
-      				if (File1.Length > 32) {
-      					File1.Seek(-32, SeekOrigin.End);
-      					File2.Seek(-32, SeekOrigin.End);
+      				if (File1.Length > 20) {
+      					File1.Seek(-Math.Min(32, File1.Length), SeekOrigin.End);
+      					File2.Seek(-Math.Min(32, File2.Length), SeekOrigin.End);
       					File1.Read(Header1,0,32);
       					File2.Read(Header2,0,32);
 
@@ -404,6 +404,7 @@ namespace NorraLix {
       						isDifferent = false;
       					}
       				}
+      				else isDifferent = false; // the first 20 bytes were the whole file
       			}
       		}
       		File1.Close();
@@ -438,6 +439,7 @@ namespace NorraLix {
       			cvtPatternBytes( ref header, 38, 2, chk ); // checksum
       			outfile.Write( header, 0, hdrlen );
       			outfile.Write( cfg, 0, cfgLen );
+      			Array.Clear( cfg, 0, 12 ); // no stale clinician data where the time block is short
       			cfgLen = getCpapTimeBlock( ref cfg );
       			outfile.Write( cfg, 0, 12 );
       		}
@@ -484,7 +486,7 @@ namespace NorraLix {
       		"Number of Events      : 0x" + numEvents.ToString("X4") + "/" + numEvents.ToString() + "\r\n" +
       		"First Address to Fill : 0x" + firstAddress.ToString("X4") +"\r\n" +
       		"Demo Flag             : 0x" + demo.ToString("X4") +"\r\n" +
-      		"Signature             : 0x" + clinician_acclimationDuration.ToString("X8") + "\r\n\r\n";
+      		"Signature             : 0x" + pattern.ToString("X8") + "\r\n\r\n";
 
       	}
 
@@ -565,7 +567,7 @@ namespace NorraLix {
       							        break;
       							default:if ((event2 > 20) && (event2 < 30)) description += "because fault " + (event2 - 20) + " occurred.";
       								    else if (event2 > 29)
-      									 description += "because fault " + (event2 - 20 + 48).ToString().Substring(0, 1) + " #{(s-20+?0).chr} occurred.";
+      									 description += "because fault " + (event2 - 20) + " occurred.";
       						            break;
       						}
       						break;

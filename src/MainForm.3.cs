@@ -9,9 +9,10 @@ namespace NorraLix
 {
 	public partial class MainForm : System.Windows.Forms.Form
 	{
-		public void parseAndDisplayComplianceHeaderFile(ref byte[] temphdr)
+		public string parseAndDisplayComplianceHeaderFile(ref byte[] temphdr)
 		{
 			int offset = 0;
+			tempserial = "";
 			temprev = temphdr[offset++];   // get the structure revision level.
 			tempfilled = temphdr[offset++];  // get the filled flag
 			// The serial is read one byte per character from byte 2 until a zero byte or byte 34;
@@ -56,6 +57,7 @@ namespace NorraLix
 			allHeaderData += tempdemo.ToString("X4");
             
 			allHeaderData += "\r\n\r\n";        
+			return allHeaderData;
 		}   // end of the parseAndDisplayCompliance header routine.
 
 		public void parseAndDisplayEventsFile(byte[] data)   

@@ -985,7 +985,7 @@ namespace NorraLix
 
         public string providerFullStringData_cpap;
 
-        public const string CLINICIAN_PASSWORD = "juniper";
+        public static readonly string CLINICIAN_PASSWORD = System.Configuration.ConfigurationManager.AppSettings["ClinicianPassword"];
         public const string OBNERIA_EMAIL = "support@vendor.example";
 
         public int statedata_devicemode;

@@ -464,15 +464,40 @@ namespace GalnoVio.Tests
                     Assert.Equal(new[] { "Too much data to store. Please remove 6 characters." }, Ui.Dialogs);
                     Assert.Equal(MainForm.str_TAB_NAME_PROVIDER_INFO, Tab(form));
 
+                    Ui.SetSetting("companyName", "Sleep Clinic"); // as an earlier run of the wizard stored it
                     Provider(form, "", "", "");
                     Assert.False(warning.Visible);
                     Ui.Answer = "No";
                     Click(form, "nextButton");
                     Assert.Equal("Some fields are blank. Do you want to save them anyway?", Ui.Dialogs.Last());
                     Assert.Equal(MainForm.str_TAB_NAME_PROVIDER_INFO, Tab(form));
+                    Assert.Equal("Sleep Clinic", Ui.Setting("companyName"));
                     Ui.Answer = "Yes";
                     Click(form, "nextButton");
                     Assert.Equal(MainForm.str_TAB_NAME_THERAPY_PRESSURE, Tab(form));
+                    form.Dispose();
+                });
+            }
+        }
+
+        [Fact]
+        public void AutoPapSetupShowsTheDevicesEzexLevel()
+        {
+            using (Device device = new Device("--type auto"))
+            {
+                MainForm form = Welcome();
+                Ui.Run(() =>
+                {
+                    Ui.Answer = "Yes";
+                    Click(form, "welcomeCpapSettingsButton");
+                    Click(form, "reviewChangeCpapSettingsButton");
+                    for (int i = 0; i < 7; i++) Click(form, "nextButton"); // provider (blank: Yes), type, pressures, ramp: as the device holds them
+                    Assert.Equal(MainForm.str_TAB_NAME_SELECT_EZEX, Tab(form));
+                    Assert.True(Ui.Find<RadioButton>(form, "rbEZEX2").Checked);
+                    // no control is wired to this handler
+                    typeof(MainForm).GetMethod("reviewChangeAutoPAPSettingsButton_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                    Assert.Equal(MainForm.str_TAB_NAME_AUTOPAP_SETUP, Tab(form));
+                    Assert.True(Ui.Find<RadioButton>(form, "radbutEPR2").Checked);
                     form.Dispose();
                 });
             }
