@@ -317,7 +317,7 @@ namespace NorraLix
 												ToolTip tp = new ToolTip();
 												s.Disposed += delegate { tp.Dispose(); };
 												tp.ShowAlways = true;
-												tp.SetToolTip(s, rampLabelText + ": " + ((TimeSpan)(allDaysList[iDayIndex].sessionList[k].eventList[l].time - pressureChange)).TotalMinutes + " " + strMin + ".  " + rampStartingAtText + " " + ((rampStartingPressure) / 10).ToString() + " cmH2O");
+												tp.SetToolTip(s, rampLabelText + ": " + (int)((TimeSpan)(allDaysList[iDayIndex].sessionList[k].eventList[l].time - pressureChange)).TotalMinutes + " " + strMin + ".  " + rampStartingAtText + " " + ((rampStartingPressure) / 10).ToString() + " cmH2O");
 												dataPanel.Controls.Add(s);
 											}
 											break;
