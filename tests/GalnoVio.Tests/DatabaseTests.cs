@@ -592,7 +592,7 @@ namespace GalnoVio.Tests
             return rows;
         }
 
-        static void Exec(string sql, params object[] values)
+        internal static void Exec(string sql, params object[] values)
         {
             Rows(sql, values);
         }
@@ -603,7 +603,7 @@ namespace GalnoVio.Tests
         }
 
         // A patient row in the four tables, as the program would have stored it.
-        static string AddPatient(string fname, string lname, string serial, string datesetup, string all, string last30, string assigned = "true", byte[] data = null)
+        internal static string AddPatient(string fname, string lname, string serial, string datesetup, string all, string last30, string assigned = "true", byte[] data = null)
         {
             string id = Guid.NewGuid().ToString("D");
             Exec("insert into patient (id, fname, lname) values (@p0, @p1, @p2)", id, fname, lname);

@@ -113,13 +113,7 @@ namespace GalnoVio.Tests
         [Fact]
         public void StoredComplianceExportWithNoneStoredShowsTheError()
         {
-            using (DbConnection connection = DBWrapper.GetConnection())
-            {
-                connection.Open();
-                DbCommand command = connection.CreateCommand();
-                command.CommandText = "update reports set reportdata = null";
-                command.ExecuteNonQuery();
-            }
+            DatabaseTests.Exec("update reports set reportdata = null");
             Ui.Dialogs.Clear();
             Ui.Run(() => typeof(MainForm).GetMethod("SaveComplianceButton_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty }));
             Assert.Single(Ui.Dialogs);

@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using Mono.Data.Sqlite;
 using NorraLix;
 using Xunit;
 
@@ -99,20 +98,7 @@ namespace GalnoVio.Tests
                 int o = 50 + 5 * i / 3, date = (t.Year - 2000) << 9 | t.Month << 5 | t.Day, time = t.Hour << 11 | t.Minute << 5 | events[i + 1];
                 new byte[] { (byte)date, (byte)(date >> 8), (byte)time, (byte)(time >> 8), (byte)events[i + 2] }.CopyTo(data, o);
             }
-            using (SqliteConnection c = new SqliteConnection("Data Source=" + DBWrapper.DBLocation().Replace('\\', '/')))
-            {
-                c.Open();
-                string id = Guid.NewGuid().ToString("D");
-                foreach (string sql in new[] { "insert into patient (id) values (@p0)", "insert into cpaps (id, serialnumber, datesetup, assigned) values (@p0, @p1, '', 'true')",
-                    "insert into reports (id, reportdata, percentcompliant, percentcompliantlast30days) values (@p0, @p2, 0, 0)", "insert into prescriptionsettings (id) values (@p0)" })
-                {
-                    SqliteCommand cmd = new SqliteCommand(sql, c);
-                    cmd.Parameters.Add(new SqliteParameter("@p0", id));
-                    cmd.Parameters.Add(new SqliteParameter("@p1", serial));
-                    cmd.Parameters.Add(new SqliteParameter("@p2", data));
-                    cmd.ExecuteNonQuery();
-                }
-            }
+            DatabaseTests.AddPatient("", "", serial, "", "0", "0", "true", data);
         }
 
         static ZedGraph.ZedGraphControl[] Graphs(MainForm form)
