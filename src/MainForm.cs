@@ -15,8 +15,6 @@ using System.Data.Common;
 using Microsoft.Win32;
 using GalnoVio.Resources;
 
-using W3 = GalnoVio.Properties.Resources;
-
 namespace NorraLix
 {
     public partial class MainForm : Form
