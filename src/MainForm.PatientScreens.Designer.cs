@@ -2,7 +2,7 @@ namespace NorraLix
 {
     public partial class MainForm
     {
-        private void InitializeComponentPart2()
+        private void InitializePatientScreens()
         {
             this.loginPasswordReqLabel.Size = new System.Drawing.Size(113, 16);
             this.loginPasswordReqLabel.TabIndex = 14;

@@ -997,7 +997,7 @@ namespace NorraLix
 			loginPasswordReqLabel.ForeColor = System.Drawing.Color.White;
 			loginPasswordReqLabel.Location = new System.Drawing.Point(501, 346);
 			loginPasswordReqLabel.Name = "loginPasswordReqLabel";
-			InitializeComponentPart2();
+			InitializePatientScreens();
 			InitializeComponentPart3();
 			InitializeComponentPart4();
 			InitializeComponentPart5();
