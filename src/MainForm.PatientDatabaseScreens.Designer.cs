@@ -3,7 +3,7 @@ namespace NorraLix
     partial class MainForm
     {
 
-        private void InitializeComponentPart3()
+        private void InitializePatientDatabaseScreens()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
 

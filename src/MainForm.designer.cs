@@ -998,7 +998,7 @@ namespace NorraLix
 			loginPasswordReqLabel.Location = new System.Drawing.Point(501, 346);
 			loginPasswordReqLabel.Name = "loginPasswordReqLabel";
 			InitializePatientScreens();
-			InitializeComponentPart3();
+			InitializePatientDatabaseScreens();
 			InitializeComponentPart4();
 			InitializeComponentPart5();
 			InitializeComponentPart6();
