@@ -2,7 +2,7 @@ namespace NorraLix
 {
     public partial class MainForm : System.Windows.Forms.Form
     {
-        private void InitializeComponentPart4()
+        private void InitializeClinicianScreens()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
             this.welcomeViewFaultLogButton.Text = "View/Send Device Fault Log";

@@ -999,7 +999,7 @@ namespace NorraLix
 			loginPasswordReqLabel.Name = "loginPasswordReqLabel";
 			InitializePatientScreens();
 			InitializePatientDatabaseScreens();
-			InitializeComponentPart4();
+			InitializeClinicianScreens();
 			InitializeComponentPart5();
 			InitializeComponentPart6();
 			InitializeComponentPart7();
