@@ -19,7 +19,7 @@ namespace NorraLix
 {
   public partial class MainForm : Form
   {
-    private void InitializeComponentPart5()
+    private void InitializeRampAndSummaryScreens()
     {
       System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
        //

@@ -1000,7 +1000,7 @@ namespace NorraLix
 			InitializePatientScreens();
 			InitializePatientDatabaseScreens();
 			InitializeClinicianScreens();
-			InitializeComponentPart5();
+			InitializeRampAndSummaryScreens();
 			InitializeComponentPart6();
 			InitializeComponentPart7();
 			InitializeComponentPart8();
