@@ -15,7 +15,7 @@ namespace NorraLix
         /// <summary>
         /// The resource manager supplies each tab's background image.
         /// </summary>
-        private void InitializeComponentPart6()
+        private void InitializeAutoPapScreens()
         {
             System.ComponentModel.ComponentResourceManager resources =
                 new System.ComponentModel.ComponentResourceManager(typeof(MainForm));

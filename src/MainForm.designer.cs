@@ -1001,7 +1001,7 @@ namespace NorraLix
 			InitializePatientDatabaseScreens();
 			InitializeClinicianScreens();
 			InitializeRampAndSummaryScreens();
-			InitializeComponentPart6();
+			InitializeAutoPapScreens();
 			InitializeComponentPart7();
 			InitializeComponentPart8();
 		}
