@@ -6,7 +6,7 @@ namespace NorraLix
 {
 	public partial class MainForm : Form
 	{
-		private void InitializeComponentPart7()
+		private void InitializeReportAndSettingsScreens()
 		{
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
 			this.rbStartPress19.Click += new System.EventHandler(this.StartPressureRadioButton_Click);

@@ -1002,7 +1002,7 @@ namespace NorraLix
 			InitializeClinicianScreens();
 			InitializeRampAndSummaryScreens();
 			InitializeAutoPapScreens();
-			InitializeComponentPart7();
+			InitializeReportAndSettingsScreens();
 			InitializeComponentPart8();
 		}
     }
