@@ -15,7 +15,7 @@ namespace NorraLix
 		/// <summary>
 		/// Both file watchers raise OnChanged on the form's thread.
 		/// </summary>
-		private void InitializeComponentPart8() {
+		private void FinishLayout() {
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(NorraLix.MainForm));
 			this.rbLastYear.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, ((System.Drawing.FontStyle.Bold)), System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.rbLastYear.Location = new System.Drawing.Point(43, 172);

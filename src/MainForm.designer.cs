@@ -1003,7 +1003,7 @@ namespace NorraLix
 			InitializeRampAndSummaryScreens();
 			InitializeAutoPapScreens();
 			InitializeReportAndSettingsScreens();
-			InitializeComponentPart8();
+			FinishLayout();
 		}
     }
 }
