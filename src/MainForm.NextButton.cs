@@ -17,11 +17,11 @@ namespace NorraLix
             string dateString;
             dateString = System.DateTime.Today.Month.ToString() + "/" + System.DateTime.Today.Day.ToString() + "/" + System.DateTime.Today.Year.ToString();
 
-            float pressure_tmp = (float)((float)clinician_pressuregoal / 10f);
+            float pressure_tmp = (float)clinician_pressuregoal / 10f;
             string pressure = pressure_tmp.ToString("0.0");
 
             pressure += ":" + (clinician_cpap_pressureGoalMin / 10).ToString() + ":" + (clinician_cpap_pressureGoalMax / 10).ToString() + ":" + (clinician_cpap_EPR / 10).ToString();
-            string rampPressure = ((int)clinician_cpap_acclimationStartingPressure / 10).ToString();
+            string rampPressure = (clinician_cpap_acclimationStartingPressure / 10).ToString();
             insertCommand("update prescriptionsettings set pressure=@pressure, datesetup=@datesetup, ramppressure=@ramppressure, ramptime=@ramptime where id=@id;",
              id,
              DBWrapper.CreateParameter("@pressure", System.Data.SqlDbType.NVarChar, pressure.Length, pressure),

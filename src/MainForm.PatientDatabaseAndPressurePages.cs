@@ -450,7 +450,7 @@ namespace NorraLix
                 therapypressureTenthsTrackBar.Value = 0;
                 CPAPpressureScreenValue = 200;
             }
-            therapyPressureScreenPressureDisplayValue.Text = ((float)(CPAPpressureScreenValue / 10.0f)).ToString("#.0");
+            therapyPressureScreenPressureDisplayValue.Text = (CPAPpressureScreenValue / 10.0f).ToString("#.0");
         }
         private void UpdateStartPressurePage()
         {
@@ -509,7 +509,7 @@ namespace NorraLix
                 }
                 theValue = theValue + 10;
             }
-            StartPressureScreenPressureDisplayValue.Text = ((float)(AUTOpressureStartScreenValue / 10.0f)).ToString("#.0");
+            StartPressureScreenPressureDisplayValue.Text = (AUTOpressureStartScreenValue / 10.0f).ToString("#.0");
         }
         private void UpdateSelectEPR()
         {
