@@ -92,16 +92,16 @@ namespace NorraLix
 
         public static string getValueFromReg(string name)
         {
-            string ticketString = "";
+            string value = "";
             Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("Software\\Obneria");
 
             if (key != null)
             {
-                ticketString = key.GetValue(name).ToString();
+                value = key.GetValue(name).ToString();
                 key.Close();
             }
 
-            return ticketString;
+            return value;
         }
         private void switchTabs(string tabname)
         {
