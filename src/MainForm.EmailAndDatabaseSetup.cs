@@ -71,16 +71,16 @@ namespace NorraLix
                 
                 if (provider_cpap_complianceEmail != "")
                 {
-                    ObneriaMessageBox Form3 = new ObneriaMessageBox(mb_errorSendingEmailWithProvider + " " + provider_cpap_complianceEmail + "\n\n" + 
+                    ObneriaMessageBox messageBox = new ObneriaMessageBox(mb_errorSendingEmailWithProvider + " " + provider_cpap_complianceEmail + "\n\n" + 
                                                                         mb_fileLocatedAt + ": " + dtFilenameToSend + "\n\n" +
                                                                         except.Message.ToString(), "", "", "", strOKString);
-                    Form3.ShowDialog();
+                    messageBox.ShowDialog();
                 }
                 else
                 {
-                    ObneriaMessageBox Form3 = new ObneriaMessageBox(mb_errorSendingEmailWithOutProvider + "\n\n" + mb_fileLocatedAt + ": " + dtFilenameToSend + "\n\n" +
+                    ObneriaMessageBox messageBox = new ObneriaMessageBox(mb_errorSendingEmailWithOutProvider + "\n\n" + mb_fileLocatedAt + ": " + dtFilenameToSend + "\n\n" +
                                                                         except.Message.ToString(), "", "", "", strOKString);
-                    Form3.ShowDialog();
+                    messageBox.ShowDialog();
                 }
 
                 generateComplianceEmail.Enabled = false;
@@ -108,8 +108,8 @@ namespace NorraLix
             allInformation = allInformation + provider_cpap_companyName + "\n";
             allInformation = allInformation + provider_cpap_phone + "\n";
             allInformation = allInformation + provider_cpap_complianceEmail + "\n";
-            ObneriaMessageBox Form3 = new ObneriaMessageBox(allInformation, providerInformationText, "", "", strOKString);
-            Form3.ShowDialog();
+            ObneriaMessageBox messageBox = new ObneriaMessageBox(allInformation, providerInformationText, "", "", strOKString);
+            messageBox.ShowDialog();
         }
 
         private void saveFaultLog()
@@ -162,8 +162,8 @@ namespace NorraLix
             {
                 buttonProgramCPAP.Visible = false;
                 summaryPleaseWaitLabel.Visible = false;
-                ObneriaMessageBox Form3 = new ObneriaMessageBox(cpapSuccessfullyUpdatedText, "", "", "", strOKString);
-                Form3.ShowDialog();
+                ObneriaMessageBox messageBox = new ObneriaMessageBox(cpapSuccessfullyUpdatedText, "", "", "", strOKString);
+                messageBox.ShowDialog();
                 string IDPatient = getIDfromSerialNumber(device_serialnumber);
                 InsertRXDataWithNewDate(IDPatient);
                 writeToCpapProgressBar.Value = 0;
@@ -285,8 +285,8 @@ namespace NorraLix
                         System.IO.File.Delete(saveComplianceFile.FileName);
                     }
                     System.IO.File.Copy(exportLocation + filenameDestination, saveComplianceFile.FileName); // save the file where the user wants
-                    ObneriaMessageBox Form3 = new ObneriaMessageBox(fileSavedSuccessfully, "", "", "", strOKString);
-                    Form3.ShowDialog();
+                    ObneriaMessageBox messageBox = new ObneriaMessageBox(fileSavedSuccessfully, "", "", "", strOKString);
+                    messageBox.ShowDialog();
                 }
             }
         }
@@ -297,8 +297,8 @@ namespace NorraLix
             {
                 string theDBLocation = DBWrapper.DBLocation();
                 string dbLocationString = " DataBase = " + theDBLocation;
-                ObneriaMessageBox Form3 = new ObneriaMessageBox(dbLocationString, "", "", "", strOKString);
-                Form3.ShowDialog();
+                ObneriaMessageBox messageBox = new ObneriaMessageBox(dbLocationString, "", "", "", strOKString);
+                messageBox.ShowDialog();
             }
             else
             {
@@ -307,8 +307,8 @@ namespace NorraLix
                      strSoftwareVersion + "\nRev: " + REVISION + "\n" +
                      strDeviceAttached + ": " + strTheAttachedDevice();
 
-                ObneriaMessageBox Form3 = new ObneriaMessageBox(cl, "", "", "", strOKString);
-                Form3.ShowDialog();
+                ObneriaMessageBox messageBox = new ObneriaMessageBox(cl, "", "", "", strOKString);
+                messageBox.ShowDialog();
             }
         }
 

@@ -52,19 +52,19 @@ namespace NorraLix
                         //Copy the DB
                         string theDBFile = DBWrapper.DBLocation();
                         File.Copy(theDBFile, folderName + "\\" + DBFileName);
-                        ObneriaMessageBox TheboxA = new ObneriaMessageBox(databaseSaved, "", "", "", strOKString);
-                        TheboxA.ShowDialog();
+                        ObneriaMessageBox messageBox = new ObneriaMessageBox(databaseSaved, "", "", "", strOKString);
+                        messageBox.ShowDialog();
                     }
                     else
                     {
-                        ObneriaMessageBox TheboxA = new ObneriaMessageBox(strUserCanceledBackup, "", "", "", strOKString);
-                        TheboxA.ShowDialog();
+                        ObneriaMessageBox messageBox = new ObneriaMessageBox(strUserCanceledBackup, "", "", "", strOKString);
+                        messageBox.ShowDialog();
                     }
                 }
                 catch (Exception ex)
                 {
-                    ObneriaMessageBox TheboxA = new ObneriaMessageBox(errorBackingUpDatabase + ex.Message.ToString(), "", "", "", strOKString);
-                    TheboxA.ShowDialog();
+                    ObneriaMessageBox messageBox = new ObneriaMessageBox(errorBackingUpDatabase + ex.Message.ToString(), "", "", "", strOKString);
+                    messageBox.ShowDialog();
                 }
             }
         }
@@ -238,8 +238,8 @@ namespace NorraLix
                     int result = cmd2.ExecuteNonQuery();
                 }
                 switchTabs(str_TAB_NAME_PATIENT_DB);
-                ObneriaMessageBox TheboxA = new ObneriaMessageBox(mb_eraseComplianceFromDBSuccess, "", "", "", strOKString);
-                TheboxA.ShowDialog();
+                ObneriaMessageBox messageBox = new ObneriaMessageBox(mb_eraseComplianceFromDBSuccess, "", "", "", strOKString);
+                messageBox.ShowDialog();
             }
         }
         private void patientreportComplianceDetailButton_Click(object sender, System.EventArgs e)
@@ -337,8 +337,8 @@ namespace NorraLix
                 patientdbbutton.Enabled = true;
                 loadingDBlabel.Visible = false;
                 loadingdbbar.Visible = false;
-                ObneriaMessageBox TheboxE = new ObneriaMessageBox(patientSucessfullyRemoved, "", "", "", strOKString);
-                TheboxE.ShowDialog();
+                ObneriaMessageBox messageBox = new ObneriaMessageBox(patientSucessfullyRemoved, "", "", "", strOKString);
+                messageBox.ShowDialog();
                 switchTabs(str_TAB_NAME_PATIENT_DB);
             }
         }
@@ -353,8 +353,8 @@ namespace NorraLix
                 ReplaceSNwithBlank(currentPatientDetailID); // Blank out the patient's serial number
                 resetComboBoxControl(currentPatientDetailID);
                 removeSerialNumberButton.Enabled = false;
-                ObneriaMessageBox TheboxE = new ObneriaMessageBox(mb_removeSerialNumberSuccess, "", "", "", strOKString);
-                TheboxE.ShowDialog();
+                ObneriaMessageBox messageBox = new ObneriaMessageBox(mb_removeSerialNumberSuccess, "", "", "", strOKString);
+                messageBox.ShowDialog();
                 patientDetailButtons();
             }
         }
