@@ -192,9 +192,9 @@ namespace NorraLix
             }
             if (theData != null && theData.Length != 0)
             {
-                classDateRange dateTimePicker = new classDateRange();
-                startDate = dateTimePicker.ReportStartingDate;
-                endDate = dateTimePicker.ReportEndingDate;
+                classDateRange dateRange = new classDateRange();
+                startDate = dateRange.ReportStartingDate;
+                endDate = dateRange.ReportEndingDate;
                 setupStructures(theData);
                 Panel BGPanel = new System.Windows.Forms.Panel();
                 BGPanel.BackColor = Color.White;
