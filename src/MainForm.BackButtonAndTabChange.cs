@@ -291,7 +291,7 @@ namespace NorraLix
                     }
                     break;
                 case str_TAB_NAME_PATIENT_DB:
-                    totalButtonClicks &= 0;
+                    totalButtonClicks = 0;
                     enableBackAndNextButtons(true, false, false);
                     clearPatientDatabaseForm();
                     reloadDB();
