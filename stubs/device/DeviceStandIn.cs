@@ -157,7 +157,7 @@ static class DeviceStandIn
         catch (Exception) { return "89"; }
     }
 
-    // The device's side of the challenge, as the program computes it (MainForm.15.cs answerChallenge).
+    // The device's side of the challenge, as the program computes it (MainForm.DeviceSettings.cs answerChallenge).
     static uint ChallengeAnswer(uint c)
     {
         int r = (int)((c & 0x1C00) >> 10) + 1;
