@@ -24,28 +24,28 @@ namespace NorraLix {
         switch(statedata_faultcode) {
           case 2:
             this.mb_faultStackOverflow += defaultMessage;
-            GalnoVio.ObneriaMessageBox smbFO1 = new GalnoVio.ObneriaMessageBox(mb_faultStackOverflow, mb_faultHeader, "", "", strOKString);
-            smbFO1.ShowDialog();
+            GalnoVio.ObneriaMessageBox stackOverflowBox = new GalnoVio.ObneriaMessageBox(mb_faultStackOverflow, mb_faultHeader, "", "", strOKString);
+            stackOverflowBox.ShowDialog();
             break;
           case 3:
             this.mb_faultPressureToHigh += defaultMessage;
-            GalnoVio.ObneriaMessageBox smbFO2 = new GalnoVio.ObneriaMessageBox(mb_faultPressureToHigh, mb_faultHeader, "", "", strOKString);
-            smbFO2.ShowDialog();
+            GalnoVio.ObneriaMessageBox pressureTooHighBox = new GalnoVio.ObneriaMessageBox(mb_faultPressureToHigh, mb_faultHeader, "", "", strOKString);
+            pressureTooHighBox.ShowDialog();
             break;
           case 4: 
             this.mb_faultMode4 += defaultMessage;
-            GalnoVio.ObneriaMessageBox smbFO3 = new GalnoVio.ObneriaMessageBox(mb_faultMode4, mb_faultHeader, "", "", strOKString);
-            smbFO3.ShowDialog();
+            GalnoVio.ObneriaMessageBox mode4Box = new GalnoVio.ObneriaMessageBox(mb_faultMode4, mb_faultHeader, "", "", strOKString);
+            mode4Box.ShowDialog();
             break;
           case 6:
             this.mb_faultInvalidTime += defaultMessage;
-            GalnoVio.ObneriaMessageBox smbFO5 = new GalnoVio.ObneriaMessageBox(mb_faultInvalidTime, mb_faultHeader, "", "", strOKString);
-            smbFO5.ShowDialog();
+            GalnoVio.ObneriaMessageBox invalidTimeBox = new GalnoVio.ObneriaMessageBox(mb_faultInvalidTime, mb_faultHeader, "", "", strOKString);
+            invalidTimeBox.ShowDialog();
             break;
           case 7:
             this.mb_faultMode7 += defaultMessage;
-            GalnoVio.ObneriaMessageBox smbFO6 = new GalnoVio.ObneriaMessageBox(mb_faultMode7, mb_faultHeader, "", "", strOKString);
-            smbFO6.ShowDialog();
+            GalnoVio.ObneriaMessageBox mode7Box = new GalnoVio.ObneriaMessageBox(mb_faultMode7, mb_faultHeader, "", "", strOKString);
+            mode7Box.ShowDialog();
             break;
           case 9:
             this.mb_faultMode9 += defaultMessage;
@@ -53,18 +53,18 @@ namespace NorraLix {
             break;
           case 11:
             this.mb_faultMode11 += defaultMessage;
-            GalnoVio.ObneriaMessageBox smbFO8 = new GalnoVio.ObneriaMessageBox(mb_faultMode11, mb_faultHeader, "", "", strOKString);
-            smbFO8.ShowDialog();
+            GalnoVio.ObneriaMessageBox mode11Box = new GalnoVio.ObneriaMessageBox(mb_faultMode11, mb_faultHeader, "", "", strOKString);
+            mode11Box.ShowDialog();
             break;
           case 12:
             this.mb_faultLowPower += defaultMessage;
-            GalnoVio.ObneriaMessageBox smbFO9 = new GalnoVio.ObneriaMessageBox(mb_faultLowPower, mb_faultHeader, "", "", strOKString);
-            smbFO9.ShowDialog();
+            GalnoVio.ObneriaMessageBox lowPowerBox = new GalnoVio.ObneriaMessageBox(mb_faultLowPower, mb_faultHeader, "", "", strOKString);
+            lowPowerBox.ShowDialog();
             break;
           case 13:
             this.mb_faultProcessorOverTemp += defaultMessage;
-            GalnoVio.ObneriaMessageBox smbFO10 = new GalnoVio.ObneriaMessageBox(mb_faultProcessorOverTemp, mb_faultHeader, "", "", strOKString);
-            smbFO10.ShowDialog();
+            GalnoVio.ObneriaMessageBox processorOverTempBox = new GalnoVio.ObneriaMessageBox(mb_faultProcessorOverTemp, mb_faultHeader, "", "", strOKString);
+            processorOverTempBox.ShowDialog();
             break;
           case 14:
             this.mb_faultBlowerOverTemp += defaultMessage;
@@ -72,17 +72,17 @@ namespace NorraLix {
             break;
           case 15:
             this.mb_faultUnableToRegulate += defaultMessage;
-            GalnoVio.ObneriaMessageBox smbFO12 = new GalnoVio.ObneriaMessageBox(mb_faultUnableToRegulate, mb_faultHeader, "", "", strOKString);
-            smbFO12.ShowDialog();
+            GalnoVio.ObneriaMessageBox unableToRegulateBox = new GalnoVio.ObneriaMessageBox(mb_faultUnableToRegulate, mb_faultHeader, "", "", strOKString);
+            unableToRegulateBox.ShowDialog();
             break;
           case 129:
             this.mb_faultFilter += defaultMessage;
-            GalnoVio.ObneriaMessageBox smbFO13 = new GalnoVio.ObneriaMessageBox(mb_faultFilter, mb_faultHeader, "", "", strOKString);
-            smbFO13.ShowDialog();
+            GalnoVio.ObneriaMessageBox filterBox = new GalnoVio.ObneriaMessageBox(mb_faultFilter, mb_faultHeader, "", "", strOKString);
+            filterBox.ShowDialog();
             break;
           default:
-            GalnoVio.ObneriaMessageBox smbFO4 = new GalnoVio.ObneriaMessageBox(mb_faultUnknown1 + statedata_faultcode + mb_faultUnknown2 + defaultMessage, mb_faultHeader, "", "", strOKString);
-            smbFO4.ShowDialog();
+            GalnoVio.ObneriaMessageBox unknownFaultBox = new GalnoVio.ObneriaMessageBox(mb_faultUnknown1 + statedata_faultcode + mb_faultUnknown2 + defaultMessage, mb_faultHeader, "", "", strOKString);
+            unknownFaultBox.ShowDialog();
             break;
         }
       }
