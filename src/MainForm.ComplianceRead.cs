@@ -49,7 +49,7 @@ namespace NorraLix {
             break;
           case 9:
             this.mb_faultMode9 += defaultMessage;
-            MessageBox.Show(mb_faultMode9, mb_faultHeader, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, (MessageBoxDefaultButton) MessageBoxDefaultButton.Button1, (MessageBoxOptions) MessageBoxOptions.ServiceNotification);
+            MessageBox.Show(mb_faultMode9, mb_faultHeader, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.ServiceNotification);
             break;
           case 11:
             this.mb_faultMode11 += defaultMessage;
@@ -68,7 +68,7 @@ namespace NorraLix {
             break;
           case 14:
             this.mb_faultBlowerOverTemp += defaultMessage;
-            MessageBox.Show(mb_faultBlowerOverTemp, mb_faultHeader, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, (MessageBoxDefaultButton) MessageBoxDefaultButton.Button1, (MessageBoxOptions) MessageBoxOptions.ServiceNotification);
+            MessageBox.Show(mb_faultBlowerOverTemp, mb_faultHeader, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.ServiceNotification);
             break;
           case 15:
             this.mb_faultUnableToRegulate += defaultMessage;
@@ -313,7 +313,7 @@ namespace NorraLix {
 
         public string getBlock(ref byte[] data, ref int addr, ref int dataoffset, int rdsz)
         {
-      		string stringFromTarget = doCmd(CMD_READ_BLOCK, addr.ToString("X4").ToString(), rdsz.ToString("X4").ToString());
+      		string stringFromTarget = doCmd(CMD_READ_BLOCK, addr.ToString("X4"), rdsz.ToString("X4"));
 
       		for (int subi = 0; subi < rdsz; subi++)
           {
