@@ -809,7 +809,7 @@ namespace NorraLix
                     string errmsg = "ERROR: Problem parsing in extractshort string=" + wrk.ToString() + "  offset=" + offset.ToString() + "  length=" + length.ToString();
                 }
             }
-            retval = retval & (int)0xFFFF;
+            retval = retval & 0xFFFF;
             return retval;
         }
         private string tohexstring(string value, string fmt)
