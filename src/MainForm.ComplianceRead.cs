@@ -211,7 +211,7 @@ namespace NorraLix {
           string sys_state;
           int hours;
           int minutes;
-          int total_minutes;
+          int state_code;
           int recsz = 16;		// binary record size, in bytes
           string[] evname = { "FAULT_CODE_0_UNUSED",
                               "FAULT_CODE_1_DIVIDE_BY_ZERO","FAULT_CODE_2_STACK_OVERFLOW",
@@ -261,11 +261,11 @@ namespace NorraLix {
             rawdata = buildWord(faultLog[offset1+2],faultLog[offset1+3]);
             hours = (rawdata >> 11);
             minutes = (rawdata >> 5) & 0x3F;
-            total_minutes = rawdata & 0x1F;
+            state_code = rawdata & 0x1F;
             sys_state = "";
-            if (total_minutes == 1) sys_state = "Therapy";
-            else if (total_minutes == 0) sys_state = "Standby";
-            else sys_state = "Unknown(" + total_minutes.ToString() + ")";
+            if (state_code == 1) sys_state = "Therapy";
+            else if (state_code == 0) sys_state = "Standby";
+            else sys_state = "Unknown(" + state_code.ToString() + ")";
 
             flipWord(ref faultLog,offset1+4,offset1+5);
             int faultCode = faultLog[offset1+5];
