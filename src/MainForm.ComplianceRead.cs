@@ -609,17 +609,17 @@ namespace NorraLix {
       	}
 
 
-        public string parseAndDisplayEventsList(byte[] path)
+        public string parseAndDisplayEventsList(byte[] data)
         {
           byte[] hdr = new byte[66];
           for(int i = 0; i < 66; i++) {
-            hdr[i] = path[i];
+            hdr[i] = data[i];
           }
           parseAndDisplayComplianceHeaderFile(ref hdr);
 
-          byte[] evLst = new byte[path.Length - SHORT_CMD_TIMEOUT];
-          for(int i = 0; i < path.Length - SHORT_CMD_TIMEOUT; i++) {
-            evLst[i] = path[i + SHORT_CMD_TIMEOUT];
+          byte[] evLst = new byte[data.Length - SHORT_CMD_TIMEOUT];
+          for(int i = 0; i < data.Length - SHORT_CMD_TIMEOUT; i++) {
+            evLst[i] = data[i + SHORT_CMD_TIMEOUT];
           }
           parseAndDisplayEventsFile(evLst);
           return tempserial.ToString();
