@@ -67,11 +67,11 @@ namespace NorraLix
 
 		public void dumpEventFile(byte[] data, int offset)    
 		{
-			int temp1 = cvtBytes(data,offset,2);
-			int temp2 = cvtBytes(data,offset+2,2);
+			int date = cvtBytes(data,offset,2);
+			int timestamp = cvtBytes(data,offset+2,2);
 			// Only the low five bits pick the event type; for example 0x0021 & 0x1F gives 1, which
 			// marks the session open, while other types leave the flag unchanged.
-			switch (temp2 & 0x1F)   
+			switch (timestamp & 0x1F)   
 			{  
 				case 1:    
 					tempsession_open = true;
