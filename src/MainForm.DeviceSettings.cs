@@ -721,7 +721,7 @@ namespace NorraLix
                 System.GC.SuppressFinalize(serialPort1.BaseStream);
                 serialPort1.Close();
             }
-            catch (Exception rfv)
+            catch (Exception closeEx)
             {
                 try
                 {
@@ -729,11 +729,11 @@ namespace NorraLix
                     serialPort1 = new System.IO.Ports.SerialPort(components);
                     this.serialPort1.DataReceived += new System.IO.Ports.SerialDataReceivedEventHandler(this.serialPort1_DataReceived);
                     this.serialPort1.ErrorReceived += new System.IO.Ports.SerialErrorReceivedEventHandler(this.serialPort1_ErrorReceived);
-                    Console.WriteLine("Error closing " + serialPort1.ToString() + ": " + rfv.ToString());
+                    Console.WriteLine("Error closing " + serialPort1.ToString() + ": " + closeEx.ToString());
                 }
-                catch (Exception uio)
+                catch (Exception finalEx)
                 {
-                    Console.WriteLine("Another exception handled!" + uio.ToString() + "\n\nTabControl.cs line 1910");
+                    Console.WriteLine("Another exception handled!" + finalEx.ToString() + "\n\nTabControl.cs line 1910");
                 }
             }
             ObneriaMessageBox mymessagebox = new ObneriaMessageBox(mb_errorUnplugReplugCpap, "", "", "", strOKString);
