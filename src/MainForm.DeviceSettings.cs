@@ -302,24 +302,24 @@ namespace NorraLix
                 default: { RampPressure4RadioButton.Checked = true; break; }
             }//switch
 
-                int tempvalue = clinician_pressuregoal / 10;
+                int pressureGoalCm = clinician_pressuregoal / 10;
                 //if pressure goal is 5cmH20. 
-                if (tempvalue >= 5)      { RampPressure4RadioButton.Enabled = true; }/*4*/
-                if (tempvalue >= 6)      { RampPressure5RadioButton.Enabled = true; }/*5*/
-                if (tempvalue >= 7)      { RampPressure6RadioButton.Enabled = true; }/*6*/
-                if (tempvalue >= 8)      { RampPressure7RadioButton.Enabled = true; }/*7*/
-                if (tempvalue >= 9)      { RampPressure8RadioButton.Enabled = true; }/*8*/
-                if (tempvalue >= 10)     { RampPressure9RadioButton.Enabled = true; }/*9*/
-                if (tempvalue >= ET_PRESS_CHANGE_DECREASE) { RampPressure10RadioButton.Enabled = true; }/*10*/
-                if (tempvalue >= ET_PRESS_AVERAGE) { RampPressure11RadioButton.Enabled = true; }/*11*/
-                if (tempvalue >= ET_MIN_PRESS_SET) { RampPressure12RadioButton.Enabled = true; }/*12*/
-                if (tempvalue >= ET_MAX_PRESS_SET) { RampPressure13RadioButton.Enabled = true; }/*13*/
-                if (tempvalue >= 15)     { RampPressure14RadioButton.Enabled = true; }/*14*/
-                if (tempvalue >= 16)     { RampPressure15RadioButton.Enabled = true; }/*15*/
-                if (tempvalue >= ET_MAX_PRESS_USED) { RampPressure16RadioButton.Enabled = true; }/*16*/
-                if (tempvalue >= ET_FLOW_LIM_PCT) { RampPressure17RadioButton.Enabled = true; }/*17*/
-                if (tempvalue >= ET_SNORING_PCT) { RampPressure18RadioButton.Enabled = true; }/*18*/
-                if (tempvalue >= ET_MIN_LEAK_LPM) { RampPressure19RadioButton.Enabled = true; }/*19*/
+                if (pressureGoalCm >= 5)      { RampPressure4RadioButton.Enabled = true; }/*4*/
+                if (pressureGoalCm >= 6)      { RampPressure5RadioButton.Enabled = true; }/*5*/
+                if (pressureGoalCm >= 7)      { RampPressure6RadioButton.Enabled = true; }/*6*/
+                if (pressureGoalCm >= 8)      { RampPressure7RadioButton.Enabled = true; }/*7*/
+                if (pressureGoalCm >= 9)      { RampPressure8RadioButton.Enabled = true; }/*8*/
+                if (pressureGoalCm >= 10)     { RampPressure9RadioButton.Enabled = true; }/*9*/
+                if (pressureGoalCm >= ET_PRESS_CHANGE_DECREASE) { RampPressure10RadioButton.Enabled = true; }/*10*/
+                if (pressureGoalCm >= ET_PRESS_AVERAGE) { RampPressure11RadioButton.Enabled = true; }/*11*/
+                if (pressureGoalCm >= ET_MIN_PRESS_SET) { RampPressure12RadioButton.Enabled = true; }/*12*/
+                if (pressureGoalCm >= ET_MAX_PRESS_SET) { RampPressure13RadioButton.Enabled = true; }/*13*/
+                if (pressureGoalCm >= 15)     { RampPressure14RadioButton.Enabled = true; }/*14*/
+                if (pressureGoalCm >= 16)     { RampPressure15RadioButton.Enabled = true; }/*15*/
+                if (pressureGoalCm >= ET_MAX_PRESS_USED) { RampPressure16RadioButton.Enabled = true; }/*16*/
+                if (pressureGoalCm >= ET_FLOW_LIM_PCT) { RampPressure17RadioButton.Enabled = true; }/*17*/
+                if (pressureGoalCm >= ET_SNORING_PCT) { RampPressure18RadioButton.Enabled = true; }/*18*/
+                if (pressureGoalCm >= ET_MIN_LEAK_LPM) { RampPressure19RadioButton.Enabled = true; }/*19*/
 
                 this.rampsettingsTherapyPressureValue.Text = ((float)clinician_pressuregoal / (float)10.0).ToString("#.0");
                 
