@@ -672,8 +672,8 @@ namespace NorraLix
             {
                 if (c.Name.StartsWith(name))
                 {
-                    ComboBox test = (ComboBox)c;
-                    return test.SelectedValue.ToString();
+                    ComboBox comboBox = (ComboBox)c;
+                    return comboBox.SelectedValue.ToString();
                 }
             }
             return "";
