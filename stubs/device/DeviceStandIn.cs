@@ -24,7 +24,7 @@ static class DeviceStandIn
     [DllImport("libc")] static extern long read(int fd, byte[] b, long n);
     [DllImport("libc")] static extern long write(int fd, byte[] b, long n);
 
-    const int EA = 0x100, FaultLog = 0xF600, UserDefSize = 496;
+    const int EventData = 0x100, FaultLog = 0xF600, UserDefSize = 496;
     static string serial = "A1234567", type = "fixed", typeCode = "0000", stateFile, lastState;
     static string config = "00640000AA5500000010000002D10028001400000046";
     static int calibration;
@@ -130,7 +130,7 @@ static class DeviceStandIn
                 case "6D": return "6D" + (blower ? "000101" : "000000") + "0000";
                 case "BC": return "BC1234,05,09";
                 case "B8": return "B8987,12,30";
-                case "A8": return "A8" + EA.ToString("X4");
+                case "A8": return "A8" + EventData.ToString("X4");
                 case "A9":
                 {
                     if (a.Length != 8) return "88";
@@ -142,7 +142,7 @@ static class DeviceStandIn
                     var t = DateTime.UtcNow;
                     return "97" + string.Concat(new[] { t.Year - 2000, t.Month, t.Day, t.Hour, t.Minute, t.Second }.Select(x => x.ToString("X2")));
                 case "AF":
-                    Array.Clear(mem, EA + 50, FaultLog - EA - 50);
+                    Array.Clear(mem, EventData + 50, FaultLog - EventData - 50);
                     Header(0);
                     return "55";
                 case "6E":
@@ -180,7 +180,7 @@ static class DeviceStandIn
         }
         for (int i = 0; i < ev.Count; i++)
         {
-            int o = EA + 50 + 5 * i;
+            int o = EventData + 50 + 5 * i;
             Put16(o, Date(ev[i].Item1));
             Put16(o + 2, (ev[i].Item1.Hour << 11) | (ev[i].Item1.Minute << 5) | ev[i].Item2);
             mem[o + 4] = (byte)ev[i].Item3;
@@ -195,10 +195,10 @@ static class DeviceStandIn
 
     static void Header(int events)
     {
-        mem[EA] = 1; // revision; byte 1 (filled) stays 0
-        Encoding.ASCII.GetBytes(serial).CopyTo(mem, EA + 2);
-        Put16(EA + 40, events);
-        Put16(EA + 42, 50 + 5 * events);
+        mem[EventData] = 1; // revision; byte 1 (filled) stays 0
+        Encoding.ASCII.GetBytes(serial).CopyTo(mem, EventData + 2);
+        Put16(EventData + 40, events);
+        Put16(EventData + 42, 50 + 5 * events);
     }
 
     static void Fault(int o, DateTime t, int state, int code)
@@ -216,7 +216,7 @@ static class DeviceStandIn
         if (stateFile == null) return;
         string s = "serial=" + serial + "\ntype=" + type + "\nconfig=" + config + "\ncalibration=" + calibration
                  + "\nblower=" + (blower ? "on" : "off") + "\nprovider=" + Hex(userDef, 0, UserDefSize)
-                 + "\nevents=" + (mem[EA + 40] | mem[EA + 41] << 8) + "\n";
+                 + "\nevents=" + (mem[EventData + 40] | mem[EventData + 41] << 8) + "\n";
         if (s != lastState) File.WriteAllText(stateFile, s);
         lastState = s;
     }
