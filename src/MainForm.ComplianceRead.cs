@@ -543,8 +543,8 @@ namespace NorraLix {
       							int h2 = timestamp >> 11;
       							int m2 = (timestamp >> 5) & 0x3F;
       							session_open = false;
-      							DateTime me2 = new DateTime((date>>9) + 2000, (date >> 5) & 0x0F, date & 0x1F, h2, m2, 0);
-      							TimeSpan diff = me2 - lastEventTime;
+      							DateTime endTime = new DateTime((date>>9) + 2000, (date >> 5) & 0x0F, date & 0x1F, h2, m2, 0);
+      							TimeSpan diff = endTime - lastEventTime;
       							total_minutes_count += diff.Minutes + (diff.Hours*60);
       							if(diff.Hours >= 8)
       								sessions_gt_8++;
