@@ -181,13 +181,13 @@ namespace NorraLix {
         }
 
         public void readFaultLog() {
-          int sAdd = 62976;//0xF600
+          int faultLogAddress = 62976;//0xF600
           int numblocks = 32;
           flog = new byte[numblocks * 16];
           totalFaultsByType = "";
           faultEntriesDetailed = "";
           int offset = 0;
-          getBlock(ref flog,ref sAdd,ref offset,512);
+          getBlock(ref flog,ref faultLogAddress,ref offset,512);
           string faultLog = parseData(ref flog);
           if(faultLog != "") {
             patientViewLogButton.Enabled = true;
