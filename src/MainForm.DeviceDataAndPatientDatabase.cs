@@ -399,8 +399,8 @@ namespace NorraLix
             {
 
 
-                int rdStatus = cvtBytes(allData, 40, 2);
-                bool anydatatoshowinReport = (rdStatus > 0);
+                int eventCount = cvtBytes(allData, 40, 2);
+                bool anydatatoshowinReport = (eventCount > 0);
 
                 if (anydatatoshowinReport)
                 {
@@ -478,8 +478,8 @@ namespace NorraLix
                 {
 
 
-                    int rdStatus = cvtBytes(dbData, 40, 2);
-                    bool anydatatoshowinReport = (rdStatus > 0);
+                    int eventCount = cvtBytes(dbData, 40, 2);
+                    bool anydatatoshowinReport = (eventCount > 0);
 
                     if (anydatatoshowinReport)
                     {
