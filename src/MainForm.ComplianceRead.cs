@@ -527,12 +527,12 @@ namespace NorraLix {
       		try {
       			int		date = cvtBytes(data, offset, 2);
       			int		timestamp = cvtBytes(data, offset+2, 2);
-      			int		event2 = data[offset+4];
+      			int		eventData = data[offset+4];
       			description = (((date >> 5) & 0x0F).ToString("0#")) + "/" +
       				((date & 0x1F).ToString("0#")) + "/" + 	((date>>9).ToString("0#")) + " " +
       				((timestamp >> 11).ToString("0#")) + ":" + ((timestamp>>5)&0x3F).ToString("0#") + " ";
       			switch(timestamp&0x1F) {
-      				case 1:	description +=	"Therapy started at pressure " + ((event2/10)).ToString() + " cmH2O";
+      				case 1:	description +=	"Therapy started at pressure " + ((eventData/10)).ToString() + " cmH2O";
       						int h1 = timestamp >> 11;
       						int m1 = (timestamp >> 5) & 0x3F;
       						lastEventTime = new DateTime((date>>9) + 2000, (date >> 5) & 0x0F, date & 0x1F, h1, m1, 0);
@@ -557,7 +557,7 @@ namespace NorraLix {
       							total_session_count++;
       						}
       						description +=	"Therapy ended ";
-      						switch(event2)
+      						switch(eventData)
       						{
       							case 0:	description += "by patient.";
       							        break;
@@ -565,34 +565,34 @@ namespace NorraLix {
       							        break;
       							case 2:	description += "because mask off exceeded timeout.";
       							        break;
-      							default:if ((event2 > 20) && (event2 < 30)) description += "because fault " + (event2 - 20) + " occurred.";
-      								    else if (event2 > 29)
-      									 description += "because fault " + (event2 - 20) + " occurred.";
+      							default:if ((eventData > 20) && (eventData < 30)) description += "because fault " + (eventData - 20) + " occurred.";
+      								    else if (eventData > 29)
+      									 description += "because fault " + (eventData - 20) + " occurred.";
       						            break;
       						}
       						break;
-      				case 3: description = description + "Mask off detected. Reason code: " + event2;
+      				case 3: description = description + "Mask off detected. Reason code: " + eventData;
       						break;
       				case 4:	description +=	"Mask on detected. ";
-      						if (event2 == 0)
+      						if (eventData == 0)
       							description += "Mask detect was enabled.";
       						else
       							description += "Mask detect was disabled.";
       						break;
-      				case 5:	description +=	"Ramp started at pressure " + ((event2/10)).ToString() + " cmH2O";
+      				case 5:	description +=	"Ramp started at pressure " + ((eventData/10)).ToString() + " cmH2O";
       						break;
       				case 6:	description +=	"Ramp ended ";
-      						if(event2 == 0)
+      						if(eventData == 0)
       							description += "by patient.";
-      						else if(event2 == 1)
+      						else if(eventData == 1)
       							description += "because therapy pressure was reached.";
       						break;
-      				case 7:	if (event2 < 0x80)
-      							description = description + "Heater set point change: " + event2 + " C";
-      						else if (event2 >= 0x80)
-      							description = description + "Heater modulation value change: " + (event2 & 0x7F) + " %";
+      				case 7:	if (eventData < 0x80)
+      							description = description + "Heater set point change: " + eventData + " C";
+      						else if (eventData >= 0x80)
+      							description = description + "Heater modulation value change: " + (eventData & 0x7F) + " %";
       						break;
-      				case 8: if(event2 != 0)
+      				case 8: if(eventData != 0)
       							description += "CPAP detected it is being powered by battery";
       						else
       							description += "CPAP detected it is NOT being powered by battery";
