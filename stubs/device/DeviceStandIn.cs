@@ -1,6 +1,6 @@
-// Stands in for the CPAP device (notes/device.md): owns a pseudo-terminal, echoes every byte the program sends,
+// Stands in for the CPAP device: owns a pseudo-terminal, echoes every byte the program sends,
 // answers each command line "T<code><arg>\r" with "R<reply>\r\n", and keeps its state in memory.
-// Options: --link PATH (repeatable), --type fixed|auto|ezex, --nights N, --state FILE.
+// Options: --link PATH (repeatable), --type fixed|auto|ezex, --nights N, --provider COMPANY,PHONE,EMAIL, --state FILE.
 // Data: nights n = N..1 (default 7, n = 4 skipped) from (today-n) 22:30 + 5n min (UTC), lasting (5 + n mod 4) h + 10n min,
 // 9 records each, plus a nap (today-1) 14:00-14:50 when N > 0; fault log: code 3 (Therapy) and code 12 (Standby).
 using System;
