@@ -399,8 +399,8 @@ namespace NorraLix
             {
 
 
-                int rdStatus = cvtBytes(allData, 40, 2);
-                bool anydatatoshowinReport = (rdStatus > 0);
+                int eventCount = cvtBytes(allData, 40, 2);
+                bool anydatatoshowinReport = (eventCount > 0);
 
                 if (anydatatoshowinReport)
                 {
@@ -478,8 +478,8 @@ namespace NorraLix
                 {
 
 
-                    int rdStatus = cvtBytes(dbData, 40, 2);
-                    bool anydatatoshowinReport = (rdStatus > 0);
+                    int eventCount = cvtBytes(dbData, 40, 2);
+                    bool anydatatoshowinReport = (eventCount > 0);
 
                     if (anydatatoshowinReport)
                     {
@@ -672,8 +672,8 @@ namespace NorraLix
             {
                 if (c.Name.StartsWith(name))
                 {
-                    ComboBox test = (ComboBox)c;
-                    return test.SelectedValue.ToString();
+                    ComboBox comboBox = (ComboBox)c;
+                    return comboBox.SelectedValue.ToString();
                 }
             }
             return "";

@@ -24,65 +24,65 @@ namespace NorraLix {
         switch(statedata_faultcode) {
           case 2:
             this.mb_faultStackOverflow += defaultMessage;
-            GalnoVio.ObneriaMessageBox smbFO1 = new GalnoVio.ObneriaMessageBox(mb_faultStackOverflow, mb_faultHeader, "", "", strOKString);
-            smbFO1.ShowDialog();
+            GalnoVio.ObneriaMessageBox stackOverflowBox = new GalnoVio.ObneriaMessageBox(mb_faultStackOverflow, mb_faultHeader, "", "", strOKString);
+            stackOverflowBox.ShowDialog();
             break;
           case 3:
             this.mb_faultPressureToHigh += defaultMessage;
-            GalnoVio.ObneriaMessageBox smbFO2 = new GalnoVio.ObneriaMessageBox(mb_faultPressureToHigh, mb_faultHeader, "", "", strOKString);
-            smbFO2.ShowDialog();
+            GalnoVio.ObneriaMessageBox pressureTooHighBox = new GalnoVio.ObneriaMessageBox(mb_faultPressureToHigh, mb_faultHeader, "", "", strOKString);
+            pressureTooHighBox.ShowDialog();
             break;
           case 4: 
             this.mb_faultMode4 += defaultMessage;
-            GalnoVio.ObneriaMessageBox smbFO3 = new GalnoVio.ObneriaMessageBox(mb_faultMode4, mb_faultHeader, "", "", strOKString);
-            smbFO3.ShowDialog();
+            GalnoVio.ObneriaMessageBox mode4Box = new GalnoVio.ObneriaMessageBox(mb_faultMode4, mb_faultHeader, "", "", strOKString);
+            mode4Box.ShowDialog();
             break;
           case 6:
             this.mb_faultInvalidTime += defaultMessage;
-            GalnoVio.ObneriaMessageBox smbFO5 = new GalnoVio.ObneriaMessageBox(mb_faultInvalidTime, mb_faultHeader, "", "", strOKString);
-            smbFO5.ShowDialog();
+            GalnoVio.ObneriaMessageBox invalidTimeBox = new GalnoVio.ObneriaMessageBox(mb_faultInvalidTime, mb_faultHeader, "", "", strOKString);
+            invalidTimeBox.ShowDialog();
             break;
           case 7:
             this.mb_faultMode7 += defaultMessage;
-            GalnoVio.ObneriaMessageBox smbFO6 = new GalnoVio.ObneriaMessageBox(mb_faultMode7, mb_faultHeader, "", "", strOKString);
-            smbFO6.ShowDialog();
+            GalnoVio.ObneriaMessageBox mode7Box = new GalnoVio.ObneriaMessageBox(mb_faultMode7, mb_faultHeader, "", "", strOKString);
+            mode7Box.ShowDialog();
             break;
           case 9:
             this.mb_faultMode9 += defaultMessage;
-            MessageBox.Show(mb_faultMode9, mb_faultHeader, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, (MessageBoxDefaultButton) MessageBoxDefaultButton.Button1, (MessageBoxOptions) MessageBoxOptions.ServiceNotification);
+            MessageBox.Show(mb_faultMode9, mb_faultHeader, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.ServiceNotification);
             break;
           case 11:
             this.mb_faultMode11 += defaultMessage;
-            GalnoVio.ObneriaMessageBox smbFO8 = new GalnoVio.ObneriaMessageBox(mb_faultMode11, mb_faultHeader, "", "", strOKString);
-            smbFO8.ShowDialog();
+            GalnoVio.ObneriaMessageBox mode11Box = new GalnoVio.ObneriaMessageBox(mb_faultMode11, mb_faultHeader, "", "", strOKString);
+            mode11Box.ShowDialog();
             break;
           case 12:
             this.mb_faultLowPower += defaultMessage;
-            GalnoVio.ObneriaMessageBox smbFO9 = new GalnoVio.ObneriaMessageBox(mb_faultLowPower, mb_faultHeader, "", "", strOKString);
-            smbFO9.ShowDialog();
+            GalnoVio.ObneriaMessageBox lowPowerBox = new GalnoVio.ObneriaMessageBox(mb_faultLowPower, mb_faultHeader, "", "", strOKString);
+            lowPowerBox.ShowDialog();
             break;
           case 13:
             this.mb_faultProcessorOverTemp += defaultMessage;
-            GalnoVio.ObneriaMessageBox smbFO10 = new GalnoVio.ObneriaMessageBox(mb_faultProcessorOverTemp, mb_faultHeader, "", "", strOKString);
-            smbFO10.ShowDialog();
+            GalnoVio.ObneriaMessageBox processorOverTempBox = new GalnoVio.ObneriaMessageBox(mb_faultProcessorOverTemp, mb_faultHeader, "", "", strOKString);
+            processorOverTempBox.ShowDialog();
             break;
           case 14:
             this.mb_faultBlowerOverTemp += defaultMessage;
-            MessageBox.Show(mb_faultBlowerOverTemp, mb_faultHeader, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, (MessageBoxDefaultButton) MessageBoxDefaultButton.Button1, (MessageBoxOptions) MessageBoxOptions.ServiceNotification);
+            MessageBox.Show(mb_faultBlowerOverTemp, mb_faultHeader, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.ServiceNotification);
             break;
           case 15:
             this.mb_faultUnableToRegulate += defaultMessage;
-            GalnoVio.ObneriaMessageBox smbFO12 = new GalnoVio.ObneriaMessageBox(mb_faultUnableToRegulate, mb_faultHeader, "", "", strOKString);
-            smbFO12.ShowDialog();
+            GalnoVio.ObneriaMessageBox unableToRegulateBox = new GalnoVio.ObneriaMessageBox(mb_faultUnableToRegulate, mb_faultHeader, "", "", strOKString);
+            unableToRegulateBox.ShowDialog();
             break;
           case 129:
             this.mb_faultFilter += defaultMessage;
-            GalnoVio.ObneriaMessageBox smbFO13 = new GalnoVio.ObneriaMessageBox(mb_faultFilter, mb_faultHeader, "", "", strOKString);
-            smbFO13.ShowDialog();
+            GalnoVio.ObneriaMessageBox filterBox = new GalnoVio.ObneriaMessageBox(mb_faultFilter, mb_faultHeader, "", "", strOKString);
+            filterBox.ShowDialog();
             break;
           default:
-            GalnoVio.ObneriaMessageBox smbFO4 = new GalnoVio.ObneriaMessageBox(mb_faultUnknown1 + statedata_faultcode + mb_faultUnknown2 + defaultMessage, mb_faultHeader, "", "", strOKString);
-            smbFO4.ShowDialog();
+            GalnoVio.ObneriaMessageBox unknownFaultBox = new GalnoVio.ObneriaMessageBox(mb_faultUnknown1 + statedata_faultcode + mb_faultUnknown2 + defaultMessage, mb_faultHeader, "", "", strOKString);
+            unknownFaultBox.ShowDialog();
             break;
         }
       }
@@ -181,13 +181,13 @@ namespace NorraLix {
         }
 
         public void readFaultLog() {
-          int sAdd = 62976;//0xF600
+          int faultLogAddress = 62976;//0xF600
           int numblocks = 32;
           flog = new byte[numblocks * 16];
           totalFaultsByType = "";
           faultEntriesDetailed = "";
           int offset = 0;
-          getBlock(ref flog,ref sAdd,ref offset,512);
+          getBlock(ref flog,ref faultLogAddress,ref offset,512);
           string faultLog = parseData(ref flog);
           if(faultLog != "") {
             patientViewLogButton.Enabled = true;
@@ -211,7 +211,7 @@ namespace NorraLix {
           string sys_state;
           int hours;
           int minutes;
-          int total_minutes;
+          int state_code;
           int recsz = 16;		// binary record size, in bytes
           string[] evname = { "FAULT_CODE_0_UNUSED",
                               "FAULT_CODE_1_DIVIDE_BY_ZERO","FAULT_CODE_2_STACK_OVERFLOW",
@@ -261,11 +261,11 @@ namespace NorraLix {
             rawdata = buildWord(faultLog[offset1+2],faultLog[offset1+3]);
             hours = (rawdata >> 11);
             minutes = (rawdata >> 5) & 0x3F;
-            total_minutes = rawdata & 0x1F;
+            state_code = rawdata & 0x1F;
             sys_state = "";
-            if (total_minutes == 1) sys_state = "Therapy";
-            else if (total_minutes == 0) sys_state = "Standby";
-            else sys_state = "Unknown(" + total_minutes.ToString() + ")";
+            if (state_code == 1) sys_state = "Therapy";
+            else if (state_code == 0) sys_state = "Standby";
+            else sys_state = "Unknown(" + state_code.ToString() + ")";
 
             flipWord(ref faultLog,offset1+4,offset1+5);
             int faultCode = faultLog[offset1+5];
@@ -313,7 +313,7 @@ namespace NorraLix {
 
         public string getBlock(ref byte[] data, ref int addr, ref int dataoffset, int rdsz)
         {
-      		string stringFromTarget = doCmd(CMD_READ_BLOCK, addr.ToString("X4").ToString(), rdsz.ToString("X4").ToString());
+      		string stringFromTarget = doCmd(CMD_READ_BLOCK, addr.ToString("X4"), rdsz.ToString("X4"));
 
       		for (int subi = 0; subi < rdsz; subi++)
           {
@@ -527,12 +527,12 @@ namespace NorraLix {
       		try {
       			int		date = cvtBytes(data, offset, 2);
       			int		timestamp = cvtBytes(data, offset+2, 2);
-      			int		event2 = data[offset+4];
+      			int		eventData = data[offset+4];
       			description = (((date >> 5) & 0x0F).ToString("0#")) + "/" +
       				((date & 0x1F).ToString("0#")) + "/" + 	((date>>9).ToString("0#")) + " " +
       				((timestamp >> 11).ToString("0#")) + ":" + ((timestamp>>5)&0x3F).ToString("0#") + " ";
       			switch(timestamp&0x1F) {
-      				case 1:	description +=	"Therapy started at pressure " + ((event2/10)).ToString() + " cmH2O";
+      				case 1:	description +=	"Therapy started at pressure " + ((eventData/10)).ToString() + " cmH2O";
       						int h1 = timestamp >> 11;
       						int m1 = (timestamp >> 5) & 0x3F;
       						lastEventTime = new DateTime((date>>9) + 2000, (date >> 5) & 0x0F, date & 0x1F, h1, m1, 0);
@@ -543,8 +543,8 @@ namespace NorraLix {
       							int h2 = timestamp >> 11;
       							int m2 = (timestamp >> 5) & 0x3F;
       							session_open = false;
-      							DateTime me2 = new DateTime((date>>9) + 2000, (date >> 5) & 0x0F, date & 0x1F, h2, m2, 0);
-      							TimeSpan diff = me2 - lastEventTime;
+      							DateTime endTime = new DateTime((date>>9) + 2000, (date >> 5) & 0x0F, date & 0x1F, h2, m2, 0);
+      							TimeSpan diff = endTime - lastEventTime;
       							total_minutes_count += diff.Minutes + (diff.Hours*60);
       							if(diff.Hours >= 8)
       								sessions_gt_8++;
@@ -557,7 +557,7 @@ namespace NorraLix {
       							total_session_count++;
       						}
       						description +=	"Therapy ended ";
-      						switch(event2)
+      						switch(eventData)
       						{
       							case 0:	description += "by patient.";
       							        break;
@@ -565,34 +565,34 @@ namespace NorraLix {
       							        break;
       							case 2:	description += "because mask off exceeded timeout.";
       							        break;
-      							default:if ((event2 > 20) && (event2 < 30)) description += "because fault " + (event2 - 20) + " occurred.";
-      								    else if (event2 > 29)
-      									 description += "because fault " + (event2 - 20) + " occurred.";
+      							default:if ((eventData > 20) && (eventData < 30)) description += "because fault " + (eventData - 20) + " occurred.";
+      								    else if (eventData > 29)
+      									 description += "because fault " + (eventData - 20) + " occurred.";
       						            break;
       						}
       						break;
-      				case 3: description = description + "Mask off detected. Reason code: " + event2;
+      				case 3: description = description + "Mask off detected. Reason code: " + eventData;
       						break;
       				case 4:	description +=	"Mask on detected. ";
-      						if (event2 == 0)
+      						if (eventData == 0)
       							description += "Mask detect was enabled.";
       						else
       							description += "Mask detect was disabled.";
       						break;
-      				case 5:	description +=	"Ramp started at pressure " + ((event2/10)).ToString() + " cmH2O";
+      				case 5:	description +=	"Ramp started at pressure " + ((eventData/10)).ToString() + " cmH2O";
       						break;
       				case 6:	description +=	"Ramp ended ";
-      						if(event2 == 0)
+      						if(eventData == 0)
       							description += "by patient.";
-      						else if(event2 == 1)
+      						else if(eventData == 1)
       							description += "because therapy pressure was reached.";
       						break;
-      				case 7:	if (event2 < 0x80)
-      							description = description + "Heater set point change: " + event2 + " C";
-      						else if (event2 >= 0x80)
-      							description = description + "Heater modulation value change: " + (event2 & 0x7F) + " %";
+      				case 7:	if (eventData < 0x80)
+      							description = description + "Heater set point change: " + eventData + " C";
+      						else if (eventData >= 0x80)
+      							description = description + "Heater modulation value change: " + (eventData & 0x7F) + " %";
       						break;
-      				case 8: if(event2 != 0)
+      				case 8: if(eventData != 0)
       							description += "CPAP detected it is being powered by battery";
       						else
       							description += "CPAP detected it is NOT being powered by battery";
@@ -609,17 +609,17 @@ namespace NorraLix {
       	}
 
 
-        public string parseAndDisplayEventsList(byte[] path)
+        public string parseAndDisplayEventsList(byte[] data)
         {
           byte[] hdr = new byte[66];
           for(int i = 0; i < 66; i++) {
-            hdr[i] = path[i];
+            hdr[i] = data[i];
           }
           parseAndDisplayComplianceHeaderFile(ref hdr);
 
-          byte[] evLst = new byte[path.Length - SHORT_CMD_TIMEOUT];
-          for(int i = 0; i < path.Length - SHORT_CMD_TIMEOUT; i++) {
-            evLst[i] = path[i + SHORT_CMD_TIMEOUT];
+          byte[] evLst = new byte[data.Length - SHORT_CMD_TIMEOUT];
+          for(int i = 0; i < data.Length - SHORT_CMD_TIMEOUT; i++) {
+            evLst[i] = data[i + SHORT_CMD_TIMEOUT];
           }
           parseAndDisplayEventsFile(evLst);
           return tempserial.ToString();
