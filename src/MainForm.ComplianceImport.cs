@@ -114,7 +114,7 @@ namespace NorraLix
         return;
       }
       allSessionsList = makeSessionListFromData(fileData, true);
-      allDaysList = makeAllDaysListFromDatax(allSessionsList, true);
+      allDaysList = makeAllDaysListFromData(allSessionsList, true);
       returnAll("cpaps.serialnumber", "DESC");
 
       iHoursCompliantLow = GalnoVio.Properties.Settings.Default.iComplianceHoursLow;

@@ -645,7 +645,7 @@ namespace NorraLix
             }
         }
 
-        public List<therapyDay> makeAllDaysListFromDatax(List<therapySession> tempAllSessionsList, bool areWeAReport)
+        public List<therapyDay> makeAllDaysListFromData(List<therapySession> tempAllSessionsList, bool areWeAReport)
         {
             if (determineStartOfDayAndNumberOfSplits(tempAllSessionsList) != 0)
             {
@@ -765,7 +765,7 @@ namespace NorraLix
 
             List<therapySession> tempAllSessionsList = makeSessionListFromData(fileData, false);
 
-            List<therapyDay> allDaysList = makeAllDaysListFromDatax(tempAllSessionsList, false);
+            List<therapyDay> allDaysList = makeAllDaysListFromData(tempAllSessionsList, false);
 
             //we need to count the number of days if the last day is not today.
             int tempTotalDays30 = 0; //hows many compliant days in the last 30, for the report, 30 in header is vague.  
