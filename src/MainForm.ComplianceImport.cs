@@ -73,11 +73,11 @@ namespace NorraLix
         dummy.Size = new System.Drawing.Size(508, 20);
         dummy.TabIndex = 101;
 
-        foreach (Control Ctls in reportPanel.Controls)
+        foreach (Control control in reportPanel.Controls)
         {
-          foreach (Control cntls in Ctls.Controls)
+          foreach (Control child in control.Controls)
           {
-            cntls.Dispose();
+            child.Dispose();
           }
         }
         reportPanel.Dispose();
