@@ -269,16 +269,15 @@ namespace NorraLix
     {
       string serialNumber = getSerialNumberFromFile(path);
       string strID;
-      string strDatine;
+      string strDateSetup;
       if (!serialNumberInDatabase(serialNumber))
       {
-        System.Guid guid = System.Guid.NewGuid();
-        var output = guid.ToString("D");
-        strDatine = System.DateTime.Today.Month.ToString() + "/" + System.DateTime.Today.Day.ToString() + "/" + System.DateTime.Today.Year.ToString();
+        string newId = System.Guid.NewGuid().ToString("D");
+        strDateSetup = System.DateTime.Today.Month.ToString() + "/" + System.DateTime.Today.Day.ToString() + "/" + System.DateTime.Today.Year.ToString();
 
-        insertCommand("insert into patient (id) values (@id);", output, DBWrapper.CreateParameter("@id", SqlDbType.UniqueIdentifier, output.Length, new System.Guid(output)));
+        insertCommand("insert into patient (id) values (@id);", newId, DBWrapper.CreateParameter("@id", SqlDbType.UniqueIdentifier, newId.Length, new System.Guid(newId)));
 
-        insertDBData(path, output, false);
+        insertDBData(path, newId, false);
         // get the rx settings from this file.
 
         int FileStart = fileData.Length - 88;
@@ -296,9 +295,9 @@ namespace NorraLix
         rampStartingPressure = cvtBytes(fileData, FileStart + SHORT_CMD_TIMEOUT + ET_PRESSURE_CHANGE_HYPOPNEA, 2);
         rampTime = cvtBytes(fileData, FileStart + SHORT_CMD_TIMEOUT + ET_MIN_LEAK_LPM, 2);
 
-        insertCommand("update cpaps set serialnumber=@tempSerialNumber, datesetup=@datesetup, assigned='true' where id=@id;", output, DBWrapper.CreateParameter("@tempSerialNumber", SqlDbType.NVarChar, serialNumber.Length, serialNumber),
-          DBWrapper.CreateParameter("@datesetup", SqlDbType.NVarChar, strDatine.Length, strDatine),
-          DBWrapper.CreateParameter("@id", SqlDbType.UniqueIdentifier, output.Length, new System.Guid(output)));
+        insertCommand("update cpaps set serialnumber=@tempSerialNumber, datesetup=@datesetup, assigned='true' where id=@id;", newId, DBWrapper.CreateParameter("@tempSerialNumber", SqlDbType.NVarChar, serialNumber.Length, serialNumber),
+          DBWrapper.CreateParameter("@datesetup", SqlDbType.NVarChar, strDateSetup.Length, strDateSetup),
+          DBWrapper.CreateParameter("@id", SqlDbType.UniqueIdentifier, newId.Length, new System.Guid(newId)));
 
         therapyPressure = cvtBytes(fileData, FileStart + SHORT_CMD_TIMEOUT, 2);
         clinician_cpap_pressuregoal = therapyPressure;
@@ -327,7 +326,7 @@ namespace NorraLix
         clinician_PressureGoalMax = clinician_cpap_pressureGoalMax;
         clinician_EZEX = clinician_cpap_EPR;
 
-        InsertRXData(output);
+        InsertRXData(newId);
         float fPressureTemp = (float)clinician_pressuregoal / 10.0f;
         fPressureTemp.ToString("0.0");
         int actemp = (clinician_cpap_acclimationStartingPressure / 10);
