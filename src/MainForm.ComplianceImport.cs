@@ -327,10 +327,6 @@ namespace NorraLix
         clinician_EZEX = clinician_cpap_EPR;
 
         InsertRXData(newId);
-        float fPressureTemp = (float)clinician_pressuregoal / 10.0f;
-        fPressureTemp.ToString("0.0");
-        int actemp = (clinician_cpap_acclimationStartingPressure / 10);
-        actemp.ToString();
       }
       else
       {
