@@ -139,10 +139,7 @@ namespace NorraLix
 			ReconfigureDateStrings();
 
 			butMakeChangePerminent.Enabled = false;
-			object o = new object();
-			o = "< Back";
-			EventArgs ea = new EventArgs();
-			BackButton_Click(o,ea);
+			BackButton_Click("< Back", new EventArgs());
 		}
 
 		private void rbDateRange_Click(object sender, System.EventArgs e)
@@ -226,10 +223,7 @@ namespace NorraLix
 		{
 			ExtractDateRangeInfo();
 			buttonMakeDateRangePerminent.Enabled = false;
-			object o = new object();
-			o = "< Back";
-			EventArgs ea = new EventArgs();
-			BackButton_Click(o,ea);
+			BackButton_Click("< Back", new EventArgs());
 		}
 
 		//patient panel
