@@ -264,8 +264,7 @@ namespace NorraLix
 		{
 			try
 			{
-				DateTime ndt = new DateTime ( ((day >> 9) + 2000), (( day >> 5 ) & 0xF ), ( day & 0x1F ), ( time >> ET_PRESS_CHANGE_DECREASE ), (( time >> 5 ) & 0x3F ), 0 );
-				EventTime = ndt;
+				EventTime = new DateTime ( ((day >> 9) + 2000), (( day >> 5 ) & 0xF ), ( day & 0x1F ), ( time >> ET_PRESS_CHANGE_DECREASE ), (( time >> 5 ) & 0x3F ), 0 );
 				return true;
 			}
 			catch
