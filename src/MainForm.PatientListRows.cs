@@ -80,7 +80,7 @@ namespace NorraLix
             string id = ((Button)sender).Name.Remove(0,9);
             currentPatientDetailID = id;
 
-            if (isValid(currentPatientDetailID))
+            if (hasReportData(currentPatientDetailID))
             {
                 bInFromClinicianWelcome = false;
                 switchTabs(str_TAB_NAME_PATIENT_REPORT);

@@ -614,7 +614,7 @@ namespace NorraLix
 			}
         }
 	
-		private bool isValid(string id)
+		private bool hasReportData(string id)
 		{
 			
 			if (id!="")
