@@ -94,12 +94,12 @@ namespace NorraLix
             DateTime starting;
             DateTime ending;
 
-            classDateRange S = new classDateRange();
+            classDateRange dateRange = new classDateRange();
 
             if (areWeAReport)
             {
-                starting = S.ReportStartingDate;
-                ending = S.ReportEndingDate.AddHours(24);
+                starting = dateRange.ReportStartingDate;
+                ending = dateRange.ReportEndingDate.AddHours(24);
             }
             else
             {
