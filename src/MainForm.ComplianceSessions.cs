@@ -50,7 +50,7 @@ namespace NorraLix
 
             //Report the timezone offset
             System.TimeSpan TZOffset = System.TimeZone.CurrentTimeZone.GetUtcOffset(DateTime.Now);
-            int minutesToAdd = Convert.ToInt32(TZOffset.Minutes) + Convert.ToInt32(TZOffset.Hours) * 60;
+            int minutesToAdd = TZOffset.Minutes + TZOffset.Hours * 60;
 
             //Parse whole compliance data file in bytes.
             //We need to be mindful of file wrap.
@@ -131,7 +131,7 @@ namespace NorraLix
 
                         tempCode = (tempCode) & 0x1f;
 
-                        uint tempByteFive = (uint)tempCompliance[4];
+                        uint tempByteFive = tempCompliance[4];
 
 
                         int tempMinutes = buildWord(tempCompliance[1], tempCompliance[0]);
