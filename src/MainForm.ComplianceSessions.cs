@@ -900,13 +900,13 @@ namespace NorraLix
             List<byte> databaseFileDataList = new List<byte>();
 
             //Database records
-            int completelyMatchedFile = cvtBytes(databaseFile, 40, 2);
+            int databaseTotalEvents = cvtBytes(databaseFile, 40, 2);
             int endPointOfMatchFile = 50;
             if (databaseFile[1] != 0)   //Check to see if the file has wrapped.  If it has wrapped, the end is off "filesize" relative to where it was when it wrapped the first time
             {
                 endPointOfMatchFile = cvtBytes(databaseFile, 42, 2);  //SAMPEND
             }
-            for (int k = endPointOfMatchFile; k < completelyMatchedFile * 5 + 50 && k + 4 < databaseFile.Length; k += 5)  //run from SAMPEND to SAMPEND minus 1?
+            for (int k = endPointOfMatchFile; k < databaseTotalEvents * 5 + 50 && k + 4 < databaseFile.Length; k += 5)  //run from SAMPEND to SAMPEND minus 1?
             {
                 databaseFileDataList.Add(databaseFile[k]);
                 databaseFileDataList.Add(databaseFile[k + 1]);
