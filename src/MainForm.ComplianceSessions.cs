@@ -1051,10 +1051,7 @@ namespace NorraLix
                     {
                         for (int i = 0; i < reader.FieldCount; i++)
                         {
-                            string temp = "";
-                            temp = reader[i].ToString();
-
-                            System.Console.WriteLine(temp);
+                            System.Console.WriteLine(reader[i].ToString());
                         }
                     }
                 }
