@@ -422,7 +422,6 @@ namespace NorraLix
                     }
                 }
                 DbCommand cmd = conn.CreateCommand();
-                cmd = conn.CreateCommand();
                 cmd.CommandText = "Select serialnumber, datesetup, assigned from cpaps where id=@id;";
                 cmd.Parameters.Add(DBWrapper.CreateParameter("@id", System.Data.SqlDbType.UniqueIdentifier, id.Length, new Guid(id)));
                 using (DbDataReader rs = cmd.ExecuteReader())
@@ -478,7 +477,6 @@ namespace NorraLix
                     }
                 }
                 DbCommand cmd = conn.CreateCommand();
-                cmd = conn.CreateCommand();
                 cmd.CommandText = "Select * from prescriptionsettings where id=@id;";
                 cmd.Parameters.Add(DBWrapper.CreateParameter("@id", System.Data.SqlDbType.UniqueIdentifier, id.Length, new Guid(id)));
                 using (DbDataReader rs = cmd.ExecuteReader())
