@@ -617,8 +617,7 @@ namespace NorraLix
                 {
                     if (c.Name.StartsWith(currentPatientDetailID))
                     {
-                        LinkLabel l = new LinkLabel();
-                        l = (LinkLabel)c;
+                        LinkLabel l = (LinkLabel)c;
                         l.LinkColor = Color.Blue;
                         l.Text = PatientFirstNameText.Text + " " + plname.Text;
                         if (l.Text == " ")
