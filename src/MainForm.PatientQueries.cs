@@ -569,9 +569,7 @@ namespace NorraLix
         }
         private string DateDBFormat(int iYear, int iMonth, int iDay)
         {
-            String DBstr;
-            DBstr = "* " + iYear.ToString() + " " + iMonth.ToString() + " " + iDay.ToString();
-            return DBstr;
+            return "* " + iYear.ToString() + " " + iMonth.ToString() + " " + iDay.ToString();
         }
 
         private string ptBDDBFormat()
