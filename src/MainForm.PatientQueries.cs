@@ -577,14 +577,14 @@ namespace NorraLix
             return DateDBFormat(pbirthdate.Value.Year, pbirthdate.Value.Month, pbirthdate.Value.Day);
         }
 
-        private string ptScriptDateBDFormat()
+        private string ptScriptDateDBFormat()
         {
             return DateDBFormat(pprescriptiondate.Value.Year, pprescriptiondate.Value.Month, pprescriptiondate.Value.Day);
         }
 
         private void savePatientDetail()
         {
-            string strTemp = ptScriptDateBDFormat();
+            string strTemp = ptScriptDateDBFormat();
             string strTemp2 = ptBDDBFormat();
             string sq = "update patient set fname=@fname, lname=@lname, phone=@phone, street1=@street1, street2=@street2, city=@city, state=@state, zip=@zip, email=@email, insurancename=@insurancename, ipolicynumber=@ipolicynumber, iholdername=@iholdername, irelationshiptopolicyholder=@irelationshiptopolicyholder, iprescriptiondate=@iprescriptiondate, birthdate=@birthdate, igroupnumber=@groupnumber, gender=@gender where id=@id;";
             string pID = currentPatientDetailID;
