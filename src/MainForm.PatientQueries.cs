@@ -584,10 +584,9 @@ namespace NorraLix
 
         private void savePatientDetail()
         {
-            string strTemp = ptScriptDateDBFormat();
-            string strTemp2 = ptBDDBFormat();
+            string strPrescriptionDate = ptScriptDateDBFormat();
+            string strBirthDate = ptBDDBFormat();
             string sq = "update patient set fname=@fname, lname=@lname, phone=@phone, street1=@street1, street2=@street2, city=@city, state=@state, zip=@zip, email=@email, insurancename=@insurancename, ipolicynumber=@ipolicynumber, iholdername=@iholdername, irelationshiptopolicyholder=@irelationshiptopolicyholder, iprescriptiondate=@iprescriptiondate, birthdate=@birthdate, igroupnumber=@groupnumber, gender=@gender where id=@id;";
-            string pID = currentPatientDetailID;
             DbParameter[] p = new DbParameter[ET_FLOW_LIM_PCT];
             p[0] = DBWrapper.CreateParameter("@fname", System.Data.SqlDbType.NVarChar, PatientFirstNameText.Text.Length, PatientFirstNameText.Text);
             p[1] = DBWrapper.CreateParameter("@lname", System.Data.SqlDbType.NVarChar, plname.Text.Length, plname.Text);
@@ -602,12 +601,12 @@ namespace NorraLix
             p[10] = DBWrapper.CreateParameter("@ipolicynumber", System.Data.SqlDbType.NVarChar, ppolicynumber.Text.Length, ppolicynumber.Text);
             p[ET_PRESS_CHANGE_DECREASE] = DBWrapper.CreateParameter("@iholdername", System.Data.SqlDbType.NVarChar, pholdername.Text.Length, pholdername.Text);
             p[ET_PRESS_AVERAGE] = DBWrapper.CreateParameter("@irelationshiptopolicyholder", System.Data.SqlDbType.NVarChar, prelationshiptopolicyholder.Text.Length, prelationshiptopolicyholder.Text);
-            p[ET_MIN_PRESS_SET] = DBWrapper.CreateParameter("@iprescriptiondate", System.Data.SqlDbType.NVarChar, strTemp.Length, strTemp);
-            p[ET_MAX_PRESS_SET] = DBWrapper.CreateParameter("@birthdate", System.Data.SqlDbType.NVarChar, strTemp2.Length, strTemp2);
+            p[ET_MIN_PRESS_SET] = DBWrapper.CreateParameter("@iprescriptiondate", System.Data.SqlDbType.NVarChar, strPrescriptionDate.Length, strPrescriptionDate);
+            p[ET_MAX_PRESS_SET] = DBWrapper.CreateParameter("@birthdate", System.Data.SqlDbType.NVarChar, strBirthDate.Length, strBirthDate);
             p[15] = DBWrapper.CreateParameter("@groupnumber", System.Data.SqlDbType.NVarChar, pgroupnumber.Text.Length, pgroupnumber.Text);
             p[16] = DBWrapper.CreateParameter("@gender", System.Data.SqlDbType.NVarChar, pgender.Text.Length, pgender.Text);
             p[ET_MAX_PRESS_USED] = DBWrapper.CreateParameter("@id", System.Data.SqlDbType.UniqueIdentifier, currentPatientDetailID.Length, new Guid(currentPatientDetailID));
-            insertCommand(sq, pID, p);
+            insertCommand(sq, currentPatientDetailID, p);
             // update the box text in the form
             foreach (Control c in patientDatabasePanel.Controls)
             {
@@ -852,36 +851,35 @@ namespace NorraLix
 
         public void InsertRXData(string id)
         {
-            float fTemp;
-            int ikPaTemp;
-            string sTemp;
-            string sRampTemp;
+            float fPressure;
+            int iPressure;
+            string sPressure;
+            string sRampPressure;
 
-            fTemp = (float)clinician_pressuregoal / 10.0F;
-            sTemp = fTemp.ToString("0.0");
+            fPressure = (float)clinician_pressuregoal / 10.0F;
+            sPressure = fPressure.ToString("0.0");
 
             if (TheTetheredDeviceType() != DeviceType.Transcend)
             {
-                ikPaTemp = clinician_cpap_pressureGoalMin / 10;
-                sTemp += ":" + ikPaTemp.ToString();
-                ikPaTemp = clinician_cpap_pressureGoalMax / 10;
-                sTemp += ":" + ikPaTemp.ToString();
-                ikPaTemp = clinician_cpap_EPR / 10;
-                sTemp += ":" + ikPaTemp.ToString();
+                iPressure = clinician_cpap_pressureGoalMin / 10;
+                sPressure += ":" + iPressure.ToString();
+                iPressure = clinician_cpap_pressureGoalMax / 10;
+                sPressure += ":" + iPressure.ToString();
+                iPressure = clinician_cpap_EPR / 10;
+                sPressure += ":" + iPressure.ToString();
             }
 
-            ikPaTemp = clinician_cpap_acclimationStartingPressure / 10;
-            sRampTemp = ikPaTemp.ToString();
+            iPressure = clinician_cpap_acclimationStartingPressure / 10;
+            sRampPressure = iPressure.ToString();
 
             string sq = "update prescriptionsettings set pressure=@pressure, ramppressure=@ramppressure, ramptime=@ramptime where id=@id;";
-            string pID = id;
             DbParameter[] p = new DbParameter[4];
 
-            p[0] = DBWrapper.CreateParameter("@pressure", System.Data.SqlDbType.NVarChar, sTemp.Length, sTemp);
-            p[1] = DBWrapper.CreateParameter("@ramppressure", System.Data.SqlDbType.NVarChar, sRampTemp.Length, sRampTemp);
+            p[0] = DBWrapper.CreateParameter("@pressure", System.Data.SqlDbType.NVarChar, sPressure.Length, sPressure);
+            p[1] = DBWrapper.CreateParameter("@ramppressure", System.Data.SqlDbType.NVarChar, sRampPressure.Length, sRampPressure);
             p[2] = DBWrapper.CreateParameter("@ramptime", System.Data.SqlDbType.NVarChar, clinician_cpap_acclimationDuration.ToString().Length, clinician_cpap_acclimationDuration.ToString());
             p[3] = DBWrapper.CreateParameter("@id", System.Data.SqlDbType.UniqueIdentifier, id.Length, new Guid(id));
-            insertCommand(sq, pID, p);
+            insertCommand(sq, id, p);
         }
     } // end class MainForm
 } // end namespace NorraLix
