@@ -23,22 +23,22 @@ namespace NorraLix
                 p = "0 0";
             }
             int counterOffset = 20;
-            Label label1 = new Label();
+            Label allComplianceLabel = new Label();
 
-            label1.AutoSize = true;
-            label1.Location = new Point(counterOffset + panelThirdLine.Location.X + 6, yStartingOffset + counter * rowWidth);
-            label1.Name = "allCompliancePercent" + id;
-            label1.Text = p.Remove(0, p.IndexOf(" ")) + "%";
-            label1.ForeColor = Color.Ivory;
-            patientDatabasePanel.Controls.Add(label1);
+            allComplianceLabel.AutoSize = true;
+            allComplianceLabel.Location = new Point(counterOffset + panelThirdLine.Location.X + 6, yStartingOffset + counter * rowWidth);
+            allComplianceLabel.Name = "allCompliancePercent" + id;
+            allComplianceLabel.Text = p.Remove(0, p.IndexOf(" ")) + "%";
+            allComplianceLabel.ForeColor = Color.Ivory;
+            patientDatabasePanel.Controls.Add(allComplianceLabel);
 
-            Label label7 = new Label();
-            label7.AutoSize = true;
-            label7.Location = new Point(counterOffset + panelFourthLine.Location.X + ET_FLOW_LIM_PCT, yStartingOffset + counter * rowWidth);
-            label7.Name = "30DayCompliancePercent" + id;
-            label7.Text = p.Remove(p.IndexOf(" ")) + "%";
-            label7.ForeColor = Color.Ivory;
-            patientDatabasePanel.Controls.Add(label7);
+            Label thirtyDayComplianceLabel = new Label();
+            thirtyDayComplianceLabel.AutoSize = true;
+            thirtyDayComplianceLabel.Location = new Point(counterOffset + panelFourthLine.Location.X + ET_FLOW_LIM_PCT, yStartingOffset + counter * rowWidth);
+            thirtyDayComplianceLabel.Name = "30DayCompliancePercent" + id;
+            thirtyDayComplianceLabel.Text = p.Remove(p.IndexOf(" ")) + "%";
+            thirtyDayComplianceLabel.ForeColor = Color.Ivory;
+            patientDatabasePanel.Controls.Add(thirtyDayComplianceLabel);
 
             Image compliancestatus;
             if (Convert.ToInt32(p.Remove(p.IndexOf(" "))) >= 70)
@@ -94,12 +94,12 @@ namespace NorraLix
 
         #region createDateSetupLabel
         //Creates the pateint list date of setup label
-        private void createDateSetupLabel(string datesetup, int i, string p)
+        private void createDateSetupLabel(string datesetup, int i, string id)
         {
-            Label label6 = new Label();
-            label6.AutoSize = true;
-            label6.AutoEllipsis = true;
-            label6.Name = "datesetup" + p;
+            Label dateSetupLabel = new Label();
+            dateSetupLabel.AutoSize = true;
+            dateSetupLabel.AutoEllipsis = true;
+            dateSetupLabel.Name = "datesetup" + id;
 
             string nicedateformat = "";
             if( datesetup != "")
@@ -121,38 +121,38 @@ namespace NorraLix
             {
                 nicedateformat = datesetup;
             }
-            label6.Text = nicedateformat;
-            label6.BackColor = System.Drawing.Color.Transparent;
-            label6.ForeColor = Color.Ivory;
-            label6.Location = new Point(panelpatientdbSecondLine.Location.X + 16, yStartingOffset + i * rowWidth);
-            patientDatabasePanel.Controls.Add(label6);
+            dateSetupLabel.Text = nicedateformat;
+            dateSetupLabel.BackColor = System.Drawing.Color.Transparent;
+            dateSetupLabel.ForeColor = Color.Ivory;
+            dateSetupLabel.Location = new Point(panelpatientdbSecondLine.Location.X + 16, yStartingOffset + i * rowWidth);
+            patientDatabasePanel.Controls.Add(dateSetupLabel);
         }
         #endregion
 
         #region createSerialNumberLabel
         //creates the pateint list lables
-        private void createSerialNumberLabel(string serialnumber, int i, string p)
+        private void createSerialNumberLabel(string serialnumber, int i, string id)
         {
-            Label label6 = new Label();
-            label6.AutoSize = true;
-            label6.AutoEllipsis = true;
-            label6.Location = new Point(panel4.Location.X + 16, yStartingOffset + i * rowWidth); ;
-            label6.Name = "serial" + p;
-            label6.Text = serialnumber;
-            label6.ForeColor = Color.Ivory;
-            patientDatabasePanel.Controls.Add(label6);
+            Label serialNumberLabel = new Label();
+            serialNumberLabel.AutoSize = true;
+            serialNumberLabel.AutoEllipsis = true;
+            serialNumberLabel.Location = new Point(panel4.Location.X + 16, yStartingOffset + i * rowWidth); ;
+            serialNumberLabel.Name = "serial" + id;
+            serialNumberLabel.Text = serialnumber;
+            serialNumberLabel.ForeColor = Color.Ivory;
+            patientDatabasePanel.Controls.Add(serialNumberLabel);
         }
         #endregion
 
-        private void createLineUnder(int i, string p)
+        private void createLineUnder(int i, string id)
         {
-            Panel label30 = new Panel();
-            label30.BorderStyle = BorderStyle.FixedSingle;
-            label30.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            label30.Location = new Point(0, ET_MAX_PRESS_USED + yStartingOffset + i * rowWidth);
-            label30.Name = "p" + p;
-            label30.Size = new Size(patientDatabasePanel.Size.Width, 1);
-            patientDatabasePanel.Controls.Add(label30);     
+            Panel line = new Panel();
+            line.BorderStyle = BorderStyle.FixedSingle;
+            line.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            line.Location = new Point(0, ET_MAX_PRESS_USED + yStartingOffset + i * rowWidth);
+            line.Name = "p" + id;
+            line.Size = new Size(patientDatabasePanel.Size.Width, 1);
+            patientDatabasePanel.Controls.Add(line);     
         }
 
         #region createNameLinkLabel
