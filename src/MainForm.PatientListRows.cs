@@ -136,7 +136,7 @@ namespace NorraLix
             Label serialNumberLabel = new Label();
             serialNumberLabel.AutoSize = true;
             serialNumberLabel.AutoEllipsis = true;
-            serialNumberLabel.Location = new Point(panel4.Location.X + 16, yStartingOffset + i * rowWidth); ;
+            serialNumberLabel.Location = new Point(panel4.Location.X + 16, yStartingOffset + i * rowWidth);
             serialNumberLabel.Name = "serial" + id;
             serialNumberLabel.Text = serialnumber;
             serialNumberLabel.ForeColor = Color.Ivory;
