@@ -16,11 +16,11 @@ namespace NorraLix
         #region Patient List Function Calls
 
         #region createComplianceLinks
-        private void createComplianceLinks(string p, int counter, string id)
+        private void createComplianceLinks(string percents, int counter, string id)
         {
-            if (p == " ")
+            if (percents == " ")
             {
-                p = "0 0";
+                percents = "0 0";
             }
             int counterOffset = 20;
             Label allComplianceLabel = new Label();
@@ -28,7 +28,7 @@ namespace NorraLix
             allComplianceLabel.AutoSize = true;
             allComplianceLabel.Location = new Point(counterOffset + panelThirdLine.Location.X + 6, yStartingOffset + counter * rowWidth);
             allComplianceLabel.Name = "allCompliancePercent" + id;
-            allComplianceLabel.Text = p.Remove(0, p.IndexOf(" ")) + "%";
+            allComplianceLabel.Text = percents.Remove(0, percents.IndexOf(" ")) + "%";
             allComplianceLabel.ForeColor = Color.Ivory;
             patientDatabasePanel.Controls.Add(allComplianceLabel);
 
@@ -36,16 +36,16 @@ namespace NorraLix
             thirtyDayComplianceLabel.AutoSize = true;
             thirtyDayComplianceLabel.Location = new Point(counterOffset + panelFourthLine.Location.X + ET_FLOW_LIM_PCT, yStartingOffset + counter * rowWidth);
             thirtyDayComplianceLabel.Name = "30DayCompliancePercent" + id;
-            thirtyDayComplianceLabel.Text = p.Remove(p.IndexOf(" ")) + "%";
+            thirtyDayComplianceLabel.Text = percents.Remove(percents.IndexOf(" ")) + "%";
             thirtyDayComplianceLabel.ForeColor = Color.Ivory;
             patientDatabasePanel.Controls.Add(thirtyDayComplianceLabel);
 
             Image compliancestatus;
-            if (Convert.ToInt32(p.Remove(p.IndexOf(" "))) >= 70)
+            if (Convert.ToInt32(percents.Remove(percents.IndexOf(" "))) >= 70)
             {
                 compliancestatus = Resources.statuspass;
             }
-            else if (Convert.ToInt32(p.Remove(p.IndexOf(" "))) < 70 && Convert.ToInt32(p.Remove(p.IndexOf(" "))) >= 50)
+            else if (Convert.ToInt32(percents.Remove(percents.IndexOf(" "))) < 70 && Convert.ToInt32(percents.Remove(percents.IndexOf(" "))) >= 50)
             {
                 compliancestatus = Resources.statusmarginal;
             }
