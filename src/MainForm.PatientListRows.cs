@@ -159,31 +159,31 @@ namespace NorraLix
         //Replaces Name Label for single clickability.
         private void createNameLinkLabel(string fullName, int i, string id)
         {
-            LinkLabel linkLabel1 = new LinkLabel();
-            linkLabel1.AutoSize = false;
-            linkLabel1.AutoEllipsis = true;
-            linkLabel1.Location = new Point(3, yStartingOffset + i * rowWidth);
-            linkLabel1.Name = id;
-            linkLabel1.Size = new Size(127, ET_MIN_PRESS_SET);
+            LinkLabel nameLinkLabel = new LinkLabel();
+            nameLinkLabel.AutoSize = false;
+            nameLinkLabel.AutoEllipsis = true;
+            nameLinkLabel.Location = new Point(3, yStartingOffset + i * rowWidth);
+            nameLinkLabel.Name = id;
+            nameLinkLabel.Size = new Size(127, ET_MIN_PRESS_SET);
             
             ToolTip theToolTip = new ToolTip();
             theToolTip.ShowAlways = true;
-            theToolTip.SetToolTip(linkLabel1, tt_editPatientInfo);
-            linkLabel1.Disposed += delegate { theToolTip.Dispose(); };
+            theToolTip.SetToolTip(nameLinkLabel, tt_editPatientInfo);
+            nameLinkLabel.Disposed += delegate { theToolTip.Dispose(); };
             if (fullName == " ")
             {
                 fullName = createPatientText;
-                linkLabel1.LinkColor = Color.Gold;
+                nameLinkLabel.LinkColor = Color.Gold;
             }
-            linkLabel1.Text = fullName;
-            linkLabel1.LinkClicked += new LinkLabelLinkClickedEventHandler(linkLabel1_LinkClicked);
-            patientDatabasePanel.Controls.Add(linkLabel1);
-            if (Type.GetType("Mono.Runtime") != null) linkLabel1.Height = linkLabel1.PreferredHeight; // Mono draws no line that does not fit whole
+            nameLinkLabel.Text = fullName;
+            nameLinkLabel.LinkClicked += new LinkLabelLinkClickedEventHandler(nameLinkLabel_LinkClicked);
+            patientDatabasePanel.Controls.Add(nameLinkLabel);
+            if (Type.GetType("Mono.Runtime") != null) nameLinkLabel.Height = nameLinkLabel.PreferredHeight; // Mono draws no line that does not fit whole
         }
         #endregion
 
-        #region linkLabel1_LinkClicked
-        public void linkLabel1_LinkClicked(
+        #region nameLinkLabel_LinkClicked
+        public void nameLinkLabel_LinkClicked(
             object sender, //Event sender.
             EventArgs e) //Event arguments.
         {
