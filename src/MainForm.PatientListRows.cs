@@ -189,7 +189,6 @@ namespace NorraLix
         {
             string id = ((LinkLabel)sender).Name;
             currentPatientDetailID = id;
-            string patientnamestringforpatientdetailpage = ((LinkLabel)sender).Text;
             patientDetailFill(id);
             switchTabs(str_TAB_NAME_PATIENT_DETAIL);
         }
