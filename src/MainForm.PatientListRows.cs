@@ -194,7 +194,7 @@ namespace NorraLix
         }
         #endregion
 
-        #region addTOPatientDatabase
+        #region ReplaceSNwithBlank
         public void ReplaceSNwithBlank(string id)
         {
             //Replaces Last Device
@@ -202,12 +202,11 @@ namespace NorraLix
             string commandstring =
        "update cpaps set serialnumber=@serialnumber, assigned='false' where id=@id;";
 
-            string blockId = id;
             DbParameter idparam =
                 DBWrapper.CreateParameter("@id", SqlDbType.UniqueIdentifier, id.Length, new Guid(id));
             DbParameter serialnumber =
                 DBWrapper.CreateParameter("@serialnumber", SqlDbType.NVarChar, thevalue.Length, thevalue);
-            insertCommand(commandstring, blockId, new DbParameter[] { idparam, serialnumber });
+            insertCommand(commandstring, id, new DbParameter[] { idparam, serialnumber });
         }
         #endregion
 
