@@ -72,9 +72,7 @@ namespace GalnoVio
             string DBhost = "";
             if (ConnectionType == typeof(SqlConnection))
             {
-                string hostname = ConfigurationManager.ConnectionStrings["SATMUConnectionString"].ConnectionString;
-
-                DBhost = hostname;
+                DBhost = ConfigurationManager.ConnectionStrings["SATMUConnectionString"].ConnectionString;
 
             }
             else
