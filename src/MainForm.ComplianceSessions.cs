@@ -650,7 +650,6 @@ namespace NorraLix
             if (determineStartOfDayAndNumberOfSplits(tempAllSessionsList) != 0)
             {
                 int currentSession = 0;
-                int startOfDayMinutes = startOfDay * 60;
 
                 while (currentSession < tempAllSessionsList.Count)
                 {
@@ -747,7 +746,6 @@ namespace NorraLix
                 return;
             }
 
-            int tempCode = cvtBytes(fileData, 44, 2);
 
             //Parse whole compliance data file in bytes.
             int totalComplEvents = cvtBytes(fileData, 40, 2);
