@@ -620,7 +620,7 @@ namespace NorraLix
 			if (id!="")
 			{
 			
-				bool isValid=false;
+				bool hasData=false;
 
 				using (DbConnection cnn = DBWrapper.GetConnection(ConfigurationManager.ConnectionStrings["SATMUConnectionString"].ConnectionString))
 				{
@@ -652,11 +652,11 @@ namespace NorraLix
 						
 						if ((reportdata!=null)&&(reportdata.Length>0))
 						{
-							isValid=true;
+							hasData=true;
 						}
 					}
 				}
-				return(isValid);
+				return(hasData);
 			}
 			return false;
 		}
