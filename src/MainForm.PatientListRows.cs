@@ -16,36 +16,36 @@ namespace NorraLix
         #region Patient List Function Calls
 
         #region createComplianceLinks
-        private void createComplianceLinks(string p, int counter, string id)
+        private void createComplianceLinks(string percents, int counter, string id)
         {
-            if (p == " ")
+            if (percents == " ")
             {
-                p = "0 0";
+                percents = "0 0";
             }
             int counterOffset = 20;
-            Label label1 = new Label();
+            Label allComplianceLabel = new Label();
 
-            label1.AutoSize = true;
-            label1.Location = new Point(counterOffset + panelThirdLine.Location.X + 6, yStartingOffset + counter * rowWidth);
-            label1.Name = "allCompliancePercent" + id;
-            label1.Text = p.Remove(0, p.IndexOf(" ")) + "%";
-            label1.ForeColor = Color.Ivory;
-            patientDatabasePanel.Controls.Add(label1);
+            allComplianceLabel.AutoSize = true;
+            allComplianceLabel.Location = new Point(counterOffset + panelThirdLine.Location.X + 6, yStartingOffset + counter * rowWidth);
+            allComplianceLabel.Name = "allCompliancePercent" + id;
+            allComplianceLabel.Text = percents.Remove(0, percents.IndexOf(" ")) + "%";
+            allComplianceLabel.ForeColor = Color.Ivory;
+            patientDatabasePanel.Controls.Add(allComplianceLabel);
 
-            Label label7 = new Label();
-            label7.AutoSize = true;
-            label7.Location = new Point(counterOffset + panelFourthLine.Location.X + ET_FLOW_LIM_PCT, yStartingOffset + counter * rowWidth);
-            label7.Name = "30DayCompliancePercent" + id;
-            label7.Text = p.Remove(p.IndexOf(" ")) + "%";
-            label7.ForeColor = Color.Ivory;
-            patientDatabasePanel.Controls.Add(label7);
+            Label thirtyDayComplianceLabel = new Label();
+            thirtyDayComplianceLabel.AutoSize = true;
+            thirtyDayComplianceLabel.Location = new Point(counterOffset + panelFourthLine.Location.X + ET_FLOW_LIM_PCT, yStartingOffset + counter * rowWidth);
+            thirtyDayComplianceLabel.Name = "30DayCompliancePercent" + id;
+            thirtyDayComplianceLabel.Text = percents.Remove(percents.IndexOf(" ")) + "%";
+            thirtyDayComplianceLabel.ForeColor = Color.Ivory;
+            patientDatabasePanel.Controls.Add(thirtyDayComplianceLabel);
 
             Image compliancestatus;
-            if (Convert.ToInt32(p.Remove(p.IndexOf(" "))) >= 70)
+            if (Convert.ToInt32(percents.Remove(percents.IndexOf(" "))) >= 70)
             {
                 compliancestatus = Resources.statuspass;
             }
-            else if (Convert.ToInt32(p.Remove(p.IndexOf(" "))) < 70 && Convert.ToInt32(p.Remove(p.IndexOf(" "))) >= 50)
+            else if (Convert.ToInt32(percents.Remove(percents.IndexOf(" "))) < 70 && Convert.ToInt32(percents.Remove(percents.IndexOf(" "))) >= 50)
             {
                 compliancestatus = Resources.statusmarginal;
             }
@@ -80,7 +80,7 @@ namespace NorraLix
             string id = ((Button)sender).Name.Remove(0,9);
             currentPatientDetailID = id;
 
-            if (isValid(currentPatientDetailID))
+            if (hasReportData(currentPatientDetailID))
             {
                 bInFromClinicianWelcome = false;
                 switchTabs(str_TAB_NAME_PATIENT_REPORT);
@@ -94,12 +94,12 @@ namespace NorraLix
 
         #region createDateSetupLabel
         //Creates the pateint list date of setup label
-        private void createDateSetupLabel(string datesetup, int i, string p)
+        private void createDateSetupLabel(string datesetup, int i, string id)
         {
-            Label label6 = new Label();
-            label6.AutoSize = true;
-            label6.AutoEllipsis = true;
-            label6.Name = "datesetup" + p;
+            Label dateSetupLabel = new Label();
+            dateSetupLabel.AutoSize = true;
+            dateSetupLabel.AutoEllipsis = true;
+            dateSetupLabel.Name = "datesetup" + id;
 
             string nicedateformat = "";
             if( datesetup != "")
@@ -121,81 +121,80 @@ namespace NorraLix
             {
                 nicedateformat = datesetup;
             }
-            label6.Text = nicedateformat;
-            label6.BackColor = System.Drawing.Color.Transparent;
-            label6.ForeColor = Color.Ivory;
-            label6.Location = new Point(panelpatientdbSecondLine.Location.X + 16, yStartingOffset + i * rowWidth);
-            patientDatabasePanel.Controls.Add(label6);
+            dateSetupLabel.Text = nicedateformat;
+            dateSetupLabel.BackColor = System.Drawing.Color.Transparent;
+            dateSetupLabel.ForeColor = Color.Ivory;
+            dateSetupLabel.Location = new Point(panelpatientdbSecondLine.Location.X + 16, yStartingOffset + i * rowWidth);
+            patientDatabasePanel.Controls.Add(dateSetupLabel);
         }
         #endregion
 
         #region createSerialNumberLabel
         //creates the pateint list lables
-        private void createSerialNumberLabel(string serialnumber, int i, string p)
+        private void createSerialNumberLabel(string serialnumber, int i, string id)
         {
-            Label label6 = new Label();
-            label6.AutoSize = true;
-            label6.AutoEllipsis = true;
-            label6.Location = new Point(panel4.Location.X + 16, yStartingOffset + i * rowWidth); ;
-            label6.Name = "serial" + p;
-            label6.Text = serialnumber;
-            label6.ForeColor = Color.Ivory;
-            patientDatabasePanel.Controls.Add(label6);
+            Label serialNumberLabel = new Label();
+            serialNumberLabel.AutoSize = true;
+            serialNumberLabel.AutoEllipsis = true;
+            serialNumberLabel.Location = new Point(panel4.Location.X + 16, yStartingOffset + i * rowWidth);
+            serialNumberLabel.Name = "serial" + id;
+            serialNumberLabel.Text = serialnumber;
+            serialNumberLabel.ForeColor = Color.Ivory;
+            patientDatabasePanel.Controls.Add(serialNumberLabel);
         }
         #endregion
 
-        private void createLineUnder(int i, string p)
+        private void createLineUnder(int i, string id)
         {
-            Panel label30 = new Panel();
-            label30.BorderStyle = BorderStyle.FixedSingle;
-            label30.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            label30.Location = new Point(0, ET_MAX_PRESS_USED + yStartingOffset + i * rowWidth);
-            label30.Name = "p" + p;
-            label30.Size = new Size(patientDatabasePanel.Size.Width, 1);
-            patientDatabasePanel.Controls.Add(label30);     
+            Panel line = new Panel();
+            line.BorderStyle = BorderStyle.FixedSingle;
+            line.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            line.Location = new Point(0, ET_MAX_PRESS_USED + yStartingOffset + i * rowWidth);
+            line.Name = "p" + id;
+            line.Size = new Size(patientDatabasePanel.Size.Width, 1);
+            patientDatabasePanel.Controls.Add(line);     
         }
 
         #region createNameLinkLabel
         //Replaces Name Label for single clickability.
         private void createNameLinkLabel(string fullName, int i, string id)
         {
-            LinkLabel linkLabel1 = new LinkLabel();
-            linkLabel1.AutoSize = false;
-            linkLabel1.AutoEllipsis = true;
-            linkLabel1.Location = new Point(3, yStartingOffset + i * rowWidth);
-            linkLabel1.Name = id;
-            linkLabel1.Size = new Size(127, ET_MIN_PRESS_SET);
+            LinkLabel nameLinkLabel = new LinkLabel();
+            nameLinkLabel.AutoSize = false;
+            nameLinkLabel.AutoEllipsis = true;
+            nameLinkLabel.Location = new Point(3, yStartingOffset + i * rowWidth);
+            nameLinkLabel.Name = id;
+            nameLinkLabel.Size = new Size(127, ET_MIN_PRESS_SET);
             
             ToolTip theToolTip = new ToolTip();
             theToolTip.ShowAlways = true;
-            theToolTip.SetToolTip(linkLabel1, tt_editPatientInfo);
-            linkLabel1.Disposed += delegate { theToolTip.Dispose(); };
+            theToolTip.SetToolTip(nameLinkLabel, tt_editPatientInfo);
+            nameLinkLabel.Disposed += delegate { theToolTip.Dispose(); };
             if (fullName == " ")
             {
                 fullName = createPatientText;
-                linkLabel1.LinkColor = Color.Gold;
+                nameLinkLabel.LinkColor = Color.Gold;
             }
-            linkLabel1.Text = fullName;
-            linkLabel1.LinkClicked += new LinkLabelLinkClickedEventHandler(linkLabel1_LinkClicked);
-            patientDatabasePanel.Controls.Add(linkLabel1);
-            if (Type.GetType("Mono.Runtime") != null) linkLabel1.Height = linkLabel1.PreferredHeight; // Mono draws no line that does not fit whole
+            nameLinkLabel.Text = fullName;
+            nameLinkLabel.LinkClicked += new LinkLabelLinkClickedEventHandler(nameLinkLabel_LinkClicked);
+            patientDatabasePanel.Controls.Add(nameLinkLabel);
+            if (Type.GetType("Mono.Runtime") != null) nameLinkLabel.Height = nameLinkLabel.PreferredHeight; // Mono draws no line that does not fit whole
         }
         #endregion
 
-        #region linkLabel1_LinkClicked
-        public void linkLabel1_LinkClicked(
+        #region nameLinkLabel_LinkClicked
+        public void nameLinkLabel_LinkClicked(
             object sender, //Event sender.
             EventArgs e) //Event arguments.
         {
             string id = ((LinkLabel)sender).Name;
             currentPatientDetailID = id;
-            string patientnamestringforpatientdetailpage = ((LinkLabel)sender).Text;
             patientDetailFill(id);
             switchTabs(str_TAB_NAME_PATIENT_DETAIL);
         }
         #endregion
 
-        #region addTOPatientDatabase
+        #region ReplaceSNwithBlank
         public void ReplaceSNwithBlank(string id)
         {
             //Replaces Last Device
@@ -203,12 +202,11 @@ namespace NorraLix
             string commandstring =
        "update cpaps set serialnumber=@serialnumber, assigned='false' where id=@id;";
 
-            string blockId = id;
             DbParameter idparam =
                 DBWrapper.CreateParameter("@id", SqlDbType.UniqueIdentifier, id.Length, new Guid(id));
             DbParameter serialnumber =
                 DBWrapper.CreateParameter("@serialnumber", SqlDbType.NVarChar, thevalue.Length, thevalue);
-            insertCommand(commandstring, blockId, new DbParameter[] { idparam, serialnumber });
+            insertCommand(commandstring, id, new DbParameter[] { idparam, serialnumber });
         }
         #endregion
 

@@ -139,10 +139,7 @@ namespace NorraLix
 			ReconfigureDateStrings();
 
 			butMakeChangePerminent.Enabled = false;
-			object o = new object();
-			o = "< Back";
-			EventArgs ea = new EventArgs();
-			BackButton_Click(o,ea);
+			BackButton_Click("< Back", new EventArgs());
 		}
 
 		private void rbDateRange_Click(object sender, System.EventArgs e)
@@ -226,10 +223,7 @@ namespace NorraLix
 		{
 			ExtractDateRangeInfo();
 			buttonMakeDateRangePerminent.Enabled = false;
-			object o = new object();
-			o = "< Back";
-			EventArgs ea = new EventArgs();
-			BackButton_Click(o,ea);
+			BackButton_Click("< Back", new EventArgs());
 		}
 
 		//patient panel
@@ -270,8 +264,7 @@ namespace NorraLix
 		{
 			try
 			{
-				DateTime ndt = new DateTime ( ((day >> 9) + 2000), (( day >> 5 ) & 0xF ), ( day & 0x1F ), ( time >> ET_PRESS_CHANGE_DECREASE ), (( time >> 5 ) & 0x3F ), 0 );
-				EventTime = ndt;
+				EventTime = new DateTime ( ((day >> 9) + 2000), (( day >> 5 ) & 0xF ), ( day & 0x1F ), ( time >> ET_PRESS_CHANGE_DECREASE ), (( time >> 5 ) & 0x3F ), 0 );
 				return true;
 			}
 			catch
@@ -621,13 +614,13 @@ namespace NorraLix
 			}
         }
 	
-		private bool isValid(string id)
+		private bool hasReportData(string id)
 		{
 			
 			if (id!="")
 			{
 			
-				bool isValid=false;
+				bool hasData=false;
 
 				using (DbConnection cnn = DBWrapper.GetConnection(ConfigurationManager.ConnectionStrings["SATMUConnectionString"].ConnectionString))
 				{
@@ -659,11 +652,11 @@ namespace NorraLix
 						
 						if ((reportdata!=null)&&(reportdata.Length>0))
 						{
-							isValid=true;
+							hasData=true;
 						}
 					}
 				}
-				return(isValid);
+				return(hasData);
 			}
 			return false;
 		}

@@ -50,7 +50,7 @@ namespace NorraLix
 
             //Report the timezone offset
             System.TimeSpan TZOffset = System.TimeZone.CurrentTimeZone.GetUtcOffset(DateTime.Now);
-            int minutesToAdd = Convert.ToInt32(TZOffset.Minutes) + Convert.ToInt32(TZOffset.Hours) * 60;
+            int minutesToAdd = TZOffset.Minutes + TZOffset.Hours * 60;
 
             //Parse whole compliance data file in bytes.
             //We need to be mindful of file wrap.
@@ -94,12 +94,12 @@ namespace NorraLix
             DateTime starting;
             DateTime ending;
 
-            classDateRange S = new classDateRange();
+            classDateRange dateRange = new classDateRange();
 
             if (areWeAReport)
             {
-                starting = S.ReportStartingDate;
-                ending = S.ReportEndingDate.AddHours(24);
+                starting = dateRange.ReportStartingDate;
+                ending = dateRange.ReportEndingDate.AddHours(24);
             }
             else
             {
@@ -131,7 +131,7 @@ namespace NorraLix
 
                         tempCode = (tempCode) & 0x1f;
 
-                        uint tempByteFive = (uint)tempCompliance[4];
+                        uint tempByteFive = tempCompliance[4];
 
 
                         int tempMinutes = buildWord(tempCompliance[1], tempCompliance[0]);
@@ -645,12 +645,11 @@ namespace NorraLix
             }
         }
 
-        public List<therapyDay> makeAllDaysListFromDatax(List<therapySession> tempAllSessionsList, bool areWeAReport)
+        public List<therapyDay> makeAllDaysListFromData(List<therapySession> tempAllSessionsList, bool areWeAReport)
         {
             if (determineStartOfDayAndNumberOfSplits(tempAllSessionsList) != 0)
             {
                 int currentSession = 0;
-                int startOfDayMinutes = startOfDay * 60;
 
                 while (currentSession < tempAllSessionsList.Count)
                 {
@@ -747,7 +746,6 @@ namespace NorraLix
                 return;
             }
 
-            int tempCode = cvtBytes(fileData, 44, 2);
 
             //Parse whole compliance data file in bytes.
             int totalComplEvents = cvtBytes(fileData, 40, 2);
@@ -765,7 +763,7 @@ namespace NorraLix
 
             List<therapySession> tempAllSessionsList = makeSessionListFromData(fileData, false);
 
-            List<therapyDay> allDaysList = makeAllDaysListFromDatax(tempAllSessionsList, false);
+            List<therapyDay> allDaysList = makeAllDaysListFromData(tempAllSessionsList, false);
 
             //we need to count the number of days if the last day is not today.
             int tempTotalDays30 = 0; //hows many compliant days in the last 30, for the report, 30 in header is vague.  
@@ -900,13 +898,13 @@ namespace NorraLix
             List<byte> databaseFileDataList = new List<byte>();
 
             //Database records
-            int completelyMatchedFile = cvtBytes(databaseFile, 40, 2);
+            int databaseTotalEvents = cvtBytes(databaseFile, 40, 2);
             int endPointOfMatchFile = 50;
             if (databaseFile[1] != 0)   //Check to see if the file has wrapped.  If it has wrapped, the end is off "filesize" relative to where it was when it wrapped the first time
             {
                 endPointOfMatchFile = cvtBytes(databaseFile, 42, 2);  //SAMPEND
             }
-            for (int k = endPointOfMatchFile; k < completelyMatchedFile * 5 + 50 && k + 4 < databaseFile.Length; k += 5)  //run from SAMPEND to SAMPEND minus 1?
+            for (int k = endPointOfMatchFile; k < databaseTotalEvents * 5 + 50 && k + 4 < databaseFile.Length; k += 5)  //run from SAMPEND to SAMPEND minus 1?
             {
                 databaseFileDataList.Add(databaseFile[k]);
                 databaseFileDataList.Add(databaseFile[k + 1]);
@@ -1051,10 +1049,7 @@ namespace NorraLix
                     {
                         for (int i = 0; i < reader.FieldCount; i++)
                         {
-                            string temp = "";
-                            temp = reader[i].ToString();
-
-                            System.Console.WriteLine(temp);
+                            System.Console.WriteLine(reader[i].ToString());
                         }
                     }
                 }
