@@ -17,12 +17,12 @@ namespace NorraLix
     {
         private void CreatePDFReport()
         {
-            List<uint> a_List = new List<uint>();
-            List<uint> b_List = new List<uint>();
-            List<uint> e_list = new List<uint>();
-            List<uint> i_list = new List<uint>();
+            List<uint> snoreIndexList = new List<uint>();
+            List<uint> flowLimitationList = new List<uint>();
+            List<uint> minPressureUsedList = new List<uint>();
+            List<uint> maxPressureUsedList = new List<uint>();
             BasicStatClass bs = new BasicStatClass();
-            List<double> p_list = new List<double>();
+            List<double> leakList = new List<double>();
             string language = getLanguageFromRegistry();
             int pageCount = 2;
             strTTFFileWithPath = TheProgramPath + strTTFFile;
@@ -36,18 +36,18 @@ namespace NorraLix
             saveFileDialog1.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory);
             saveFileDialog1.DefaultExt = "pdf";
             saveFileDialog1.Filter = "PDF Files | *.pdf";
-            string PT_SNString1 = selectQuery("cpaps", "serialnumber", "id", currentPatientDetailID, true)[0];
+            string patientSerialNumber = selectQuery("cpaps", "serialnumber", "id", currentPatientDetailID, true)[0];
             String todayString = "" + DateTime.Now.Year + "-" + DateTime.Now.Month + "-" + DateTime.Now.Day;
-            String snString2 = "";
+            String reportSerialNumber = "";
             if (previousTab == "Welcome" || previousTab == str_TAB_NAME_PATIENT)
             {
-                snString2 = snum;
+                reportSerialNumber = snum;
             }
             else
             {
-                snString2 = selectQuery("cpaps", "serialnumber", "id", currentPatientDetailID, true)[0];
+                reportSerialNumber = selectQuery("cpaps", "serialnumber", "id", currentPatientDetailID, true)[0];
             }
-            String filename = snString2 + " " + todayString + ".pdf";
+            String filename = reportSerialNumber + " " + todayString + ".pdf";
             saveFileDialog1.FileName = filename;
 
             DialogResult result = saveFileDialog1.ShowDialog(); // Show the dialog.
@@ -91,7 +91,7 @@ namespace NorraLix
                 addBorder(doc);
                 if (allDaysList.Count > 0)
                 {
-                    String reportTemplate = usageReportText + " " + snString2 + "                                 " + strSoftwareVersion;
+                    String reportTemplate = usageReportText + " " + reportSerialNumber + "                                 " + strSoftwareVersion;
                     String dateString = DateTime.Now.ToString("G");
                     BaseFont bf;
                     if (language == LANGUAGE_CHINESE || language == LANGUAGE_JAPANESE)
@@ -243,7 +243,7 @@ namespace NorraLix
                 }
                 float percentPerCount = (float)99 / (float)(days);
                 int index = allDaysList.Count - 1;
-                int counter_5 = 0;
+                int itemCounter = 0;
                 DateTime endingDate = dr.ReportEndingDate;
                 DateTime startingDate = dr.ReportStartingDate;
                 if (dr.DateRangeType == 0 && allDaysList.Count > 0)//select usage date range
@@ -272,7 +272,7 @@ namespace NorraLix
                     pdfBorder.left = true;
                     pdfBorder.right = true;
                     pdfBorder.color = Color.LightGray;
-                    addItemToPDFWithBackground(cb, complianceSummaryText + " " + PT_SNString1 + "                                   " + strSoftwareVersion + "    " + strPage + " " + pageCount++, ref pointx, ref pointy, Color.LightSteelBlue, pdfBorder);
+                    addItemToPDFWithBackground(cb, complianceSummaryText + " " + patientSerialNumber + "                                   " + strSoftwareVersion + "    " + strPage + " " + pageCount++, ref pointx, ref pointy, Color.LightSteelBlue, pdfBorder);
 
                     addItemToPDFWithBackground(cb, strReportComplianceDaysWithAtleast, ref pointx, ref pointy, Color.Transparent, pdfBorder);
 
@@ -310,7 +310,7 @@ namespace NorraLix
                     pointy = saveHeight; //Restore the height position
                     pdfBorder.bottom = true;
                     addItemToPDFWithBackground(cb, "", ref pointx, ref pointy, Color.White, pdfBorder);
-                    int tempy = pointy;
+                    int legendY = pointy;
 
                     pointy -= pdfDefaultItemHeight / 2; //move down half an item height
                     pointx = saveWidthPosition;//restore the position
@@ -450,7 +450,7 @@ namespace NorraLix
                         addItemToPDFWithBackground(cb, "Pctl " + leakTextNew, ref pointx, ref pointy, Color.Transparent, pdfBorder);
                     }
 
-                    pointy = tempy - pdfDefaultItemHeight + 10; //restore the y position
+                    pointy = legendY - pdfDefaultItemHeight + 10; //restore the y position
                     pointx = (int)doc.marginLeft;
                     pdfDefaultItemHeight -= 5;
                     int increment = Position_List[1] - Position_List[0];
@@ -469,7 +469,7 @@ namespace NorraLix
                         pdfBorder.color = Color.Black;
                         int my_ahi_count = 0;
                         Color currentbgcolor;
-                        if (counter_5 % 2 == 1)
+                        if (itemCounter % 2 == 1)
                         {
                             currentbgcolor = Color.LightGray;
                         }
@@ -509,12 +509,12 @@ namespace NorraLix
                             pointx = Position_List[ET_PRESSURE_CHANGE_SNORING];
                             addItemToPDFWithBackground(cb,ahiPerHour.ToString("##0.00"), ref pointx, ref pointy, Color.Transparent, pdfBorder);
                             pointy += pdfDefaultItemHeight;
-                            a_List.Clear();
-                            b_List.Clear();
-                            e_list.Clear();
-                            i_list.Clear();
+                            snoreIndexList.Clear();
+                            flowLimitationList.Clear();
+                            minPressureUsedList.Clear();
+                            maxPressureUsedList.Clear();
                             bs.InitializeSampleList();
-                            p_list.Clear();
+                            leakList.Clear();
 
                             /*
                              *  for each session in a night... normally there is only one session
@@ -538,8 +538,8 @@ namespace NorraLix
                                 int findLastStartingPoint = -1;
                                 for (int h = 0; h < allDaysList[index].sessionList[j].eventList.Count; h++)
                                 {
-                                    int temp_var = (allDaysList[index].sessionList[j].eventList[h].eventType);
-                                    switch (temp_var)
+                                    int eventType = allDaysList[index].sessionList[j].eventList[h].eventType;
+                                    switch (eventType)
                                     {
                                         case 1:
                                             {
@@ -582,22 +582,22 @@ namespace NorraLix
                                             }
                                         case 19:
                                             {
-                                                a_List.Add(allDaysList[index].sessionList[j].eventList[h].ByteFive);
+                                                snoreIndexList.Add(allDaysList[index].sessionList[j].eventList[h].ByteFive);
                                                 break;
                                             }
                                         case 18:
                                             {
-                                                b_List.Add(allDaysList[index].sessionList[j].eventList[h].ByteFive);
+                                                flowLimitationList.Add(allDaysList[index].sessionList[j].eventList[h].ByteFive);
                                                 break;
                                             }
                                         case 16:
                                             {
-                                                e_list.Add(allDaysList[index].sessionList[j].eventList[h].ByteFive);
+                                                minPressureUsedList.Add(allDaysList[index].sessionList[j].eventList[h].ByteFive);
                                                 break;
                                             }
                                         case 17:
                                             {
-                                                i_list.Add(allDaysList[index].sessionList[j].eventList[h].ByteFive);
+                                                maxPressureUsedList.Add(allDaysList[index].sessionList[j].eventList[h].ByteFive);
                                                 break;
                                             }
                                         case 12:
@@ -612,7 +612,7 @@ namespace NorraLix
                                             }
                                         case 22:
                                             {
-                                                p_list.Add((double)allDaysList[index].sessionList[j].eventList[h].ByteFive);
+                                                leakList.Add((double)allDaysList[index].sessionList[j].eventList[h].ByteFive);
                                                 break;
                                             }
                                         case 11:
@@ -643,17 +643,17 @@ namespace NorraLix
 
                             if (bGenerateEuropeanReport)
                             {
-                                if (a_List.Count > 0)
+                                if (snoreIndexList.Count > 0)
                                 {
                                     pointx = Position_List[ET_PRESSURE_CHANGE_FLOW_LIMITATION];
-                                    String total = AverageAList(a_List).ToString(" 0");
+                                    String total = AverageAList(snoreIndexList).ToString(" 0");
                                     addItemToPDFWithBackground(cb,total, ref pointx, ref temp_pointy, Color.Transparent, pdfBorder);
                                 }
-                                if (b_List.Count > 0)
+                                if (flowLimitationList.Count > 0)
                                 {
                                     pointx = Position_List[28];
                                     temp_pointy = pointy;
-                                    string total = AverageAList(b_List).ToString(" 0");
+                                    string total = AverageAList(flowLimitationList).ToString(" 0");
                                     addItemToPDFWithBackground(cb,total , ref pointx, ref temp_pointy, Color.Transparent, pdfBorder);
                                 }
                             }
@@ -676,11 +676,11 @@ namespace NorraLix
                                 String total = (bs.MeanofSamples() / 10.0).ToString(" 0.0");
                                 addItemToPDFWithBackground(cb, total, ref pointx, ref temp_pointy, Color.Transparent, pdfBorder);
                             }
-                            if (p_list.Count > 0)
+                            if (leakList.Count > 0)
                             {
                                 pointx = Position_List[32];
                                 temp_pointy = pointy;
-                                String total = (Percentile95InAList(p_list)).ToString("0.0");
+                                String total = (Percentile95InAList(leakList)).ToString("0.0");
                                 addItemToPDFWithBackground(cb, total, ref pointx, ref temp_pointy, Color.Transparent, pdfBorder);
                             }
 
@@ -698,22 +698,22 @@ namespace NorraLix
                             }
                             count++;
                         }
-                        counter_5 += 1;
+                        itemCounter += 1;
                         endingDate = endingDate.AddDays(-1);
                     }//end while endingDate> startingDate
 
-                    int d_value = -15;
+                    int lineXOffset = -15;
                     for (int ii = 0; ii < Position_List.Count; ii++)
                     {
                         if (ii < ET_PRESSURE_CHANGE_HYPOPNEA)
                         {
-                            d_value = -position5;
+                            lineXOffset = -position5;
                         }
                         else
                         {
-                            d_value = 0;
+                            lineXOffset = 0;
                         }
-                        drawLineFromTo(cb, 0.5f, Position_List[ii] + d_value, pointy + pdfDefaultItemHeight / 2, Position_List[ii] + d_value, firstDayColumn, Color.Black); //x1,y1,x2,y2
+                        drawLineFromTo(cb, 0.5f, Position_List[ii] + lineXOffset, pointy + pdfDefaultItemHeight / 2, Position_List[ii] + lineXOffset, firstDayColumn, Color.Black); //x1,y1,x2,y2
                     }
                     addBorder(doc);
                     doc.newPage();
@@ -728,14 +728,14 @@ namespace NorraLix
                 pointx = (int)doc.marginLeft;
                 percentPerCount = (float)100 / (float)allDaysList.Count;
                 loadingdbbar.Value = 0;
-                counter_5 = 0;
+                itemCounter = 0;
                 int newPageBool = 1;
                 for (int i = allDaysList.Count - 1; i >= 0; i--)
                 {
-                    int temp1 = (int)((float)counter_5 * percentPerCount);
-                    if (temp1 <= 100)
+                    int progress = (int)((float)itemCounter * percentPerCount);
+                    if (progress <= 100)
                     {
-                        loadingdbbar.Value = temp1;
+                        loadingdbbar.Value = progress;
                     }
                     else
                     {
@@ -769,12 +769,12 @@ namespace NorraLix
                     {
                         if (newPageBool == 1)//first part of the daily graphs - printout of the header for the following graphs 
                         {
-                            int footer_date_pos_x = 710;
-                            int footer_date_pos_y = ET_MIN_LEAK_LPM;
+                            int pageHeaderY = 710;
+                            int pageHeaderX = ET_MIN_LEAK_LPM;
                             cb.setFontAndSize(bf, fontSize);
                             cb.beginText();
-                            String currentTime = PT_SNString1 + "                    " + strSoftwareVersion + "                    " + strPage + pageCount ;
-                            cb.showTextAligned(PdfContentByte.ALIGN_LEFT, currentTime, footer_date_pos_y, footer_date_pos_x, 0); //for the page nr
+                            String headerText = patientSerialNumber + "                    " + strSoftwareVersion + "                    " + strPage + pageCount ;
+                            cb.showTextAligned(PdfContentByte.ALIGN_LEFT, headerText, pageHeaderX, pageHeaderY, 0); //for the page nr
                             cb.endText();
                             newPageBool = 0;
                         }
@@ -789,7 +789,7 @@ namespace NorraLix
                             pointy -= pdfDefaultItemHeight;
                             my_custom_graph.Dispose();
                         }
-                        counter_5 += 1;
+                        itemCounter += 1;
 
                     }
                 }
