@@ -541,12 +541,12 @@ namespace NorraLix
                                     int eventType = allDaysList[index].sessionList[j].eventList[h].eventType;
                                     switch (eventType)
                                     {
-                                        case 1:
+                                        case ET_START_THERAPY:
                                             {
                                                 findLastStartingPoint = h;
                                                 break;
                                             }
-                                        case 2:
+                                        case ET_END_THERAPY:
                                             {
                                                 if (findLastStartingPoint != -1)
                                                 {
@@ -559,20 +559,20 @@ namespace NorraLix
                                                 findLastStartingPoint = -1;
                                                 break;
                                             }
-                                        case 5: //start of ramp
+                                        case ET_RAMP_START: //start of ramp
                                             {
                                                 lastScanForFaultTime = allDaysList[index].sessionList[j].eventList[h].time;
                                                 scanForFaultX = ((allDaysList[index].sessionList[j].eventList[h].time.Hour - startOfDay) % ET_PRESSURE_CHANGE_HYPOPNEA + ET_PRESSURE_CHANGE_HYPOPNEA) % ET_PRESSURE_CHANGE_HYPOPNEA;
                                                 scanForFaultMinutes = (int)((float)(increment) * ((float)allDaysList[index].sessionList[j].eventList[h].time.Minute / 60));
                                                 break;
                                             }
-                                        case 6: //draw purple line for ramp
+                                        case ET_RAMP_END: //draw purple line for ramp
                                             {
                                                 int pos = (int)((float)(increment) * ((float)(allDaysList[index].sessionList[j].eventList[h].time - lastScanForFaultTime).TotalMinutes / 60));
                                                 drawLineFromTo(cb, pdfDefaultItemHeight - 4, Position_List[scanForFaultX] + scanForFaultMinutes - position5, pointy, Position_List[scanForFaultX] + scanForFaultMinutes + pos - position5, pointy, Color.Purple);
                                                 break;
                                             }
-                                        case 9: //draw red segment for an AHI event
+                                        case ET_APNEA_SECONDS: //draw red segment for an AHI event
                                             {
                                                 int segment = increment / ET_PRESS_AVERAGE;
                                                 int tempX = (allDaysList[index].sessionList[j].eventList[h].time.Hour + ET_PRESSURE_CHANGE_HYPOPNEA - startOfDay) % ET_PRESSURE_CHANGE_HYPOPNEA;
@@ -580,27 +580,27 @@ namespace NorraLix
                                                 drawLineFromTo(cb, pdfDefaultItemHeight - 4, Position_List[tempX] + tempMins - position5, pointy, Position_List[tempX] + tempMins + segment - position5, pointy, Color.Red);
                                                 break;
                                             }
-                                        case 19:
+                                        case ET_SNORING_PCT:
                                             {
                                                 snoreIndexList.Add(allDaysList[index].sessionList[j].eventList[h].ByteFive);
                                                 break;
                                             }
-                                        case 18:
+                                        case ET_FLOW_LIM_PCT:
                                             {
                                                 flowLimitationList.Add(allDaysList[index].sessionList[j].eventList[h].ByteFive);
                                                 break;
                                             }
-                                        case 16:
+                                        case ET_MIN_PRESS_USED:
                                             {
                                                 minPressureUsedList.Add(allDaysList[index].sessionList[j].eventList[h].ByteFive);
                                                 break;
                                             }
-                                        case 17:
+                                        case ET_MAX_PRESS_USED:
                                             {
                                                 maxPressureUsedList.Add(allDaysList[index].sessionList[j].eventList[h].ByteFive);
                                                 break;
                                             }
-                                        case 12:
+                                        case ET_PRESS_AVERAGE:
                                             {
                                                 if (findLastStartingPoint != -1)
                                                 {
@@ -610,17 +610,17 @@ namespace NorraLix
                                                 findLastStartingPoint = h;
                                                 break;
                                             }
-                                        case 22:
+                                        case ET_LEAK_AVERAGE:
                                             {
                                                 leakList.Add((double)allDaysList[index].sessionList[j].eventList[h].ByteFive);
                                                 break;
                                             }
-                                        case 11:
-                                        case 23:
-                                        case 24:
-                                        case 25:
-                                        case 26:
-                                        case 27:
+                                        case ET_PRESS_CHANGE_DECREASE:
+                                        case ET_PRESSURE_CHANGE_APNEA:
+                                        case ET_PRESSURE_CHANGE_HYPOPNEA:
+                                        case ET_PRESSURE_CHANGE_APNEA_HYPOPNEA:
+                                        case ET_PRESSURE_CHANGE_SNORING:
+                                        case ET_PRESSURE_CHANGE_FLOW_LIMITATION:
                                             {
                                                 if (findLastStartingPoint != -1)
                                                 {
