@@ -86,7 +86,7 @@ namespace NorraLix
                 pointy = heightOfPage - (int)doc.marginBottom - fontSize;
 
                 pdfDefaultItemHeight = (int)((float)fontSize * 1.4f);
-                writableHeight = (int)pointy - (int)doc.marginTop - (int)doc.marginBottom - fontSize;
+                writableHeight = pointy - (int)doc.marginTop - (int)doc.marginBottom - fontSize;
                 writableWidth = widthOfPage - (int)doc.marginRight;
                 addBorder(doc);
                 if (allDaysList.Count > 0)
@@ -100,24 +100,24 @@ namespace NorraLix
                     }
                     else
                     {
-                        bf = (BaseFont)BaseFont.createFont(BaseFont.HELVETICA, BaseFont.CP1252, false);
+                        bf = BaseFont.createFont(BaseFont.HELVETICA, BaseFont.CP1252, false);
                     }
                     cb.setFontAndSize(bf, fontSize);
                     cb.beginText();
-                    cb.showTextAligned(PdfContentByte.ALIGN_LEFT, reportTemplate, (float)doc.marginLeft,                    pointy, 0);
+                    cb.showTextAligned(PdfContentByte.ALIGN_LEFT, reportTemplate, doc.marginLeft,                    pointy, 0);
                     cb.showTextAligned(PdfContentByte.ALIGN_RIGHT, dateString, widthOfPage - doc.marginRight,                     pointy, 0);
                     pointy -= 15;
-                    cb.showTextAligned(PdfContentByte.ALIGN_LEFT, patientdbPatientNameButtonText + ": "+ptName , (float)doc.marginLeft, pointy, 0);
+                    cb.showTextAligned(PdfContentByte.ALIGN_LEFT, patientdbPatientNameButtonText + ": "+ptName , doc.marginLeft, pointy, 0);
                     pointy -= 15;
-                    cb.showTextAligned(PdfContentByte.ALIGN_LEFT, strAddress + " " + ptStreet1 + " " + ptCity + ", " + ptState + " " + ptZip, (float)doc.marginLeft, pointy, 0);
+                    cb.showTextAligned(PdfContentByte.ALIGN_LEFT, strAddress + " " + ptStreet1 + " " + ptCity + ", " + ptState + " " + ptZip, doc.marginLeft, pointy, 0);
                     pointy -= 15;
-                    cb.showTextAligned(PdfContentByte.ALIGN_LEFT, patientdetailCountryLabelText + ptCountry, (float)doc.marginLeft, pointy, 0);
+                    cb.showTextAligned(PdfContentByte.ALIGN_LEFT, patientdetailCountryLabelText + ptCountry, doc.marginLeft, pointy, 0);
                     pointy -= 15;
-                    cb.showTextAligned(PdfContentByte.ALIGN_LEFT, providerinfoCurrentCompanyNameLabelText + ": " + provider_cpap_companyName, (float)doc.marginLeft, pointy, 0);
+                    cb.showTextAligned(PdfContentByte.ALIGN_LEFT, providerinfoCurrentCompanyNameLabelText + ": " + provider_cpap_companyName, doc.marginLeft, pointy, 0);
                     pointy -= 15;
-                    cb.showTextAligned(PdfContentByte.ALIGN_LEFT, providerinfoCurrentPhoneLabelText + ": "+ provider_cpap_phone, (float)doc.marginLeft, pointy, 0);
+                    cb.showTextAligned(PdfContentByte.ALIGN_LEFT, providerinfoCurrentPhoneLabelText + ": "+ provider_cpap_phone, doc.marginLeft, pointy, 0);
                     pointy -= 15;
-                    cb.showTextAligned(PdfContentByte.ALIGN_LEFT, strRptDateRange, (float)doc.marginLeft, pointy, 0);
+                    cb.showTextAligned(PdfContentByte.ALIGN_LEFT, strRptDateRange, doc.marginLeft, pointy, 0);
                     cb.endText();
                     pointy -= pdfDefaultItemHeight;
                     int daysCount = allDaysList.Count;
@@ -346,7 +346,6 @@ namespace NorraLix
                         Position_List.Add(pointx);
                     }
                     Position_List.Add(pointx); //second column left
-                    int counter_for_positions = Position_List.Count;
                     pointx = 470;
                     Position_List.Add(pointx); //second column left
                     fontSize = savedfontsize;                    
@@ -612,7 +611,7 @@ namespace NorraLix
                                             }
                                         case ET_LEAK_AVERAGE:
                                             {
-                                                leakList.Add((double)allDaysList[index].sessionList[j].eventList[h].ByteFive);
+                                                leakList.Add(allDaysList[index].sessionList[j].eventList[h].ByteFive);
                                                 break;
                                             }
                                         case ET_PRESS_CHANGE_DECREASE:
@@ -752,7 +751,7 @@ namespace NorraLix
                     }
                     else
                     {
-                        bf = (BaseFont)BaseFont.createFont(BaseFont.HELVETICA, BaseFont.CP1252, false);
+                        bf = BaseFont.createFont(BaseFont.HELVETICA, BaseFont.CP1252, false);
                     }
                     if (pointy < writableHeight / 3) //the next graph would be exactly at the position of the date or at the page number in the footer
                     {
@@ -782,8 +781,7 @@ namespace NorraLix
                         if (my_custom_graph != null)
                         {
                             MemoryStream my_memory = new MemoryStream();
-                            float temp = my_custom_graph.Size.Height / scaleSize;
-                            pointy -= (int)temp;
+                            pointy -= my_custom_graph.Size.Height / scaleSize;
                             using (System.Drawing.Image my_image = my_custom_graph.GetImage()) my_image.Save(my_memory, ImageFormat.Png);
                             addPNGToPDF(doc, my_memory.ToArray(), pointx, pointy);
                             pointy -= pdfDefaultItemHeight;
