@@ -15,15 +15,15 @@ namespace NorraLix
     public partial class MainForm : Form
     {
         // ////// Page Functions ////// //
-        private void addPNGToPDF (Document cb, byte[] image, int x, int y)
+        private void addPNGToPDF (Document doc, byte[] image, int x, int y)
         {
             com.lowagie.text.Image png = com.lowagie.text.Image.getInstance(image);
             png.scalePercent(100/scaleSize);
             png.setAbsolutePosition(x, y);
-            cb.add(png);
+            doc.add(png);
         }
 
-        private void addItemToPDFWithBackground(PdfContentByte cb, string p, ref int xTemp, ref int yTemp, System.Drawing.Color color, pdfBorderStyle tempStyle)
+        private void addItemToPDFWithBackground(PdfContentByte cb, string text, ref int xTemp, ref int yTemp, System.Drawing.Color color, pdfBorderStyle tempStyle)
         {
             string lang = getLanguageFromRegistry();
             try
@@ -45,7 +45,7 @@ namespace NorraLix
                 cb.setFontAndSize(bf, fontSize);
                 cb.beginText();
 
-                cb.showTextAligned(PdfContentByte.ALIGN_LEFT, p, xTemp + fontSize / 3, yTemp - fontSize / 3, 0);
+                cb.showTextAligned(PdfContentByte.ALIGN_LEFT, text, xTemp + fontSize / 3, yTemp - fontSize / 3, 0);
                 cb.endText();
 
                 if (tempStyle.color != System.Drawing.Color.Transparent)
@@ -100,7 +100,7 @@ namespace NorraLix
             }
         }
 
-        private void addItemToPDFWithBackgroundNoXBuffer(PdfContentByte cb, string p, ref int xTemp, ref int yTemp, System.Drawing.Color color, pdfBorderStyle tempStyle)
+        private void addItemToPDFWithBackgroundNoXBuffer(PdfContentByte cb, string text, ref int xTemp, ref int yTemp, System.Drawing.Color color, pdfBorderStyle tempStyle)
         {
             string lang = getLanguageFromRegistry();
             try
@@ -123,7 +123,7 @@ namespace NorraLix
                 cb.beginText();
 
                 // Show the text flush with the left border of the report (when xTemp is 0)
-                cb.showTextAligned(PdfContentByte.ALIGN_LEFT, p, xTemp, yTemp - fontSize / 3, 0);
+                cb.showTextAligned(PdfContentByte.ALIGN_LEFT, text, xTemp, yTemp - fontSize / 3, 0);
                 cb.endText();
 
                 if (tempStyle.color != System.Drawing.Color.Transparent)
@@ -204,20 +204,20 @@ namespace NorraLix
         }
         private void FillInFrontZeros(ref PointPairList ppl)
         {
-            int ind = 0;
-            double cd = 0;
+            int lastZeroIndex = 0;
+            double firstValue = 0;
             for (int i = 0; i < ppl.Count - 1; i++)
             {
                 if (ppl[i].Y > 0)
                 {
-                    cd = ppl[i].Y;
+                    firstValue = ppl[i].Y;
                     break;
                 }
-                ind = i;
+                lastZeroIndex = i;
             }
-            for (int i = ind; i >= 0; i--)
+            for (int i = lastZeroIndex; i >= 0; i--)
             {
-                ppl[i].Y = cd;
+                ppl[i].Y = firstValue;
             }
         }
     }
