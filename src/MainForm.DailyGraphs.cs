@@ -55,10 +55,10 @@ namespace NorraLix
                 for (int j = 0; j < allDaysList[iDay].sessionList[iSession].eventList.Count; j++)
                 {
 
-                    int myValue = allDaysList[iDay].sessionList[iSession].eventList[j].eventType;
+                    int eventType = allDaysList[iDay].sessionList[iSession].eventList[j].eventType;
 
 
-                    if (myValue == 9)
+                    if (eventType == ET_APNEA_SECONDS)
                     {
                         myApneaCounter++;
                         int thisHour = allDaysList[iDay].sessionList[iSession].eventList[j].time.Hour;
@@ -73,7 +73,7 @@ namespace NorraLix
                         }
 
                     }
-                    else if (myValue == 10)
+                    else if (eventType == ET_HYPOP_SECONDS)
                     {
                         myHypoPopneaCounter++;
                         int thisHour = allDaysList[iDay].sessionList[iSession].eventList[j].time.Hour;
@@ -88,7 +88,7 @@ namespace NorraLix
                         }
 
                     }
-                    else if (myValue == 22)
+                    else if (eventType == ET_LEAK_AVERAGE)
                     {
                         if (lastLeak.Year == 1)
                         {
@@ -111,7 +111,7 @@ namespace NorraLix
                             lastLeak = allDaysList[iDay].sessionList[iSession].eventList[j].time;
                         }
                     }
-                    else if (myValue == 7)
+                    else if (eventType == ET_LEAK_CHANGE)
                     {
                         int thisHour = allDaysList[iDay].sessionList[iSession].eventList[j].time.Hour;
                         int thisMinute = allDaysList[iDay].sessionList[iSession].eventList[j].time.Minute;
@@ -125,7 +125,7 @@ namespace NorraLix
                             }
                         }
                     }
-                    else if (myValue == 2)
+                    else if (eventType == ET_END_THERAPY)
                     {
 
 
@@ -153,7 +153,7 @@ namespace NorraLix
 
                         lastActPresIndex = shiftedHour + thisMinute;
                     }
-                    else if (myValue == 1)
+                    else if (eventType == ET_START_THERAPY)
                     {
 
                         if (lastActPresIndex == 0)
@@ -182,7 +182,7 @@ namespace NorraLix
                         }
                         lastActPresIndex = shiftedHour + thisMinute;
                     }
-                    else if (myValue == NorraLix.MainForm.ET_MIN_PRESS_SET)
+                    else if (eventType == ET_MIN_PRESS_SET)
                     {
 
                         int thisHour = allDaysList[iDay].sessionList[iSession].eventList[j].time.Hour;
@@ -196,7 +196,7 @@ namespace NorraLix
                             myPointPairListMin[iShifted].Y = allDaysList[iDay].sessionList[iSession].eventList[j].ByteFive / 10.0;
                         }
                     }
-                    else if (myValue == NorraLix.MainForm.ET_MAX_PRESS_SET)
+                    else if (eventType == ET_MAX_PRESS_SET)
                     {
 
                         int thisHour = allDaysList[iDay].sessionList[iSession].eventList[j].time.Hour;
@@ -210,7 +210,7 @@ namespace NorraLix
                             myPointPairListMax[iShifted].Y = allDaysList[iDay].sessionList[iSession].eventList[j].ByteFive / 10.0;
                         }
                     }
-                    else if (myValue == NorraLix.MainForm.ET_PRESS_AVERAGE)
+                    else if (eventType == ET_PRESS_AVERAGE)
                     {
 
                         int thisHour = allDaysList[iDay].sessionList[iSession].eventList[j].time.Hour;
@@ -225,7 +225,7 @@ namespace NorraLix
                         }
                         lastActPresIndex = shiftedHour + thisMinute;
                     }
-                    else if (myValue == 6)
+                    else if (eventType == ET_RAMP_END)
                     {
 
                         if (rampActive)
@@ -257,7 +257,7 @@ namespace NorraLix
                         }
 
                     }
-                    else if (myValue == 5)
+                    else if (eventType == ET_RAMP_START)
                     {
 
                         int thisHour = allDaysList[iDay].sessionList[iSession].eventList[j].time.Hour;
@@ -274,7 +274,7 @@ namespace NorraLix
                         }
 
                     }
-                    else if (myValue == 11 || myValue == 23 || myValue == 25 || myValue == 27 || myValue == 24 || myValue == 26)
+                    else if (eventType == ET_PRESS_CHANGE_DECREASE || eventType == ET_PRESSURE_CHANGE_APNEA || eventType == ET_PRESSURE_CHANGE_APNEA_HYPOPNEA || eventType == ET_PRESSURE_CHANGE_FLOW_LIMITATION || eventType == ET_PRESSURE_CHANGE_HYPOPNEA || eventType == ET_PRESSURE_CHANGE_SNORING)
                     {
 
                         int thisHour = allDaysList[iDay].sessionList[iSession].eventList[j].time.Hour;
