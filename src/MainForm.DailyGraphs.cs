@@ -15,19 +15,19 @@ namespace NorraLix
             getLanguageFromRegistry();
 
             StickItem stickArray = new StickItem("");
-            PointPairList myPointPairListAp = new PointPairList();
+            PointPairList myPointPairListHypopnea = new PointPairList();
             PointPairList myPointPairListLeak = new PointPairList();
             PointPairList myPointPairListMin = new PointPairList();
             PointPairList myPointPairListMax = new PointPairList();
             PointPairList myPointPairListAct = new PointPairList();
 
-            List<Int32> iHypoStart = new List<Int32>();
-            List<String> strHypoStart = new List<String>();
+            List<Int32> iTherapyStart = new List<Int32>();
+            List<String> strTherapyStart = new List<String>();
 
-            List<Int32> iHypoEnd = new List<Int32>();
-            List<String> strHypoEnd = new List<String>();
+            List<Int32> iTherapyEnd = new List<Int32>();
+            List<String> strTherapyEnd = new List<String>();
 
-            int myHypoPopneaCounter = 0;
+            int myHypopneaCounter = 0;
             int myApneaCounter = 0;
 
             double dActPressure = 0;
@@ -36,7 +36,7 @@ namespace NorraLix
             for (double j = 0; j < 60 * 24; j++)
             {
                 stickArray.AddPoint(j, 0);
-                myPointPairListAp.Add(j, 0);
+                myPointPairListHypopnea.Add(j, 0);
                 myPointPairListLeak.Add(j, -1);
                 myPointPairListMin.Add(j, 0);
                 myPointPairListMax.Add(j, 0);
@@ -75,16 +75,16 @@ namespace NorraLix
                     }
                     else if (eventType == ET_HYPOP_SECONDS)
                     {
-                        myHypoPopneaCounter++;
+                        myHypopneaCounter++;
                         int thisHour = allDaysList[iDay].sessionList[iSession].eventList[j].time.Hour;
                         int thisMinute = allDaysList[iDay].sessionList[iSession].eventList[j].time.Minute;
                         int shiftedHour = (((thisHour - startOfDay) + ET_PRESSURE_CHANGE_HYPOPNEA) % ET_PRESSURE_CHANGE_HYPOPNEA) * 60;
-                        myPointPairListAp[shiftedHour + thisMinute].Y = 3;
-                        myPointPairListAp[shiftedHour + thisMinute].Tag = allDaysList[iDay].sessionList[iSession].eventList[j].eventLength;
+                        myPointPairListHypopnea[shiftedHour + thisMinute].Y = 3;
+                        myPointPairListHypopnea[shiftedHour + thisMinute].Tag = allDaysList[iDay].sessionList[iSession].eventList[j].eventLength;
 
                         for (int k = 1; k < allDaysList[iDay].sessionList[iSession].eventList[j].eventLength / 60 && shiftedHour + thisMinute + -1 * k >= 0; k++)
                         {
-                            myPointPairListAp[shiftedHour + thisMinute + -1 * k].Y = 3;
+                            myPointPairListHypopnea[shiftedHour + thisMinute + -1 * k].Y = 3;
                         }
 
                     }
@@ -139,11 +139,11 @@ namespace NorraLix
 
                             myPointPairListLeak[iShifted].Y = 0;
                         }
-                        iHypoEnd.Add(shiftedHour + thisMinute);
+                        iTherapyEnd.Add(shiftedHour + thisMinute);
 
                         String endTagText;
                         endTagText = allDaysList[iDay].sessionList[iSession].eventList[j].time.ToString("d") + " " + allDaysList[iDay].sessionList[iSession].eventList[j].time.Hour.ToString(TESTER_NOOP) + ":" + allDaysList[iDay].sessionList[iSession].eventList[j].time.Minute.ToString(TESTER_NOOP);
-                        strHypoEnd.Add(endTagText);
+                        strTherapyEnd.Add(endTagText);
 
                         for (int iShifted = shiftedHour + thisMinute + 1; iShifted < myPointPairListAct.Count; iShifted++)
                         {
@@ -164,10 +164,10 @@ namespace NorraLix
                         int thisHour = allDaysList[iDay].sessionList[iSession].eventList[j].time.Hour;
                         int thisMinute = allDaysList[iDay].sessionList[iSession].eventList[j].time.Minute;
                         int shiftedHour = (((thisHour - startOfDay) + ET_PRESSURE_CHANGE_HYPOPNEA) % ET_PRESSURE_CHANGE_HYPOPNEA) * 60;
-                        iHypoStart.Add(shiftedHour + thisMinute);
+                        iTherapyStart.Add(shiftedHour + thisMinute);
                         String strTag;
                         strTag = allDaysList[iDay].sessionList[iSession].eventList[j].time.ToString("d") + " " + allDaysList[iDay].sessionList[iSession].eventList[j].time.Hour.ToString(TESTER_NOOP) + ":" + allDaysList[iDay].sessionList[iSession].eventList[j].time.Minute.ToString(TESTER_NOOP);
-                        strHypoStart.Add(strTag);
+                        strTherapyStart.Add(strTag);
                         dActPressure = allDaysList[iDay].sessionList[iSession].eventList[j].ByteFive / 10.0;
                         for (int iShifted = shiftedHour + thisMinute; iShifted < myPointPairListAct.Count; iShifted++)
                         {
@@ -383,18 +383,18 @@ namespace NorraLix
 
                 //Create the labels for the X axis for each hour
                 int myHours = ET_PRESSURE_CHANGE_HYPOPNEA;
-                String[] myString = new String[myHours * 60];
+                String[] myHourLabels = new String[myHours * 60];
 
                 for (int i = 0; i < myHours; i++)
                 {
                     int moduloHour = (startOfDay + i) % ET_PRESSURE_CHANGE_HYPOPNEA;
-                    myString[i * 60] = moduloHour.ToString(TESTER_NOOP) + ":00";
+                    myHourLabels[i * 60] = moduloHour.ToString(TESTER_NOOP) + ":00";
 
                 }
 
 
                 myGraphPane.XAxis.Scale.MagAuto = true;
-                myGraphPane.XAxis.Scale.TextLabels = myString;
+                myGraphPane.XAxis.Scale.TextLabels = myHourLabels;
 
                 int shift = 0;
                 for (int i = 0; i < stickArray.Points.Count; i++)
@@ -409,26 +409,26 @@ namespace NorraLix
 
 
                 myGraphPane.AddStick(apneasText + "(" + timeInSecondsText + "). " + totalApneasText + ": " + myApneaCounter, stickArray.Points, Color.Red);
-                for (int i = 0; i < myPointPairListAp.Count; i++)
+                for (int i = 0; i < myPointPairListHypopnea.Count; i++)
                 {
 
-                    if (myPointPairListAp[i].Y != 0)
+                    if (myPointPairListHypopnea[i].Y != 0)
                     {
                         myGraphPane.GraphObjList.Add(new ArrowObj(Color.Green, 10, i, 0, i, 3));
                     }
                 }
-                myPointPairListAp.Clear();
-                CurveItem myCurve = myGraphPane.AddCurve(hypopneaEventText + ". " + totalHypopneasText + ": " + myHypoPopneaCounter, myPointPairListAp, Color.Green, SymbolType.Triangle);
-                for (int i = 0; i < strHypoEnd.Count; i++)
+                myPointPairListHypopnea.Clear();
+                CurveItem myCurve = myGraphPane.AddCurve(hypopneaEventText + ". " + totalHypopneasText + ": " + myHypopneaCounter, myPointPairListHypopnea, Color.Green, SymbolType.Triangle);
+                for (int i = 0; i < strTherapyEnd.Count; i++)
                 {
 
-                    if (i < iHypoStart.Count)
-                        myGraphPane.GraphObjList.Add(new ArrowObj(Color.DarkOrange, 20, iHypoStart[i], 0, iHypoStart[i], 20));
-                    myGraphPane.GraphObjList.Add(new ArrowObj(Color.DarkRed, 20, iHypoEnd[i] + 2, 20, iHypoEnd[i] + 2, 0));
+                    if (i < iTherapyStart.Count)
+                        myGraphPane.GraphObjList.Add(new ArrowObj(Color.DarkOrange, 20, iTherapyStart[i], 0, iTherapyStart[i], 20));
+                    myGraphPane.GraphObjList.Add(new ArrowObj(Color.DarkRed, 20, iTherapyEnd[i] + 2, 20, iTherapyEnd[i] + 2, 0));
                 }
                 myGraphPane.Legend.FontSpec.Size = 15;
-                myCurve = myGraphPane.AddCurve(therapyStartText + ": " + (strHypoStart.Count > 0 ? strHypoStart[0] : ""), myPointPairListAp, Color.Orange, SymbolType.Triangle);
-                myCurve = myGraphPane.AddCurve(therapyEndText + ": " + (strHypoEnd.Count > 0 ? strHypoEnd[strHypoEnd.Count - 1] : ""), myPointPairListAp, Color.DarkRed, SymbolType.TriangleDown);
+                myCurve = myGraphPane.AddCurve(therapyStartText + ": " + (strTherapyStart.Count > 0 ? strTherapyStart[0] : ""), myPointPairListHypopnea, Color.Orange, SymbolType.Triangle);
+                myCurve = myGraphPane.AddCurve(therapyEndText + ": " + (strTherapyEnd.Count > 0 ? strTherapyEnd[strTherapyEnd.Count - 1] : ""), myPointPairListHypopnea, Color.DarkRed, SymbolType.TriangleDown);
                 myCurve.Tag = "Therapy Start Tag";
                 myCurve.YAxisIndex = 1;
 
@@ -444,7 +444,7 @@ namespace NorraLix
                 myGraphPane.CurveList[iNumberOfCurvesPreGraph + 3].YAxisIndex = 1;
                 myGraphPane.CurveList[iNumberOfCurvesPreGraph + 4].YAxisIndex = 1;
 
-                CurveItem myDummyCurve = myGraphPane.AddCurve(strActPress, myPointPairListAct, Color.Black, SymbolType.None);
+                CurveItem myActPressCurve = myGraphPane.AddCurve(strActPress, myPointPairListAct, Color.Black, SymbolType.None);
 
                 FillInFrontZeros(ref myPointPairListMin);
                 CurveItem myMinPressCurve = myGraphPane.AddCurve(strMinPressAchieved, myPointPairListMin, Color.Blue, SymbolType.None);
@@ -454,7 +454,7 @@ namespace NorraLix
 
                 myMinPressCurve.IsY2Axis = true;
                 myMaxPressCurve.IsY2Axis = true;
-                myDummyCurve.IsY2Axis = true;
+                myActPressCurve.IsY2Axis = true;
 
                 //Change the color for the bigtic mark to black for the secondary right axis
                 myGraphPane.Y2Axis.MajorTic.Color = Color.Black;
