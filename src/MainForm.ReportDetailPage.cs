@@ -23,11 +23,11 @@ namespace NorraLix
 			float fAvgOutput = 0.0f;
 			if( ListIn.Count > 0)
 			{
-				foreach( UInt32 _list in ListIn)
+				foreach( UInt32 value in ListIn)
 				{
-					fAvgOutput += (float)_list;
+					fAvgOutput += value;
 				}
-				fAvgOutput /= (float)(ListIn.Count);
+				fAvgOutput /= ListIn.Count;
 			}
 			return fAvgOutput;
 		}
@@ -37,11 +37,11 @@ namespace NorraLix
 			UInt32 uiOutput = 99999;
 			if( ListIn.Count > 0)
 			{
-				foreach( UInt32 _list in ListIn)
+				foreach( UInt32 value in ListIn)
 				{
-					if( uiOutput > _list)
+					if( uiOutput > value)
 					{
-						uiOutput = _list;
+						uiOutput = value;
 					}
 				}
 			}
@@ -57,11 +57,11 @@ namespace NorraLix
 			UInt32 uiOutput = 0;
 			if( ListIn.Count > 0)
 			{
-				foreach( UInt32 _list in ListIn)
+				foreach( UInt32 value in ListIn)
 				{
-					if( uiOutput < _list)
+					if( uiOutput < value)
 					{
-						uiOutput = _list;
+						uiOutput = value;
 					}
 				}
 			}
@@ -79,11 +79,9 @@ namespace NorraLix
 			{
 				System.Collections.Generic.List<Double> lTable = new System.Collections.Generic.List<Double>();
 				
-				Double temp;
-				foreach( Double _list in ListIn)
+				foreach( Double value in ListIn)
 				{
-					temp = (Double)(_list);
-					lTable.Add( temp);
+					lTable.Add( value);
 				}
 				lTable.Sort();
 				int uiPercent95 = (int)(ListIn.Count * 0.95);
@@ -317,7 +315,7 @@ namespace NorraLix
 												ToolTip tp = new ToolTip();
 												s.Disposed += delegate { tp.Dispose(); };
 												tp.ShowAlways = true;
-												tp.SetToolTip(s, rampLabelText + ": " + (int)((TimeSpan)(allDaysList[iDayIndex].sessionList[k].eventList[l].time - pressureChange)).TotalMinutes + " " + strMin + ".  " + rampStartingAtText + " " + ((rampStartingPressure) / 10).ToString() + " cmH2O");
+												tp.SetToolTip(s, rampLabelText + ": " + (int)(allDaysList[iDayIndex].sessionList[k].eventList[l].time - pressureChange).TotalMinutes + " " + strMin + ".  " + rampStartingAtText + " " + ((rampStartingPressure) / 10).ToString() + " cmH2O");
 												dataPanel.Controls.Add(s);
 											}
 											break;
@@ -336,22 +334,22 @@ namespace NorraLix
 											break;
 										case EventList.ET_EPAP:
 											{
-												lstEPAP.Add((UInt32)(allDaysList[iDayIndex].sessionList[k].eventList[l].ByteFive));
+												lstEPAP.Add(allDaysList[iDayIndex].sessionList[k].eventList[l].ByteFive);
 											}
 											break;
 										case EventList.ET_IPAP:
 											{
-												lstIPAP.Add((UInt32)(allDaysList[iDayIndex].sessionList[k].eventList[l].ByteFive));
+												lstIPAP.Add(allDaysList[iDayIndex].sessionList[k].eventList[l].ByteFive);
 											}
 											break;
 										case EventList.ET_ENTER_SLEEP_LIGHTS_OFF:
 											{
-												lstApnea.Add((UInt32)(allDaysList[iDayIndex].sessionList[k].eventList[l].ByteFive));
+												lstApnea.Add(allDaysList[iDayIndex].sessionList[k].eventList[l].ByteFive);
 											}
 											break;
 										case EventList.ET_ENTER_SLEEP_LIGHTS_ON:
 											{
-												lstHypopnea.Add((UInt32)(allDaysList[iDayIndex].sessionList[k].eventList[l].ByteFive));
+												lstHypopnea.Add(allDaysList[iDayIndex].sessionList[k].eventList[l].ByteFive);
 											}
 											break;
 										case EventList.ET_ENTER_BREATHING:
@@ -428,15 +426,15 @@ namespace NorraLix
 							if( BasicCal.TheSampleList.Count > 0)
 							{
 								// for min
-								string temp = ((Double)BasicCal.MinimumOfSamples()/10.0).ToString(" 0.0");
+								string temp = (BasicCal.MinimumOfSamples()/10.0).ToString(" 0.0");
 								dataPanel.Controls.Add(paintBackgroundWithText(temp, stripesColor, xPoints[testLength + 3], y, (int)sizeOfText(temp, defaultFont).Width + 8, defaultHeightOfItem, ContentAlignment.MiddleLeft, defaultFont));
 
 								// for max
-								temp = ((Double)BasicCal.MaximumOfSamples()/10.0).ToString(" 0.0");
+								temp = (BasicCal.MaximumOfSamples()/10.0).ToString(" 0.0");
 								dataPanel.Controls.Add(paintBackgroundWithText(temp, stripesColor, xPoints[testLength + 4], y, (int)sizeOfText(temp, defaultFont).Width + 8, defaultHeightOfItem, ContentAlignment.MiddleLeft, defaultFont));
 
 								// for average
-								temp = ((Double)BasicCal.MeanofSamples()/10.0).ToString(" 0.0");
+								temp = (BasicCal.MeanofSamples()/10.0).ToString(" 0.0");
 								dataPanel.Controls.Add(paintBackgroundWithText(temp, stripesColor, xPoints[testLength + 5], y, (int)sizeOfText(temp, defaultFont).Width + 8, defaultHeightOfItem, ContentAlignment.MiddleLeft, defaultFont));
 							}
 							if( lLeak95pct.Count > 0)
@@ -542,8 +540,7 @@ namespace NorraLix
 			Label thisSizeLabel = new Label();
 			thisSizeLabel.Text = text;
 			Graphics g = thisSizeLabel.CreateGraphics();
-			SizeF szf = new SizeF();
-			szf = g.MeasureString(text, defaultFont);
+			SizeF szf = g.MeasureString(text, defaultFont);
 			g.Dispose();
 			thisSizeLabel.Dispose();
 			return szf;
