@@ -490,19 +490,19 @@ namespace NorraLix
 					{
 						int trueHeight = -10;
 						
-						ZedGraphControl temp = null;
+						ZedGraphControl dailyGraph = null;
 						try
 						{
-							temp = createDailyGraphs(allDaysList, width, height, i, ref trueHeight);
+							dailyGraph = createDailyGraphs(allDaysList, width, height, i, ref trueHeight);
 						}
 						catch(Exception)
 						{
 							// it is alright. this out-of-range date may crash the report printing
 						}
-						if( temp != null)
+						if( dailyGraph != null)
 						{
-							addItemToReport(leakAndAHIPanel, temp, x, yHld + defaultSizeBetweenItems);
-							yHld += temp.Size.Height + defaultHeightOfItem;
+							addItemToReport(leakAndAHIPanel, dailyGraph, x, yHld + defaultSizeBetweenItems);
+							yHld += dailyGraph.Size.Height + defaultHeightOfItem;
 							jHold++;
 							if (jHold >= 30)
 							{
