@@ -243,7 +243,7 @@ namespace NorraLix
 				int j = 0;
 				DateTime dateStart = prDateTime.ReportEndingDate;
 				DateTime dateEnd = prDateTime.ReportStartingDate;
-				if (prDateTime.DateRangeType == classDateRange.DateRangeSelect.job_range)
+				if (prDateTime.DateRangeType == classDateRange.DateRangeSelect.AllData)
 				{
 					dateEnd = allDaysList[0].day;
 				}
@@ -448,7 +448,7 @@ namespace NorraLix
 						}
 						else
 						{
-							if (prDateTime.DateRangeType != classDateRange.DateRangeSelect.job_range)
+							if (prDateTime.DateRangeType != classDateRange.DateRangeSelect.AllData)
 							{
 								dataPanel.Controls.Add(paintBackgroundWithText(dateStart.ToString("d"), stripesColor, 0, y, dataPanel.Size.Width, defaultHeightOfItem, ContentAlignment.MiddleLeft, defaultFont));
 								y += defaultHeightOfItem;
@@ -457,7 +457,7 @@ namespace NorraLix
 					}
 					else
 					{
-						if (prDateTime.DateRangeType != classDateRange.DateRangeSelect.job_range)
+						if (prDateTime.DateRangeType != classDateRange.DateRangeSelect.AllData)
 						{
 							dataPanel.Controls.Add(paintBackgroundWithText(dateStart.ToString("d"), stripesColor, 0, y, dataPanel.Size.Width, defaultHeightOfItem, ContentAlignment.MiddleLeft, defaultFont));
 							y += defaultHeightOfItem;

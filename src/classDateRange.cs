@@ -22,7 +22,7 @@ namespace NorraLix
         }
         public static class DateRangeSelect
         {
-            public const int job_range = 0;
+            public const int AllData = 0;
         }
         /// <summary>
         /// Determines Date Range
