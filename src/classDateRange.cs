@@ -46,10 +46,10 @@ namespace NorraLix
         {
             get
             {
-                int RendDateType = this.DateRangeType;
+                int rangeType = this.DateRangeType;
                 DateTime rBeg = new DateTime(1900, 1, 1);
 
-                switch (RendDateType)
+                switch (rangeType)
                 {
                     case (int)enumDateRangeType.LastYear:
                         rBeg = DateTime.Today.AddYears(-1);
@@ -83,10 +83,10 @@ namespace NorraLix
         {
             get
             {
-                int RendDateType = this.DateRangeType;
+                int rangeType = this.DateRangeType;
                 DateTime rEnd = new DateTime(1900, 1, 1);
 
-                switch (RendDateType)
+                switch (rangeType)
                 {
                     case (int)enumDateRangeType.SelectedRange:
                         rEnd = global::GalnoVio.Properties.Settings.Default.ReportEndingDate;
