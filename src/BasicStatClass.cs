@@ -15,11 +15,11 @@ namespace NorraLix
 
         public void InitializeSampleList() { SampleList.Clear(); }
         
-        public void AddSampleOverPeriod(int LeakLPM, int LeakPeriodMinutes)
+        public void AddSampleOverPeriod(int sample, int periodMinutes)
         {
-            for (int i = 0; i < LeakPeriodMinutes; i++)
+            for (int i = 0; i < periodMinutes; i++)
             {
-                AddSample(LeakLPM);
+                AddSample(sample);
             }
         }
         
@@ -43,21 +43,20 @@ namespace NorraLix
 
                 foreach (double d in SampleList)
                 {
-                    double olddouble = (double)d;
-                    templist.Add(olddouble);
+                    templist.Add(d);
                 }
                 templist.Sort();
 
                 if (IsOdd(templist.Count))
                 {
-                    int indexing = (int)((int)(templist.Count + 1) / 2) - 1;
+                    int indexing = (templist.Count + 1) / 2 - 1;
                     return templist[indexing];
                 }
                 else
                 {
-                    int indexing = (int)(templist.Count / 2) - 1;
+                    int indexing = templist.Count / 2 - 1;
 
-                    double dreturn = (double)(templist[indexing] + templist[indexing + 1]);
+                    double dreturn = templist[indexing] + templist[indexing + 1];
                     return dreturn / 2.0;
                 }
             }
@@ -72,8 +71,7 @@ namespace NorraLix
                 List<double> templist = new List<double>();
                 foreach (double d in SampleList)
                 {
-                    double olddouble = (double)d;
-                    templist.Add(olddouble);
+                    templist.Add(d);
                 }
 
                 templist.Sort();
@@ -93,8 +91,7 @@ namespace NorraLix
                 List<double> templist = new List<double>();
                 foreach (double d in SampleList)
                 {
-                    double olddouble = (double)d;
-                    templist.Add(olddouble);
+                    templist.Add(d);
                 }
 
                 templist.Sort();
@@ -115,8 +112,7 @@ namespace NorraLix
             
             foreach (double d in SampleList)
             {
-                double olddouble = (double)d;
-                dSum += olddouble;
+                dSum += d;
             }
 
             return dSum / SampleList.Count;
@@ -130,8 +126,7 @@ namespace NorraLix
 
             foreach (double d in SampleList)
             {
-                double olddouble = (double)d;
-                templist.Add(olddouble);
+                templist.Add(d);
             }
 
             templist.Sort();
@@ -147,8 +142,7 @@ namespace NorraLix
 
             foreach (double d in SampleList)
             {
-                double olddouble = (double)d;
-                templist.Add(olddouble);
+                templist.Add(d);
             }
 
             templist.Sort();
