@@ -119,22 +119,22 @@ namespace NorraLix
                 float dayArraySize = (float)(numOfDaysInReport);
                 string ppcTotalCompliance = (percentCompliant.ToString("0") + "%");
                 float floatPctUsage = (float)totalDaysWith4to6Hours / dayArraySize;
-                string strPctUsage = floatPctUsage.ToString("0%");
+                string strPctUsage4to6hrs = floatPctUsage.ToString("0%");
                 floatPctUsage = (float)totalDaysWith6to8Hours / dayArraySize;
-                string strPctUsage8to10hrs = floatPctUsage.ToString("0%");
+                string strPctUsage6to8hrs = floatPctUsage.ToString("0%");
                 floatPctUsage = (float)totalDaysWith8orMoreHours / dayArraySize;
-                string strPctUsage10orMorehrs = floatPctUsage.ToString("0%");
+                string strPctUsage8orMorehrs = floatPctUsage.ToString("0%");
                 floatPctUsage = (float)totalDaysNotUsed / dayArraySize;
                 string strPctDaysNotUsed = floatPctUsage.ToString("0%");
                 if (AvgPressureManager.TheSampleList.Count == 0)
                 { avgPressureString90 = this.strNotApplicable; }
                 else
-                { avgPressureString90 = ((double)(AvgPressureManager.NinetiethPercentileSamples()) / 10).ToString(" 0.0 cmH2O"); }
+                { avgPressureString90 = (AvgPressureManager.NinetiethPercentileSamples() / 10).ToString(" 0.0 cmH2O"); }
 
                 if (AvgPressureManager.TheSampleList.Count == 0)
                 { avgPressureString95 = this.strNotApplicable; }
                 else
-                { avgPressureString95 = ((double)(AvgPressureManager.NinetyFifthPercentileSamples()) / 10).ToString(" 0.0 cmH2O"); }
+                { avgPressureString95 = (AvgPressureManager.NinetyFifthPercentileSamples() / 10).ToString(" 0.0 cmH2O"); }
 
                 if (SnoreIndexManager.TheSampleList.Count == 0)
                 { MedSnoreIndex = this.strNotApplicable; }
@@ -161,7 +161,7 @@ namespace NorraLix
                 avgHrsPerNightStr = HoursperNightManager.MeanofSamples().ToString("  0.0");
                 MedHrsPerNightStr = HoursperNightManager.MedianofSamples().ToString("  0.0");
 
-                int iTemp = this.allDaysList.Count - 1;
+                int dayIndex = this.allDaysList.Count - 1;
                 int k = 0, j = 0;
                 DateTime mStartDate, mEndDate;
                 mStartDate = ddr.ReportStartingDate;
@@ -175,10 +175,10 @@ namespace NorraLix
                 while (mEndDate > mStartDate)
                 {
                     k++;
-                    if (iTemp >= 0)
+                    if (dayIndex >= 0)
                     {
-                        if (this.allDaysList[iTemp].day.ToShortDateString() == mEndDate.ToShortDateString())
-                        { iTemp--; }
+                        if (this.allDaysList[dayIndex].day.ToShortDateString() == mEndDate.ToShortDateString())
+                        { dayIndex--; }
                         else
                         { j++; }
                     }
@@ -348,9 +348,9 @@ namespace NorraLix
                 this.addItemToReport(panSummaryGraph, gbTherapyPressure, x, y);
                 y += gbTherapyPressure.Size.Height;
 
-                this.strRptMinPressAchieved = this.strMinRequiredPressure + ":" + ((double)(AvgPressureManager.MinimumOfSamples()) / 10).ToString(" 0.0 cmH2O");
-                this.strRptMaxPressAchieved = this.strMaxRequiredPressure + ":" + ((double)(AvgPressureManager.MaximumOfSamples()) / 10).ToString(" 0.0 cmH2O");
-                this.strRptTimeWtAveragePress = this.strTmWtAveragePressure + ":" + ((double)(AvgPressureManager.MeanofSamples()) / 10).ToString("  0.0 cmH2O");
+                this.strRptMinPressAchieved = this.strMinRequiredPressure + ":" + (AvgPressureManager.MinimumOfSamples() / 10).ToString(" 0.0 cmH2O");
+                this.strRptMaxPressAchieved = this.strMaxRequiredPressure + ":" + (AvgPressureManager.MaximumOfSamples() / 10).ToString(" 0.0 cmH2O");
+                this.strRptTimeWtAveragePress = this.strTmWtAveragePressure + ":" + (AvgPressureManager.MeanofSamples() / 10).ToString("  0.0 cmH2O");
                 this.strRpt90PercentilePress = this.strNinetyPercentilePress + avgPressureString90;
                 this.strRpt95PercentilePress = this.strNinetyFivePercentilePres + avgPressureString95;
 
