@@ -453,7 +453,7 @@ namespace NorraLix
                     pointx = (int)doc.marginLeft;
                     pdfDefaultItemHeight -= 5;
                     int increment = Position_List[1] - Position_List[0];
-                    int position5 = increment; //fixes a position problem
+                    int columnShift = increment; //fixes a position problem
 
                     /**
                      * for each day, the data is being printed
@@ -530,10 +530,10 @@ namespace NorraLix
                                 int sessionEndMinutes = (int)((float)(increment) * ((float)allDaysList[index].sessionList[j].endTime.Minute / 60));
 
                                 /* drawing the green line*/
-                                drawLineFromTo(cb, pdfDefaultItemHeight - 4, Position_List[sessionStartTime] + sessionStartMinutes - position5, pointy, Position_List[sessionEndTime] + sessionEndMinutes - position5, pointy, Color.Green);
-                                DateTime lastScanForFaultTime = new DateTime(); // to record last Time
-                                int scanForFaultX = 0;
-                                int scanForFaultMinutes = 0;
+                                drawLineFromTo(cb, pdfDefaultItemHeight - 4, Position_List[sessionStartTime] + sessionStartMinutes - columnShift, pointy, Position_List[sessionEndTime] + sessionEndMinutes - columnShift, pointy, Color.Green);
+                                DateTime rampStartTime = new DateTime(); // to record last Time
+                                int rampStartX = 0;
+                                int rampStartMinutes = 0;
                                 int findLastStartingPoint = -1;
                                 for (int h = 0; h < allDaysList[index].sessionList[j].eventList.Count; h++)
                                 {
@@ -560,15 +560,15 @@ namespace NorraLix
                                             }
                                         case ET_RAMP_START: //start of ramp
                                             {
-                                                lastScanForFaultTime = allDaysList[index].sessionList[j].eventList[h].time;
-                                                scanForFaultX = ((allDaysList[index].sessionList[j].eventList[h].time.Hour - startOfDay) % ET_PRESSURE_CHANGE_HYPOPNEA + ET_PRESSURE_CHANGE_HYPOPNEA) % ET_PRESSURE_CHANGE_HYPOPNEA;
-                                                scanForFaultMinutes = (int)((float)(increment) * ((float)allDaysList[index].sessionList[j].eventList[h].time.Minute / 60));
+                                                rampStartTime = allDaysList[index].sessionList[j].eventList[h].time;
+                                                rampStartX = ((allDaysList[index].sessionList[j].eventList[h].time.Hour - startOfDay) % ET_PRESSURE_CHANGE_HYPOPNEA + ET_PRESSURE_CHANGE_HYPOPNEA) % ET_PRESSURE_CHANGE_HYPOPNEA;
+                                                rampStartMinutes = (int)((float)(increment) * ((float)allDaysList[index].sessionList[j].eventList[h].time.Minute / 60));
                                                 break;
                                             }
                                         case ET_RAMP_END: //draw purple line for ramp
                                             {
-                                                int pos = (int)((float)(increment) * ((float)(allDaysList[index].sessionList[j].eventList[h].time - lastScanForFaultTime).TotalMinutes / 60));
-                                                drawLineFromTo(cb, pdfDefaultItemHeight - 4, Position_List[scanForFaultX] + scanForFaultMinutes - position5, pointy, Position_List[scanForFaultX] + scanForFaultMinutes + pos - position5, pointy, Color.Purple);
+                                                int pos = (int)((float)(increment) * ((float)(allDaysList[index].sessionList[j].eventList[h].time - rampStartTime).TotalMinutes / 60));
+                                                drawLineFromTo(cb, pdfDefaultItemHeight - 4, Position_List[rampStartX] + rampStartMinutes - columnShift, pointy, Position_List[rampStartX] + rampStartMinutes + pos - columnShift, pointy, Color.Purple);
                                                 break;
                                             }
                                         case ET_APNEA_SECONDS: //draw red segment for an AHI event
@@ -576,7 +576,7 @@ namespace NorraLix
                                                 int segment = increment / ET_PRESS_AVERAGE;
                                                 int tempX = (allDaysList[index].sessionList[j].eventList[h].time.Hour + ET_PRESSURE_CHANGE_HYPOPNEA - startOfDay) % ET_PRESSURE_CHANGE_HYPOPNEA;
                                                 int tempMins = (int)((float)(increment) * ((float)allDaysList[index].sessionList[j].eventList[h].time.Minute / 60));
-                                                drawLineFromTo(cb, pdfDefaultItemHeight - 4, Position_List[tempX] + tempMins - position5, pointy, Position_List[tempX] + tempMins + segment - position5, pointy, Color.Red);
+                                                drawLineFromTo(cb, pdfDefaultItemHeight - 4, Position_List[tempX] + tempMins - columnShift, pointy, Position_List[tempX] + tempMins + segment - columnShift, pointy, Color.Red);
                                                 break;
                                             }
                                         case ET_SNORING_PCT:
@@ -706,7 +706,7 @@ namespace NorraLix
                     {
                         if (ii < ET_PRESSURE_CHANGE_HYPOPNEA)
                         {
-                            lineXOffset = -position5;
+                            lineXOffset = -columnShift;
                         }
                         else
                         {
