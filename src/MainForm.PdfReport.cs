@@ -574,9 +574,9 @@ namespace NorraLix
                                         case ET_APNEA_SECONDS: //draw red segment for an AHI event
                                             {
                                                 int segment = increment / ET_PRESS_AVERAGE;
-                                                int tempX = (allDaysList[index].sessionList[j].eventList[h].time.Hour + ET_PRESSURE_CHANGE_HYPOPNEA - startOfDay) % ET_PRESSURE_CHANGE_HYPOPNEA;
-                                                int tempMins = (int)((float)(increment) * ((float)allDaysList[index].sessionList[j].eventList[h].time.Minute / 60));
-                                                drawLineFromTo(cb, pdfDefaultItemHeight - 4, Position_List[tempX] + tempMins - columnShift, pointy, Position_List[tempX] + tempMins + segment - columnShift, pointy, Color.Red);
+                                                int apneaX = (allDaysList[index].sessionList[j].eventList[h].time.Hour + ET_PRESSURE_CHANGE_HYPOPNEA - startOfDay) % ET_PRESSURE_CHANGE_HYPOPNEA;
+                                                int apneaMin = (int)((float)(increment) * ((float)allDaysList[index].sessionList[j].eventList[h].time.Minute / 60));
+                                                drawLineFromTo(cb, pdfDefaultItemHeight - 4, Position_List[apneaX] + apneaMin - columnShift, pointy, Position_List[apneaX] + apneaMin + segment - columnShift, pointy, Color.Red);
                                                 break;
                                             }
                                         case ET_SNORING_PCT:
