@@ -96,7 +96,7 @@ namespace NorraLix
 		private void createDetailPage(Panel detailGraph, System.Drawing.Size sizeOfPanel, Font defaultFont, int marginOffset, int currentYLoc)
 		{
 			String lang = getLanguageFromRegistry();
-			int testLength;
+			int hourPointCount;
 
 			// Background analysis.
 			#region
@@ -168,7 +168,7 @@ namespace NorraLix
 					x += (int)sizeOfText(((i + startOfDay) % ET_PRESSURE_CHANGE_HYPOPNEA).ToString(TESTER_NOOP), defaultFont).Width;
 				}
 				xPoints.Add(x + plusSpace);
-				testLength = xPoints.Count;
+				hourPointCount = xPoints.Count;
 				x += 5;
 
 				// create the header and column points for the far side of the sheet.
@@ -203,32 +203,32 @@ namespace NorraLix
 					xPoints.Add(660);
 				}
 
-				dataPanel.Controls.Add(createBoringLabel("  AHI", Color.Black, xPoints[testLength], y));
+				dataPanel.Controls.Add(createBoringLabel("  AHI", Color.Black, xPoints[hourPointCount], y));
 
 				x += (int)sizeOfText("  AHI   ", defaultFont).Width;
 
 				if( bGenerateEuropeanReport)
 				{
-					dataPanel.Controls.Add(createBoringLabel(strSnore, Color.Black, xPoints[testLength + 1], y - 1));
-					dataPanel.Controls.Add(createBoringLabel(strIndex, Color.Black, xPoints[testLength + 1], y + defaultHeightOfItem - 6));
-					dataPanel.Controls.Add(createBoringLabel(strFlow, Color.Black, xPoints[testLength + 2], y - 1));
-					dataPanel.Controls.Add(createBoringLabel(strBreathing, Color.Black, xPoints[testLength + 2], y + defaultHeightOfItem - 6));
+					dataPanel.Controls.Add(createBoringLabel(strSnore, Color.Black, xPoints[hourPointCount + 1], y - 1));
+					dataPanel.Controls.Add(createBoringLabel(strIndex, Color.Black, xPoints[hourPointCount + 1], y + defaultHeightOfItem - 6));
+					dataPanel.Controls.Add(createBoringLabel(strFlow, Color.Black, xPoints[hourPointCount + 2], y - 1));
+					dataPanel.Controls.Add(createBoringLabel(strBreathing, Color.Black, xPoints[hourPointCount + 2], y + defaultHeightOfItem - 6));
 				}
-				dataPanel.Controls.Add(createBoringLabel(strMinimum, Color.Black, xPoints[testLength + 3], y - 1));
-				dataPanel.Controls.Add(createBoringLabel(strPressure, Color.Black, xPoints[testLength + 3], y + defaultHeightOfItem - 6));
-				dataPanel.Controls.Add(createBoringLabel(strMaximum, Color.Black, xPoints[testLength + 4], y - 1));
-				dataPanel.Controls.Add(createBoringLabel(strPressure, Color.Black, xPoints[testLength + 4], y + defaultHeightOfItem - 6));
-				dataPanel.Controls.Add(createBoringLabel(strAvg, Color.Black, xPoints[testLength + 5], y - 1));
-				dataPanel.Controls.Add(createBoringLabel(strPressure, Color.Black, xPoints[testLength + 5], y + defaultHeightOfItem - 6));
+				dataPanel.Controls.Add(createBoringLabel(strMinimum, Color.Black, xPoints[hourPointCount + 3], y - 1));
+				dataPanel.Controls.Add(createBoringLabel(strPressure, Color.Black, xPoints[hourPointCount + 3], y + defaultHeightOfItem - 6));
+				dataPanel.Controls.Add(createBoringLabel(strMaximum, Color.Black, xPoints[hourPointCount + 4], y - 1));
+				dataPanel.Controls.Add(createBoringLabel(strPressure, Color.Black, xPoints[hourPointCount + 4], y + defaultHeightOfItem - 6));
+				dataPanel.Controls.Add(createBoringLabel(strAvg, Color.Black, xPoints[hourPointCount + 5], y - 1));
+				dataPanel.Controls.Add(createBoringLabel(strPressure, Color.Black, xPoints[hourPointCount + 5], y + defaultHeightOfItem - 6));
 				if( lang == LANGUAGE_JAPANESE)
 				{
-					dataPanel.Controls.Add(createBoringLabel("95%", Color.Black, xPoints[testLength + 6], y - 1));
-					dataPanel.Controls.Add(createBoringLabel( leakTextNew, Color.Black, xPoints[testLength + 6] - 8, y + defaultHeightOfItem - 6));
+					dataPanel.Controls.Add(createBoringLabel("95%", Color.Black, xPoints[hourPointCount + 6], y - 1));
+					dataPanel.Controls.Add(createBoringLabel( leakTextNew, Color.Black, xPoints[hourPointCount + 6] - 8, y + defaultHeightOfItem - 6));
 				}
 				else
 				{
-					dataPanel.Controls.Add(createBoringLabel("95th", Color.Black, xPoints[testLength + 6], y - 1));
-					dataPanel.Controls.Add(createBoringLabel("Pctl " + leakTextNew, Color.Black, xPoints[testLength + 6] - 8, y + defaultHeightOfItem - 6));
+					dataPanel.Controls.Add(createBoringLabel("95th", Color.Black, xPoints[hourPointCount + 6], y - 1));
+					dataPanel.Controls.Add(createBoringLabel("Pctl " + leakTextNew, Color.Black, xPoints[hourPointCount + 6] - 8, y + defaultHeightOfItem - 6));
 				}
 				x += (int)sizeOfText("Pctl", defaultFont).Width;
 				y += defaultHeightOfItem + 8;
@@ -406,19 +406,19 @@ namespace NorraLix
 								addWidth = -4;
 							else
 								addWidth = 0;
-							dataPanel.Controls.Add(paintBackgroundWithText((allDaysList[iDayIndex].totalTime.Hours.ToString(TESTER_NOOP) + ":" + allDaysList[iDayIndex].totalTime.Minutes.ToString(TESTER_NOOP)), stripesColor, xPoints[testLength - 1] - 8, y, (int)sizeOfText(allDaysList[iDayIndex].totalTime.TotalHours.ToString(TESTER_NOOP) + ":" + allDaysList[iDayIndex].totalTime.Minutes.ToString(TESTER_NOOP), defaultFont).Width + 8, defaultHeightOfItem, ContentAlignment.MiddleCenter, defaultFont));
-							dataPanel.Controls.Add(paintBackgroundWithText(ahi.ToString("##0.00"), stripesColor, xPoints[testLength] + addWidth, y, (int)sizeOfText(ahi.ToString("##0.00"), defaultFont).Width + 8, defaultHeightOfItem, ContentAlignment.MiddleCenter, defaultFont));
+							dataPanel.Controls.Add(paintBackgroundWithText((allDaysList[iDayIndex].totalTime.Hours.ToString(TESTER_NOOP) + ":" + allDaysList[iDayIndex].totalTime.Minutes.ToString(TESTER_NOOP)), stripesColor, xPoints[hourPointCount - 1] - 8, y, (int)sizeOfText(allDaysList[iDayIndex].totalTime.TotalHours.ToString(TESTER_NOOP) + ":" + allDaysList[iDayIndex].totalTime.Minutes.ToString(TESTER_NOOP), defaultFont).Width + 8, defaultHeightOfItem, ContentAlignment.MiddleCenter, defaultFont));
+							dataPanel.Controls.Add(paintBackgroundWithText(ahi.ToString("##0.00"), stripesColor, xPoints[hourPointCount] + addWidth, y, (int)sizeOfText(ahi.ToString("##0.00"), defaultFont).Width + 8, defaultHeightOfItem, ContentAlignment.MiddleCenter, defaultFont));
 							if( bGenerateEuropeanReport)
 							{
 								if (lstEPAP.Count > 0)
 								{
 									string temp = AverageAList( lstEPAP).ToString(" 0");
-									dataPanel.Controls.Add(paintBackgroundWithText(temp, stripesColor, xPoints[testLength + 1], y, (int)sizeOfText(temp, defaultFont).Width + 8, defaultHeightOfItem, ContentAlignment.MiddleLeft, defaultFont));
+									dataPanel.Controls.Add(paintBackgroundWithText(temp, stripesColor, xPoints[hourPointCount + 1], y, (int)sizeOfText(temp, defaultFont).Width + 8, defaultHeightOfItem, ContentAlignment.MiddleLeft, defaultFont));
 								}
 								if (lstIPAP.Count > 0)
 								{
 									string temp = AverageAList( lstIPAP).ToString(" 0");
-									dataPanel.Controls.Add(paintBackgroundWithText(temp, stripesColor, xPoints[testLength + 2], y, (int)sizeOfText(temp, defaultFont).Width + 8, defaultHeightOfItem, ContentAlignment.MiddleLeft, defaultFont));
+									dataPanel.Controls.Add(paintBackgroundWithText(temp, stripesColor, xPoints[hourPointCount + 2], y, (int)sizeOfText(temp, defaultFont).Width + 8, defaultHeightOfItem, ContentAlignment.MiddleLeft, defaultFont));
 								}
 							}
 
@@ -427,20 +427,20 @@ namespace NorraLix
 							{
 								// for min
 								string temp = (BasicCal.MinimumOfSamples()/10.0).ToString(" 0.0");
-								dataPanel.Controls.Add(paintBackgroundWithText(temp, stripesColor, xPoints[testLength + 3], y, (int)sizeOfText(temp, defaultFont).Width + 8, defaultHeightOfItem, ContentAlignment.MiddleLeft, defaultFont));
+								dataPanel.Controls.Add(paintBackgroundWithText(temp, stripesColor, xPoints[hourPointCount + 3], y, (int)sizeOfText(temp, defaultFont).Width + 8, defaultHeightOfItem, ContentAlignment.MiddleLeft, defaultFont));
 
 								// for max
 								temp = (BasicCal.MaximumOfSamples()/10.0).ToString(" 0.0");
-								dataPanel.Controls.Add(paintBackgroundWithText(temp, stripesColor, xPoints[testLength + 4], y, (int)sizeOfText(temp, defaultFont).Width + 8, defaultHeightOfItem, ContentAlignment.MiddleLeft, defaultFont));
+								dataPanel.Controls.Add(paintBackgroundWithText(temp, stripesColor, xPoints[hourPointCount + 4], y, (int)sizeOfText(temp, defaultFont).Width + 8, defaultHeightOfItem, ContentAlignment.MiddleLeft, defaultFont));
 
 								// for average
 								temp = (BasicCal.MeanofSamples()/10.0).ToString(" 0.0");
-								dataPanel.Controls.Add(paintBackgroundWithText(temp, stripesColor, xPoints[testLength + 5], y, (int)sizeOfText(temp, defaultFont).Width + 8, defaultHeightOfItem, ContentAlignment.MiddleLeft, defaultFont));
+								dataPanel.Controls.Add(paintBackgroundWithText(temp, stripesColor, xPoints[hourPointCount + 5], y, (int)sizeOfText(temp, defaultFont).Width + 8, defaultHeightOfItem, ContentAlignment.MiddleLeft, defaultFont));
 							}
 							if( lLeak95pct.Count > 0)
 							{
 								string temp = Percentile95InAList( lLeak95pct).ToString("0.0");
-								dataPanel.Controls.Add(paintBackgroundWithText(temp, stripesColor, xPoints[testLength + 6], y , (int)sizeOfText(temp, defaultFont).Width + 8, defaultHeightOfItem, ContentAlignment.MiddleLeft, defaultFont));
+								dataPanel.Controls.Add(paintBackgroundWithText(temp, stripesColor, xPoints[hourPointCount + 6], y , (int)sizeOfText(temp, defaultFont).Width + 8, defaultHeightOfItem, ContentAlignment.MiddleLeft, defaultFont));
 							}
 							dataPanel.Controls.Add(paintBackgroundWithText(dateStart.ToString("d"), stripesColor, 0, y, dataPanel.Size.Width, defaultHeightOfItem, ContentAlignment.MiddleLeft, defaultFont));
 							y += defaultHeightOfItem;
