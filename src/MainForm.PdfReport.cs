@@ -246,7 +246,7 @@ namespace NorraLix
                 int itemCounter = 0;
                 DateTime endingDate = dr.ReportEndingDate;
                 DateTime startingDate = dr.ReportStartingDate;
-                if (dr.DateRangeType == 0 && allDaysList.Count > 0)//select usage date range
+                if (dr.DateRangeType == classDateRange.DateRangeSelect.AllData && allDaysList.Count > 0)//select usage date range
                 {
                     startingDate = allDaysList[0].day;
                 }
@@ -690,7 +690,7 @@ namespace NorraLix
 
                         else
                         {
-                            if (dr.DateRangeType != 0)//select usage date range
+                            if (dr.DateRangeType != classDateRange.DateRangeSelect.AllData)//select usage date range
                             {
                                 pointx = (int)doc.marginLeft;
                                 addItemToPDFWithBackground(cb,endingDate.ToString("d"), ref pointx, ref pointy,currentbgcolor, pdfBorder);

@@ -107,7 +107,7 @@ namespace NorraLix
                 classDateRange ddr = new classDateRange();
                 TimeSpan diffOfDays;
 
-                if (ddr.DateRangeType == 0)
+                if (ddr.DateRangeType == classDateRange.DateRangeSelect.AllData)
                 {
                     diffOfDays = ddr.ReportEndingDate - this.allDaysList[0].day;
                 }
@@ -166,7 +166,7 @@ namespace NorraLix
                 DateTime mStartDate, mEndDate;
                 mStartDate = ddr.ReportStartingDate;
                 mEndDate = ddr.ReportEndingDate;
-                if (ddr.DateRangeType == 0)
+                if (ddr.DateRangeType == classDateRange.DateRangeSelect.AllData)
                 {
                     mStartDate = this.allDaysList[0].day;
                 }
