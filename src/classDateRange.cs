@@ -22,7 +22,7 @@ namespace NorraLix
         }
         public static class DateRangeSelect
         {
-            public const int job_range = 0;
+            public const int AllData = 0;
         }
         /// <summary>
         /// Determines Date Range
@@ -46,10 +46,10 @@ namespace NorraLix
         {
             get
             {
-                int RendDateType = this.DateRangeType;
+                int rangeType = this.DateRangeType;
                 DateTime rBeg = new DateTime(1900, 1, 1);
 
-                switch (RendDateType)
+                switch (rangeType)
                 {
                     case (int)enumDateRangeType.LastYear:
                         rBeg = DateTime.Today.AddYears(-1);
@@ -83,10 +83,10 @@ namespace NorraLix
         {
             get
             {
-                int RendDateType = this.DateRangeType;
+                int rangeType = this.DateRangeType;
                 DateTime rEnd = new DateTime(1900, 1, 1);
 
-                switch (RendDateType)
+                switch (rangeType)
                 {
                     case (int)enumDateRangeType.SelectedRange:
                         rEnd = global::GalnoVio.Properties.Settings.Default.ReportEndingDate;

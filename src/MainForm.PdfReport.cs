@@ -17,12 +17,12 @@ namespace NorraLix
     {
         private void CreatePDFReport()
         {
-            List<uint> a_List = new List<uint>();
-            List<uint> b_List = new List<uint>();
-            List<uint> e_list = new List<uint>();
-            List<uint> i_list = new List<uint>();
+            List<uint> snoreIndexList = new List<uint>();
+            List<uint> flowLimitationList = new List<uint>();
+            List<uint> minPressureUsedList = new List<uint>();
+            List<uint> maxPressureUsedList = new List<uint>();
             BasicStatClass bs = new BasicStatClass();
-            List<double> p_list = new List<double>();
+            List<double> leakList = new List<double>();
             string language = getLanguageFromRegistry();
             int pageCount = 2;
             strTTFFileWithPath = TheProgramPath + strTTFFile;
@@ -36,18 +36,18 @@ namespace NorraLix
             saveFileDialog1.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory);
             saveFileDialog1.DefaultExt = "pdf";
             saveFileDialog1.Filter = "PDF Files | *.pdf";
-            string PT_SNString1 = selectQuery("cpaps", "serialnumber", "id", currentPatientDetailID, true)[0];
+            string patientSerialNumber = selectQuery("cpaps", "serialnumber", "id", currentPatientDetailID, true)[0];
             String todayString = "" + DateTime.Now.Year + "-" + DateTime.Now.Month + "-" + DateTime.Now.Day;
-            String snString2 = "";
+            String reportSerialNumber = "";
             if (previousTab == "Welcome" || previousTab == str_TAB_NAME_PATIENT)
             {
-                snString2 = snum;
+                reportSerialNumber = snum;
             }
             else
             {
-                snString2 = selectQuery("cpaps", "serialnumber", "id", currentPatientDetailID, true)[0];
+                reportSerialNumber = selectQuery("cpaps", "serialnumber", "id", currentPatientDetailID, true)[0];
             }
-            String filename = snString2 + " " + todayString + ".pdf";
+            String filename = reportSerialNumber + " " + todayString + ".pdf";
             saveFileDialog1.FileName = filename;
 
             DialogResult result = saveFileDialog1.ShowDialog(); // Show the dialog.
@@ -86,12 +86,12 @@ namespace NorraLix
                 pointy = heightOfPage - (int)doc.marginBottom - fontSize;
 
                 pdfDefaultItemHeight = (int)((float)fontSize * 1.4f);
-                writableHeight = (int)pointy - (int)doc.marginTop - (int)doc.marginBottom - fontSize;
+                writableHeight = pointy - (int)doc.marginTop - (int)doc.marginBottom - fontSize;
                 writableWidth = widthOfPage - (int)doc.marginRight;
                 addBorder(doc);
                 if (allDaysList.Count > 0)
                 {
-                    String reportTemplate = usageReportText + " " + snString2 + "                                 " + strSoftwareVersion;
+                    String reportTemplate = usageReportText + " " + reportSerialNumber + "                                 " + strSoftwareVersion;
                     String dateString = DateTime.Now.ToString("G");
                     BaseFont bf;
                     if (language == LANGUAGE_CHINESE || language == LANGUAGE_JAPANESE)
@@ -100,24 +100,24 @@ namespace NorraLix
                     }
                     else
                     {
-                        bf = (BaseFont)BaseFont.createFont(BaseFont.HELVETICA, BaseFont.CP1252, false);
+                        bf = BaseFont.createFont(BaseFont.HELVETICA, BaseFont.CP1252, false);
                     }
                     cb.setFontAndSize(bf, fontSize);
                     cb.beginText();
-                    cb.showTextAligned(PdfContentByte.ALIGN_LEFT, reportTemplate, (float)doc.marginLeft,                    pointy, 0);
+                    cb.showTextAligned(PdfContentByte.ALIGN_LEFT, reportTemplate, doc.marginLeft,                    pointy, 0);
                     cb.showTextAligned(PdfContentByte.ALIGN_RIGHT, dateString, widthOfPage - doc.marginRight,                     pointy, 0);
                     pointy -= 15;
-                    cb.showTextAligned(PdfContentByte.ALIGN_LEFT, patientdbPatientNameButtonText + ": "+ptName , (float)doc.marginLeft, pointy, 0);
+                    cb.showTextAligned(PdfContentByte.ALIGN_LEFT, patientdbPatientNameButtonText + ": "+ptName , doc.marginLeft, pointy, 0);
                     pointy -= 15;
-                    cb.showTextAligned(PdfContentByte.ALIGN_LEFT, strAddress + " " + ptStreet1 + " " + ptCity + ", " + ptState + " " + ptZip, (float)doc.marginLeft, pointy, 0);
+                    cb.showTextAligned(PdfContentByte.ALIGN_LEFT, strAddress + " " + ptStreet1 + " " + ptCity + ", " + ptState + " " + ptZip, doc.marginLeft, pointy, 0);
                     pointy -= 15;
-                    cb.showTextAligned(PdfContentByte.ALIGN_LEFT, patientdetailCountryLabelText + ptCountry, (float)doc.marginLeft, pointy, 0);
+                    cb.showTextAligned(PdfContentByte.ALIGN_LEFT, patientdetailCountryLabelText + ptCountry, doc.marginLeft, pointy, 0);
                     pointy -= 15;
-                    cb.showTextAligned(PdfContentByte.ALIGN_LEFT, providerinfoCurrentCompanyNameLabelText + ": " + provider_cpap_companyName, (float)doc.marginLeft, pointy, 0);
+                    cb.showTextAligned(PdfContentByte.ALIGN_LEFT, providerinfoCurrentCompanyNameLabelText + ": " + provider_cpap_companyName, doc.marginLeft, pointy, 0);
                     pointy -= 15;
-                    cb.showTextAligned(PdfContentByte.ALIGN_LEFT, providerinfoCurrentPhoneLabelText + ": "+ provider_cpap_phone, (float)doc.marginLeft, pointy, 0);
+                    cb.showTextAligned(PdfContentByte.ALIGN_LEFT, providerinfoCurrentPhoneLabelText + ": "+ provider_cpap_phone, doc.marginLeft, pointy, 0);
                     pointy -= 15;
-                    cb.showTextAligned(PdfContentByte.ALIGN_LEFT, strRptDateRange, (float)doc.marginLeft, pointy, 0);
+                    cb.showTextAligned(PdfContentByte.ALIGN_LEFT, strRptDateRange, doc.marginLeft, pointy, 0);
                     cb.endText();
                     pointy -= pdfDefaultItemHeight;
                     int daysCount = allDaysList.Count;
@@ -243,10 +243,10 @@ namespace NorraLix
                 }
                 float percentPerCount = (float)99 / (float)(days);
                 int index = allDaysList.Count - 1;
-                int counter_5 = 0;
+                int itemCounter = 0;
                 DateTime endingDate = dr.ReportEndingDate;
                 DateTime startingDate = dr.ReportStartingDate;
-                if (dr.DateRangeType == 0 && allDaysList.Count > 0)//select usage date range
+                if (dr.DateRangeType == classDateRange.DateRangeSelect.AllData && allDaysList.Count > 0)//select usage date range
                 {
                     startingDate = allDaysList[0].day;
                 }
@@ -272,7 +272,7 @@ namespace NorraLix
                     pdfBorder.left = true;
                     pdfBorder.right = true;
                     pdfBorder.color = Color.LightGray;
-                    addItemToPDFWithBackground(cb, complianceSummaryText + " " + PT_SNString1 + "                                   " + strSoftwareVersion + "    " + strPage + " " + pageCount++, ref pointx, ref pointy, Color.LightSteelBlue, pdfBorder);
+                    addItemToPDFWithBackground(cb, complianceSummaryText + " " + patientSerialNumber + "                                   " + strSoftwareVersion + "    " + strPage + " " + pageCount++, ref pointx, ref pointy, Color.LightSteelBlue, pdfBorder);
 
                     addItemToPDFWithBackground(cb, strReportComplianceDaysWithAtleast, ref pointx, ref pointy, Color.Transparent, pdfBorder);
 
@@ -310,7 +310,7 @@ namespace NorraLix
                     pointy = saveHeight; //Restore the height position
                     pdfBorder.bottom = true;
                     addItemToPDFWithBackground(cb, "", ref pointx, ref pointy, Color.White, pdfBorder);
-                    int tempy = pointy;
+                    int legendY = pointy;
 
                     pointy -= pdfDefaultItemHeight / 2; //move down half an item height
                     pointx = saveWidthPosition;//restore the position
@@ -346,7 +346,6 @@ namespace NorraLix
                         Position_List.Add(pointx);
                     }
                     Position_List.Add(pointx); //second column left
-                    int counter_for_positions = Position_List.Count;
                     pointx = 470;
                     Position_List.Add(pointx); //second column left
                     fontSize = savedfontsize;                    
@@ -450,11 +449,11 @@ namespace NorraLix
                         addItemToPDFWithBackground(cb, "Pctl " + leakTextNew, ref pointx, ref pointy, Color.Transparent, pdfBorder);
                     }
 
-                    pointy = tempy - pdfDefaultItemHeight + 10; //restore the y position
+                    pointy = legendY - pdfDefaultItemHeight + 10; //restore the y position
                     pointx = (int)doc.marginLeft;
                     pdfDefaultItemHeight -= 5;
                     int increment = Position_List[1] - Position_List[0];
-                    int position5 = increment; //fixes a position problem
+                    int columnShift = increment; //fixes a position problem
 
                     /**
                      * for each day, the data is being printed
@@ -469,7 +468,7 @@ namespace NorraLix
                         pdfBorder.color = Color.Black;
                         int my_ahi_count = 0;
                         Color currentbgcolor;
-                        if (counter_5 % 2 == 1)
+                        if (itemCounter % 2 == 1)
                         {
                             currentbgcolor = Color.LightGray;
                         }
@@ -509,12 +508,12 @@ namespace NorraLix
                             pointx = Position_List[ET_PRESSURE_CHANGE_SNORING];
                             addItemToPDFWithBackground(cb,ahiPerHour.ToString("##0.00"), ref pointx, ref pointy, Color.Transparent, pdfBorder);
                             pointy += pdfDefaultItemHeight;
-                            a_List.Clear();
-                            b_List.Clear();
-                            e_list.Clear();
-                            i_list.Clear();
+                            snoreIndexList.Clear();
+                            flowLimitationList.Clear();
+                            minPressureUsedList.Clear();
+                            maxPressureUsedList.Clear();
                             bs.InitializeSampleList();
-                            p_list.Clear();
+                            leakList.Clear();
 
                             /*
                              *  for each session in a night... normally there is only one session
@@ -531,22 +530,22 @@ namespace NorraLix
                                 int sessionEndMinutes = (int)((float)(increment) * ((float)allDaysList[index].sessionList[j].endTime.Minute / 60));
 
                                 /* drawing the green line*/
-                                drawLineFromTo(cb, pdfDefaultItemHeight - 4, Position_List[sessionStartTime] + sessionStartMinutes - position5, pointy, Position_List[sessionEndTime] + sessionEndMinutes - position5, pointy, Color.Green);
-                                DateTime lastScanForFaultTime = new DateTime(); // to record last Time
-                                int scanForFaultX = 0;
-                                int scanForFaultMinutes = 0;
+                                drawLineFromTo(cb, pdfDefaultItemHeight - 4, Position_List[sessionStartTime] + sessionStartMinutes - columnShift, pointy, Position_List[sessionEndTime] + sessionEndMinutes - columnShift, pointy, Color.Green);
+                                DateTime rampStartTime = new DateTime(); // to record last Time
+                                int rampStartX = 0;
+                                int rampStartMinutes = 0;
                                 int findLastStartingPoint = -1;
                                 for (int h = 0; h < allDaysList[index].sessionList[j].eventList.Count; h++)
                                 {
-                                    int temp_var = (allDaysList[index].sessionList[j].eventList[h].eventType);
-                                    switch (temp_var)
+                                    int eventType = allDaysList[index].sessionList[j].eventList[h].eventType;
+                                    switch (eventType)
                                     {
-                                        case 1:
+                                        case ET_START_THERAPY:
                                             {
                                                 findLastStartingPoint = h;
                                                 break;
                                             }
-                                        case 2:
+                                        case ET_END_THERAPY:
                                             {
                                                 if (findLastStartingPoint != -1)
                                                 {
@@ -559,48 +558,48 @@ namespace NorraLix
                                                 findLastStartingPoint = -1;
                                                 break;
                                             }
-                                        case 5: //start of ramp
+                                        case ET_RAMP_START: //start of ramp
                                             {
-                                                lastScanForFaultTime = allDaysList[index].sessionList[j].eventList[h].time;
-                                                scanForFaultX = ((allDaysList[index].sessionList[j].eventList[h].time.Hour - startOfDay) % ET_PRESSURE_CHANGE_HYPOPNEA + ET_PRESSURE_CHANGE_HYPOPNEA) % ET_PRESSURE_CHANGE_HYPOPNEA;
-                                                scanForFaultMinutes = (int)((float)(increment) * ((float)allDaysList[index].sessionList[j].eventList[h].time.Minute / 60));
+                                                rampStartTime = allDaysList[index].sessionList[j].eventList[h].time;
+                                                rampStartX = ((allDaysList[index].sessionList[j].eventList[h].time.Hour - startOfDay) % ET_PRESSURE_CHANGE_HYPOPNEA + ET_PRESSURE_CHANGE_HYPOPNEA) % ET_PRESSURE_CHANGE_HYPOPNEA;
+                                                rampStartMinutes = (int)((float)(increment) * ((float)allDaysList[index].sessionList[j].eventList[h].time.Minute / 60));
                                                 break;
                                             }
-                                        case 6: //draw purple line for ramp
+                                        case ET_RAMP_END: //draw purple line for ramp
                                             {
-                                                int pos = (int)((float)(increment) * ((float)(allDaysList[index].sessionList[j].eventList[h].time - lastScanForFaultTime).TotalMinutes / 60));
-                                                drawLineFromTo(cb, pdfDefaultItemHeight - 4, Position_List[scanForFaultX] + scanForFaultMinutes - position5, pointy, Position_List[scanForFaultX] + scanForFaultMinutes + pos - position5, pointy, Color.Purple);
+                                                int pos = (int)((float)(increment) * ((float)(allDaysList[index].sessionList[j].eventList[h].time - rampStartTime).TotalMinutes / 60));
+                                                drawLineFromTo(cb, pdfDefaultItemHeight - 4, Position_List[rampStartX] + rampStartMinutes - columnShift, pointy, Position_List[rampStartX] + rampStartMinutes + pos - columnShift, pointy, Color.Purple);
                                                 break;
                                             }
-                                        case 9: //draw red segment for an AHI event
+                                        case ET_APNEA_SECONDS: //draw red segment for an AHI event
                                             {
                                                 int segment = increment / ET_PRESS_AVERAGE;
-                                                int tempX = (allDaysList[index].sessionList[j].eventList[h].time.Hour + ET_PRESSURE_CHANGE_HYPOPNEA - startOfDay) % ET_PRESSURE_CHANGE_HYPOPNEA;
-                                                int tempMins = (int)((float)(increment) * ((float)allDaysList[index].sessionList[j].eventList[h].time.Minute / 60));
-                                                drawLineFromTo(cb, pdfDefaultItemHeight - 4, Position_List[tempX] + tempMins - position5, pointy, Position_List[tempX] + tempMins + segment - position5, pointy, Color.Red);
+                                                int apneaX = (allDaysList[index].sessionList[j].eventList[h].time.Hour + ET_PRESSURE_CHANGE_HYPOPNEA - startOfDay) % ET_PRESSURE_CHANGE_HYPOPNEA;
+                                                int apneaMin = (int)((float)(increment) * ((float)allDaysList[index].sessionList[j].eventList[h].time.Minute / 60));
+                                                drawLineFromTo(cb, pdfDefaultItemHeight - 4, Position_List[apneaX] + apneaMin - columnShift, pointy, Position_List[apneaX] + apneaMin + segment - columnShift, pointy, Color.Red);
                                                 break;
                                             }
-                                        case 19:
+                                        case ET_SNORING_PCT:
                                             {
-                                                a_List.Add(allDaysList[index].sessionList[j].eventList[h].ByteFive);
+                                                snoreIndexList.Add(allDaysList[index].sessionList[j].eventList[h].ByteFive);
                                                 break;
                                             }
-                                        case 18:
+                                        case ET_FLOW_LIM_PCT:
                                             {
-                                                b_List.Add(allDaysList[index].sessionList[j].eventList[h].ByteFive);
+                                                flowLimitationList.Add(allDaysList[index].sessionList[j].eventList[h].ByteFive);
                                                 break;
                                             }
-                                        case 16:
+                                        case ET_MIN_PRESS_USED:
                                             {
-                                                e_list.Add(allDaysList[index].sessionList[j].eventList[h].ByteFive);
+                                                minPressureUsedList.Add(allDaysList[index].sessionList[j].eventList[h].ByteFive);
                                                 break;
                                             }
-                                        case 17:
+                                        case ET_MAX_PRESS_USED:
                                             {
-                                                i_list.Add(allDaysList[index].sessionList[j].eventList[h].ByteFive);
+                                                maxPressureUsedList.Add(allDaysList[index].sessionList[j].eventList[h].ByteFive);
                                                 break;
                                             }
-                                        case 12:
+                                        case ET_PRESS_AVERAGE:
                                             {
                                                 if (findLastStartingPoint != -1)
                                                 {
@@ -610,17 +609,17 @@ namespace NorraLix
                                                 findLastStartingPoint = h;
                                                 break;
                                             }
-                                        case 22:
+                                        case ET_LEAK_AVERAGE:
                                             {
-                                                p_list.Add((double)allDaysList[index].sessionList[j].eventList[h].ByteFive);
+                                                leakList.Add(allDaysList[index].sessionList[j].eventList[h].ByteFive);
                                                 break;
                                             }
-                                        case 11:
-                                        case 23:
-                                        case 24:
-                                        case 25:
-                                        case 26:
-                                        case 27:
+                                        case ET_PRESS_CHANGE_DECREASE:
+                                        case ET_PRESSURE_CHANGE_APNEA:
+                                        case ET_PRESSURE_CHANGE_HYPOPNEA:
+                                        case ET_PRESSURE_CHANGE_APNEA_HYPOPNEA:
+                                        case ET_PRESSURE_CHANGE_SNORING:
+                                        case ET_PRESSURE_CHANGE_FLOW_LIMITATION:
                                             {
                                                 if (findLastStartingPoint != -1)
                                                 {
@@ -643,17 +642,17 @@ namespace NorraLix
 
                             if (bGenerateEuropeanReport)
                             {
-                                if (a_List.Count > 0)
+                                if (snoreIndexList.Count > 0)
                                 {
                                     pointx = Position_List[ET_PRESSURE_CHANGE_FLOW_LIMITATION];
-                                    String total = AverageAList(a_List).ToString(" 0");
+                                    String total = AverageAList(snoreIndexList).ToString(" 0");
                                     addItemToPDFWithBackground(cb,total, ref pointx, ref temp_pointy, Color.Transparent, pdfBorder);
                                 }
-                                if (b_List.Count > 0)
+                                if (flowLimitationList.Count > 0)
                                 {
                                     pointx = Position_List[28];
                                     temp_pointy = pointy;
-                                    string total = AverageAList(b_List).ToString(" 0");
+                                    string total = AverageAList(flowLimitationList).ToString(" 0");
                                     addItemToPDFWithBackground(cb,total , ref pointx, ref temp_pointy, Color.Transparent, pdfBorder);
                                 }
                             }
@@ -676,11 +675,11 @@ namespace NorraLix
                                 String total = (bs.MeanofSamples() / 10.0).ToString(" 0.0");
                                 addItemToPDFWithBackground(cb, total, ref pointx, ref temp_pointy, Color.Transparent, pdfBorder);
                             }
-                            if (p_list.Count > 0)
+                            if (leakList.Count > 0)
                             {
                                 pointx = Position_List[32];
                                 temp_pointy = pointy;
-                                String total = (Percentile95InAList(p_list)).ToString("0.0");
+                                String total = (Percentile95InAList(leakList)).ToString("0.0");
                                 addItemToPDFWithBackground(cb, total, ref pointx, ref temp_pointy, Color.Transparent, pdfBorder);
                             }
 
@@ -691,29 +690,29 @@ namespace NorraLix
 
                         else
                         {
-                            if (dr.DateRangeType != 0)//select usage date range
+                            if (dr.DateRangeType != classDateRange.DateRangeSelect.AllData)//select usage date range
                             {
                                 pointx = (int)doc.marginLeft;
                                 addItemToPDFWithBackground(cb,endingDate.ToString("d"), ref pointx, ref pointy,currentbgcolor, pdfBorder);
                             }
                             count++;
                         }
-                        counter_5 += 1;
+                        itemCounter += 1;
                         endingDate = endingDate.AddDays(-1);
                     }//end while endingDate> startingDate
 
-                    int d_value = -15;
+                    int lineXOffset = -15;
                     for (int ii = 0; ii < Position_List.Count; ii++)
                     {
                         if (ii < ET_PRESSURE_CHANGE_HYPOPNEA)
                         {
-                            d_value = -position5;
+                            lineXOffset = -columnShift;
                         }
                         else
                         {
-                            d_value = 0;
+                            lineXOffset = 0;
                         }
-                        drawLineFromTo(cb, 0.5f, Position_List[ii] + d_value, pointy + pdfDefaultItemHeight / 2, Position_List[ii] + d_value, firstDayColumn, Color.Black); //x1,y1,x2,y2
+                        drawLineFromTo(cb, 0.5f, Position_List[ii] + lineXOffset, pointy + pdfDefaultItemHeight / 2, Position_List[ii] + lineXOffset, firstDayColumn, Color.Black); //x1,y1,x2,y2
                     }
                     addBorder(doc);
                     doc.newPage();
@@ -728,14 +727,14 @@ namespace NorraLix
                 pointx = (int)doc.marginLeft;
                 percentPerCount = (float)100 / (float)allDaysList.Count;
                 loadingdbbar.Value = 0;
-                counter_5 = 0;
+                itemCounter = 0;
                 int newPageBool = 1;
                 for (int i = allDaysList.Count - 1; i >= 0; i--)
                 {
-                    int temp1 = (int)((float)counter_5 * percentPerCount);
-                    if (temp1 <= 100)
+                    int progress = (int)((float)itemCounter * percentPerCount);
+                    if (progress <= 100)
                     {
-                        loadingdbbar.Value = temp1;
+                        loadingdbbar.Value = progress;
                     }
                     else
                     {
@@ -752,7 +751,7 @@ namespace NorraLix
                     }
                     else
                     {
-                        bf = (BaseFont)BaseFont.createFont(BaseFont.HELVETICA, BaseFont.CP1252, false);
+                        bf = BaseFont.createFont(BaseFont.HELVETICA, BaseFont.CP1252, false);
                     }
                     if (pointy < writableHeight / 3) //the next graph would be exactly at the position of the date or at the page number in the footer
                     {
@@ -769,12 +768,12 @@ namespace NorraLix
                     {
                         if (newPageBool == 1)//first part of the daily graphs - printout of the header for the following graphs 
                         {
-                            int footer_date_pos_x = 710;
-                            int footer_date_pos_y = ET_MIN_LEAK_LPM;
+                            int pageHeaderY = 710;
+                            int pageHeaderX = ET_MIN_LEAK_LPM;
                             cb.setFontAndSize(bf, fontSize);
                             cb.beginText();
-                            String currentTime = PT_SNString1 + "                    " + strSoftwareVersion + "                    " + strPage + pageCount ;
-                            cb.showTextAligned(PdfContentByte.ALIGN_LEFT, currentTime, footer_date_pos_y, footer_date_pos_x, 0); //for the page nr
+                            String headerText = patientSerialNumber + "                    " + strSoftwareVersion + "                    " + strPage + pageCount ;
+                            cb.showTextAligned(PdfContentByte.ALIGN_LEFT, headerText, pageHeaderX, pageHeaderY, 0); //for the page nr
                             cb.endText();
                             newPageBool = 0;
                         }
@@ -782,14 +781,13 @@ namespace NorraLix
                         if (my_custom_graph != null)
                         {
                             MemoryStream my_memory = new MemoryStream();
-                            float temp = my_custom_graph.Size.Height / scaleSize;
-                            pointy -= (int)temp;
+                            pointy -= my_custom_graph.Size.Height / scaleSize;
                             using (System.Drawing.Image my_image = my_custom_graph.GetImage()) my_image.Save(my_memory, ImageFormat.Png);
                             addPNGToPDF(doc, my_memory.ToArray(), pointx, pointy);
                             pointy -= pdfDefaultItemHeight;
                             my_custom_graph.Dispose();
                         }
-                        counter_5 += 1;
+                        itemCounter += 1;
 
                     }
                 }

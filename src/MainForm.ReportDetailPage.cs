@@ -23,11 +23,11 @@ namespace NorraLix
 			float fAvgOutput = 0.0f;
 			if( ListIn.Count > 0)
 			{
-				foreach( UInt32 _list in ListIn)
+				foreach( UInt32 value in ListIn)
 				{
-					fAvgOutput += (float)_list;
+					fAvgOutput += value;
 				}
-				fAvgOutput /= (float)(ListIn.Count);
+				fAvgOutput /= ListIn.Count;
 			}
 			return fAvgOutput;
 		}
@@ -37,11 +37,11 @@ namespace NorraLix
 			UInt32 uiOutput = 99999;
 			if( ListIn.Count > 0)
 			{
-				foreach( UInt32 _list in ListIn)
+				foreach( UInt32 value in ListIn)
 				{
-					if( uiOutput > _list)
+					if( uiOutput > value)
 					{
-						uiOutput = _list;
+						uiOutput = value;
 					}
 				}
 			}
@@ -57,11 +57,11 @@ namespace NorraLix
 			UInt32 uiOutput = 0;
 			if( ListIn.Count > 0)
 			{
-				foreach( UInt32 _list in ListIn)
+				foreach( UInt32 value in ListIn)
 				{
-					if( uiOutput < _list)
+					if( uiOutput < value)
 					{
-						uiOutput = _list;
+						uiOutput = value;
 					}
 				}
 			}
@@ -79,11 +79,9 @@ namespace NorraLix
 			{
 				System.Collections.Generic.List<Double> lTable = new System.Collections.Generic.List<Double>();
 				
-				Double temp;
-				foreach( Double _list in ListIn)
+				foreach( Double value in ListIn)
 				{
-					temp = (Double)(_list);
-					lTable.Add( temp);
+					lTable.Add( value);
 				}
 				lTable.Sort();
 				int uiPercent95 = (int)(ListIn.Count * 0.95);
@@ -98,7 +96,7 @@ namespace NorraLix
 		private void createDetailPage(Panel detailGraph, System.Drawing.Size sizeOfPanel, Font defaultFont, int marginOffset, int currentYLoc)
 		{
 			String lang = getLanguageFromRegistry();
-			int testLength;
+			int hourPointCount;
 
 			// Background analysis.
 			#region
@@ -170,7 +168,7 @@ namespace NorraLix
 					x += (int)sizeOfText(((i + startOfDay) % ET_PRESSURE_CHANGE_HYPOPNEA).ToString(TESTER_NOOP), defaultFont).Width;
 				}
 				xPoints.Add(x + plusSpace);
-				testLength = xPoints.Count;
+				hourPointCount = xPoints.Count;
 				x += 5;
 
 				// create the header and column points for the far side of the sheet.
@@ -205,32 +203,32 @@ namespace NorraLix
 					xPoints.Add(660);
 				}
 
-				dataPanel.Controls.Add(createBoringLabel("  AHI", Color.Black, xPoints[testLength], y));
+				dataPanel.Controls.Add(createBoringLabel("  AHI", Color.Black, xPoints[hourPointCount], y));
 
 				x += (int)sizeOfText("  AHI   ", defaultFont).Width;
 
 				if( bGenerateEuropeanReport)
 				{
-					dataPanel.Controls.Add(createBoringLabel(strSnore, Color.Black, xPoints[testLength + 1], y - 1));
-					dataPanel.Controls.Add(createBoringLabel(strIndex, Color.Black, xPoints[testLength + 1], y + defaultHeightOfItem - 6));
-					dataPanel.Controls.Add(createBoringLabel(strFlow, Color.Black, xPoints[testLength + 2], y - 1));
-					dataPanel.Controls.Add(createBoringLabel(strBreathing, Color.Black, xPoints[testLength + 2], y + defaultHeightOfItem - 6));
+					dataPanel.Controls.Add(createBoringLabel(strSnore, Color.Black, xPoints[hourPointCount + 1], y - 1));
+					dataPanel.Controls.Add(createBoringLabel(strIndex, Color.Black, xPoints[hourPointCount + 1], y + defaultHeightOfItem - 6));
+					dataPanel.Controls.Add(createBoringLabel(strFlow, Color.Black, xPoints[hourPointCount + 2], y - 1));
+					dataPanel.Controls.Add(createBoringLabel(strBreathing, Color.Black, xPoints[hourPointCount + 2], y + defaultHeightOfItem - 6));
 				}
-				dataPanel.Controls.Add(createBoringLabel(strMinimum, Color.Black, xPoints[testLength + 3], y - 1));
-				dataPanel.Controls.Add(createBoringLabel(strPressure, Color.Black, xPoints[testLength + 3], y + defaultHeightOfItem - 6));
-				dataPanel.Controls.Add(createBoringLabel(strMaximum, Color.Black, xPoints[testLength + 4], y - 1));
-				dataPanel.Controls.Add(createBoringLabel(strPressure, Color.Black, xPoints[testLength + 4], y + defaultHeightOfItem - 6));
-				dataPanel.Controls.Add(createBoringLabel(strAvg, Color.Black, xPoints[testLength + 5], y - 1));
-				dataPanel.Controls.Add(createBoringLabel(strPressure, Color.Black, xPoints[testLength + 5], y + defaultHeightOfItem - 6));
+				dataPanel.Controls.Add(createBoringLabel(strMinimum, Color.Black, xPoints[hourPointCount + 3], y - 1));
+				dataPanel.Controls.Add(createBoringLabel(strPressure, Color.Black, xPoints[hourPointCount + 3], y + defaultHeightOfItem - 6));
+				dataPanel.Controls.Add(createBoringLabel(strMaximum, Color.Black, xPoints[hourPointCount + 4], y - 1));
+				dataPanel.Controls.Add(createBoringLabel(strPressure, Color.Black, xPoints[hourPointCount + 4], y + defaultHeightOfItem - 6));
+				dataPanel.Controls.Add(createBoringLabel(strAvg, Color.Black, xPoints[hourPointCount + 5], y - 1));
+				dataPanel.Controls.Add(createBoringLabel(strPressure, Color.Black, xPoints[hourPointCount + 5], y + defaultHeightOfItem - 6));
 				if( lang == LANGUAGE_JAPANESE)
 				{
-					dataPanel.Controls.Add(createBoringLabel("95%", Color.Black, xPoints[testLength + 6], y - 1));
-					dataPanel.Controls.Add(createBoringLabel( leakTextNew, Color.Black, xPoints[testLength + 6] - 8, y + defaultHeightOfItem - 6));
+					dataPanel.Controls.Add(createBoringLabel("95%", Color.Black, xPoints[hourPointCount + 6], y - 1));
+					dataPanel.Controls.Add(createBoringLabel( leakTextNew, Color.Black, xPoints[hourPointCount + 6] - 8, y + defaultHeightOfItem - 6));
 				}
 				else
 				{
-					dataPanel.Controls.Add(createBoringLabel("95th", Color.Black, xPoints[testLength + 6], y - 1));
-					dataPanel.Controls.Add(createBoringLabel("Pctl " + leakTextNew, Color.Black, xPoints[testLength + 6] - 8, y + defaultHeightOfItem - 6));
+					dataPanel.Controls.Add(createBoringLabel("95th", Color.Black, xPoints[hourPointCount + 6], y - 1));
+					dataPanel.Controls.Add(createBoringLabel("Pctl " + leakTextNew, Color.Black, xPoints[hourPointCount + 6] - 8, y + defaultHeightOfItem - 6));
 				}
 				x += (int)sizeOfText("Pctl", defaultFont).Width;
 				y += defaultHeightOfItem + 8;
@@ -245,7 +243,7 @@ namespace NorraLix
 				int j = 0;
 				DateTime dateStart = prDateTime.ReportEndingDate;
 				DateTime dateEnd = prDateTime.ReportStartingDate;
-				if (prDateTime.DateRangeType == classDateRange.DateRangeSelect.job_range)
+				if (prDateTime.DateRangeType == classDateRange.DateRangeSelect.AllData)
 				{
 					dateEnd = allDaysList[0].day;
 				}
@@ -317,7 +315,7 @@ namespace NorraLix
 												ToolTip tp = new ToolTip();
 												s.Disposed += delegate { tp.Dispose(); };
 												tp.ShowAlways = true;
-												tp.SetToolTip(s, rampLabelText + ": " + (int)((TimeSpan)(allDaysList[iDayIndex].sessionList[k].eventList[l].time - pressureChange)).TotalMinutes + " " + strMin + ".  " + rampStartingAtText + " " + ((rampStartingPressure) / 10).ToString() + " cmH2O");
+												tp.SetToolTip(s, rampLabelText + ": " + (int)(allDaysList[iDayIndex].sessionList[k].eventList[l].time - pressureChange).TotalMinutes + " " + strMin + ".  " + rampStartingAtText + " " + ((rampStartingPressure) / 10).ToString() + " cmH2O");
 												dataPanel.Controls.Add(s);
 											}
 											break;
@@ -336,22 +334,22 @@ namespace NorraLix
 											break;
 										case EventList.ET_EPAP:
 											{
-												lstEPAP.Add((UInt32)(allDaysList[iDayIndex].sessionList[k].eventList[l].ByteFive));
+												lstEPAP.Add(allDaysList[iDayIndex].sessionList[k].eventList[l].ByteFive);
 											}
 											break;
 										case EventList.ET_IPAP:
 											{
-												lstIPAP.Add((UInt32)(allDaysList[iDayIndex].sessionList[k].eventList[l].ByteFive));
+												lstIPAP.Add(allDaysList[iDayIndex].sessionList[k].eventList[l].ByteFive);
 											}
 											break;
 										case EventList.ET_ENTER_SLEEP_LIGHTS_OFF:
 											{
-												lstApnea.Add((UInt32)(allDaysList[iDayIndex].sessionList[k].eventList[l].ByteFive));
+												lstApnea.Add(allDaysList[iDayIndex].sessionList[k].eventList[l].ByteFive);
 											}
 											break;
 										case EventList.ET_ENTER_SLEEP_LIGHTS_ON:
 											{
-												lstHypopnea.Add((UInt32)(allDaysList[iDayIndex].sessionList[k].eventList[l].ByteFive));
+												lstHypopnea.Add(allDaysList[iDayIndex].sessionList[k].eventList[l].ByteFive);
 											}
 											break;
 										case EventList.ET_ENTER_BREATHING:
@@ -408,19 +406,19 @@ namespace NorraLix
 								addWidth = -4;
 							else
 								addWidth = 0;
-							dataPanel.Controls.Add(paintBackgroundWithText((allDaysList[iDayIndex].totalTime.Hours.ToString(TESTER_NOOP) + ":" + allDaysList[iDayIndex].totalTime.Minutes.ToString(TESTER_NOOP)), stripesColor, xPoints[testLength - 1] - 8, y, (int)sizeOfText(allDaysList[iDayIndex].totalTime.TotalHours.ToString(TESTER_NOOP) + ":" + allDaysList[iDayIndex].totalTime.Minutes.ToString(TESTER_NOOP), defaultFont).Width + 8, defaultHeightOfItem, ContentAlignment.MiddleCenter, defaultFont));
-							dataPanel.Controls.Add(paintBackgroundWithText(ahi.ToString("##0.00"), stripesColor, xPoints[testLength] + addWidth, y, (int)sizeOfText(ahi.ToString("##0.00"), defaultFont).Width + 8, defaultHeightOfItem, ContentAlignment.MiddleCenter, defaultFont));
+							dataPanel.Controls.Add(paintBackgroundWithText((allDaysList[iDayIndex].totalTime.Hours.ToString(TESTER_NOOP) + ":" + allDaysList[iDayIndex].totalTime.Minutes.ToString(TESTER_NOOP)), stripesColor, xPoints[hourPointCount - 1] - 8, y, (int)sizeOfText(allDaysList[iDayIndex].totalTime.TotalHours.ToString(TESTER_NOOP) + ":" + allDaysList[iDayIndex].totalTime.Minutes.ToString(TESTER_NOOP), defaultFont).Width + 8, defaultHeightOfItem, ContentAlignment.MiddleCenter, defaultFont));
+							dataPanel.Controls.Add(paintBackgroundWithText(ahi.ToString("##0.00"), stripesColor, xPoints[hourPointCount] + addWidth, y, (int)sizeOfText(ahi.ToString("##0.00"), defaultFont).Width + 8, defaultHeightOfItem, ContentAlignment.MiddleCenter, defaultFont));
 							if( bGenerateEuropeanReport)
 							{
 								if (lstEPAP.Count > 0)
 								{
 									string temp = AverageAList( lstEPAP).ToString(" 0");
-									dataPanel.Controls.Add(paintBackgroundWithText(temp, stripesColor, xPoints[testLength + 1], y, (int)sizeOfText(temp, defaultFont).Width + 8, defaultHeightOfItem, ContentAlignment.MiddleLeft, defaultFont));
+									dataPanel.Controls.Add(paintBackgroundWithText(temp, stripesColor, xPoints[hourPointCount + 1], y, (int)sizeOfText(temp, defaultFont).Width + 8, defaultHeightOfItem, ContentAlignment.MiddleLeft, defaultFont));
 								}
 								if (lstIPAP.Count > 0)
 								{
 									string temp = AverageAList( lstIPAP).ToString(" 0");
-									dataPanel.Controls.Add(paintBackgroundWithText(temp, stripesColor, xPoints[testLength + 2], y, (int)sizeOfText(temp, defaultFont).Width + 8, defaultHeightOfItem, ContentAlignment.MiddleLeft, defaultFont));
+									dataPanel.Controls.Add(paintBackgroundWithText(temp, stripesColor, xPoints[hourPointCount + 2], y, (int)sizeOfText(temp, defaultFont).Width + 8, defaultHeightOfItem, ContentAlignment.MiddleLeft, defaultFont));
 								}
 							}
 
@@ -428,21 +426,21 @@ namespace NorraLix
 							if( BasicCal.TheSampleList.Count > 0)
 							{
 								// for min
-								string temp = ((Double)BasicCal.MinimumOfSamples()/10.0).ToString(" 0.0");
-								dataPanel.Controls.Add(paintBackgroundWithText(temp, stripesColor, xPoints[testLength + 3], y, (int)sizeOfText(temp, defaultFont).Width + 8, defaultHeightOfItem, ContentAlignment.MiddleLeft, defaultFont));
+								string temp = (BasicCal.MinimumOfSamples()/10.0).ToString(" 0.0");
+								dataPanel.Controls.Add(paintBackgroundWithText(temp, stripesColor, xPoints[hourPointCount + 3], y, (int)sizeOfText(temp, defaultFont).Width + 8, defaultHeightOfItem, ContentAlignment.MiddleLeft, defaultFont));
 
 								// for max
-								temp = ((Double)BasicCal.MaximumOfSamples()/10.0).ToString(" 0.0");
-								dataPanel.Controls.Add(paintBackgroundWithText(temp, stripesColor, xPoints[testLength + 4], y, (int)sizeOfText(temp, defaultFont).Width + 8, defaultHeightOfItem, ContentAlignment.MiddleLeft, defaultFont));
+								temp = (BasicCal.MaximumOfSamples()/10.0).ToString(" 0.0");
+								dataPanel.Controls.Add(paintBackgroundWithText(temp, stripesColor, xPoints[hourPointCount + 4], y, (int)sizeOfText(temp, defaultFont).Width + 8, defaultHeightOfItem, ContentAlignment.MiddleLeft, defaultFont));
 
 								// for average
-								temp = ((Double)BasicCal.MeanofSamples()/10.0).ToString(" 0.0");
-								dataPanel.Controls.Add(paintBackgroundWithText(temp, stripesColor, xPoints[testLength + 5], y, (int)sizeOfText(temp, defaultFont).Width + 8, defaultHeightOfItem, ContentAlignment.MiddleLeft, defaultFont));
+								temp = (BasicCal.MeanofSamples()/10.0).ToString(" 0.0");
+								dataPanel.Controls.Add(paintBackgroundWithText(temp, stripesColor, xPoints[hourPointCount + 5], y, (int)sizeOfText(temp, defaultFont).Width + 8, defaultHeightOfItem, ContentAlignment.MiddleLeft, defaultFont));
 							}
 							if( lLeak95pct.Count > 0)
 							{
 								string temp = Percentile95InAList( lLeak95pct).ToString("0.0");
-								dataPanel.Controls.Add(paintBackgroundWithText(temp, stripesColor, xPoints[testLength + 6], y , (int)sizeOfText(temp, defaultFont).Width + 8, defaultHeightOfItem, ContentAlignment.MiddleLeft, defaultFont));
+								dataPanel.Controls.Add(paintBackgroundWithText(temp, stripesColor, xPoints[hourPointCount + 6], y , (int)sizeOfText(temp, defaultFont).Width + 8, defaultHeightOfItem, ContentAlignment.MiddleLeft, defaultFont));
 							}
 							dataPanel.Controls.Add(paintBackgroundWithText(dateStart.ToString("d"), stripesColor, 0, y, dataPanel.Size.Width, defaultHeightOfItem, ContentAlignment.MiddleLeft, defaultFont));
 							y += defaultHeightOfItem;
@@ -450,7 +448,7 @@ namespace NorraLix
 						}
 						else
 						{
-							if (prDateTime.DateRangeType != classDateRange.DateRangeSelect.job_range)
+							if (prDateTime.DateRangeType != classDateRange.DateRangeSelect.AllData)
 							{
 								dataPanel.Controls.Add(paintBackgroundWithText(dateStart.ToString("d"), stripesColor, 0, y, dataPanel.Size.Width, defaultHeightOfItem, ContentAlignment.MiddleLeft, defaultFont));
 								y += defaultHeightOfItem;
@@ -459,7 +457,7 @@ namespace NorraLix
 					}
 					else
 					{
-						if (prDateTime.DateRangeType != classDateRange.DateRangeSelect.job_range)
+						if (prDateTime.DateRangeType != classDateRange.DateRangeSelect.AllData)
 						{
 							dataPanel.Controls.Add(paintBackgroundWithText(dateStart.ToString("d"), stripesColor, 0, y, dataPanel.Size.Width, defaultHeightOfItem, ContentAlignment.MiddleLeft, defaultFont));
 							y += defaultHeightOfItem;
@@ -492,19 +490,19 @@ namespace NorraLix
 					{
 						int trueHeight = -10;
 						
-						ZedGraphControl temp = null;
+						ZedGraphControl dailyGraph = null;
 						try
 						{
-							temp = createDailyGraphs(allDaysList, width, height, i, ref trueHeight);
+							dailyGraph = createDailyGraphs(allDaysList, width, height, i, ref trueHeight);
 						}
 						catch(Exception)
 						{
 							// it is alright. this out-of-range date may crash the report printing
 						}
-						if( temp != null)
+						if( dailyGraph != null)
 						{
-							addItemToReport(leakAndAHIPanel, temp, x, yHld + defaultSizeBetweenItems);
-							yHld += temp.Size.Height + defaultHeightOfItem;
+							addItemToReport(leakAndAHIPanel, dailyGraph, x, yHld + defaultSizeBetweenItems);
+							yHld += dailyGraph.Size.Height + defaultHeightOfItem;
 							jHold++;
 							if (jHold >= 30)
 							{
@@ -542,8 +540,7 @@ namespace NorraLix
 			Label thisSizeLabel = new Label();
 			thisSizeLabel.Text = text;
 			Graphics g = thisSizeLabel.CreateGraphics();
-			SizeF szf = new SizeF();
-			szf = g.MeasureString(text, defaultFont);
+			SizeF szf = g.MeasureString(text, defaultFont);
 			g.Dispose();
 			thisSizeLabel.Dispose();
 			return szf;
